@@ -1,0 +1,20 @@
+using DataTransfer;
+using GRBase.cadastro.ViewModels;
+using GRBase.generico;
+using System;
+using System.Collections.Generic;
+using System.IO;
+
+namespace ValbeRex.Interfaces
+{
+    public interface IOrcamentoView : IView
+    {
+        void ExibeColunas();
+
+        PeriodoEmMesesViewModel SelecionaPeriodo(DateTime dataInicial, DateTime dataFinal, int numeroMaximoDeMeses);
+
+        MemoryStream GeraPdf(Dictionary<string, string> filtros, string textoDoRodape);
+
+        void GeraXls(string titulo, string subtitulo);
+    }
+}

@@ -1,0 +1,9 @@
+using GRBase.generico;
+
+namespace ValbeRex.Interfaces
+{
+    public interface IRateioPorCentroDeCustoView : IView
+    {
+        void AtribuiVisibilidadeDasColunas();
+    }
+}
