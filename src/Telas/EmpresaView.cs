@@ -1,5 +1,5 @@
 using Facilities.classes;
-using IxsaVan.generico;
+using GRBase.generico;
 using ValbeRex.Interfaces;
 using DataTransfer.DTO;
 using System;

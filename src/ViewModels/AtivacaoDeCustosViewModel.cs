@@ -1,6 +1,5 @@
 using Facilities.classes;
 using GRBase;
-using GRBase.interfaces;
 using GRBase.Interfaces;
 using GRBase.viewModel;
 using System;

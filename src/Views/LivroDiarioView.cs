@@ -1,7 +1,7 @@
 using DataTransfer.DTO;
-using IxsaVan.components;
-using IxsaVan.generico;
-using IxsaVan.generico.Views;
+using GRBase.components;
+using GRBase.generico;
+using GRBase.generico.Views;
 using ValbeRex.Interfaces;
 using ValbeRex.ViewModels;
 using System;

@@ -3,8 +3,8 @@ using System.Windows.Forms;
 using DataTransfer.DTO;
 using ValbeRex.ViewModels;
 using ValbeRex.Interfaces;
-using IxsaVan.generico;
-using IxsaVan.components;
+using GRBase.generico;
+using GRBase.components;
 
 namespace ValbeRex.Views
 {

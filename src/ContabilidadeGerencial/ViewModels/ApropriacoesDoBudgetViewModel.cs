@@ -3,7 +3,7 @@ using DataTransfer.Proxy;
 using Domain.selectable;
 using Facilities.Caches;
 using Facilities.classes;
-using IxsaVan.viewModel;
+using GRBase.viewModel;
 using ValbeRex.Interfaces;
 using Infra.Type;
 using Newtonsoft.Json;

@@ -5,7 +5,7 @@ using System.Linq;
 using DataTransfer.DTO;
 using Domain.selectable;
 using Facilities.classes;
-using IxsaVan.viewModel;
+using GRBase.viewModel;
 using ValbeRex.Interfaces;
 using Infra.Type;
 using WebserviceClients;

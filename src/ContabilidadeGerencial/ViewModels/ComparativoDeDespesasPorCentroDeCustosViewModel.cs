@@ -1,8 +1,8 @@
 using DataTransfer.DTO;
 using Domain.selectable;
 using Facilities.Caches;
-using IxsaVan.generico;
-using IxsaVan.viewModel;
+using GRBase.generico;
+using GRBase.viewModel;
 using ValbeRex.Interfaces;
 using Infra.Type;
 using System;

@@ -1,9 +1,9 @@
 using ExcelUtility;
 using Facilities.classes;
-using IxsaVan.components;
-using IxsaVan.contabil.Views;
-using IxsaVan.generico;
-using IxsaVan.selecao;
+using GRBase.components;
+using GRBase.contabil.Views;
+using GRBase.generico;
+using GRBase.selecao;
 using ValbeRex.Interfaces;
 using ValbeRex.ViewModels;
 using PdfUtility;

@@ -1,7 +1,7 @@
 using Domain.selectable;
 using Facilities.Caches;
 using Facilities.classes;
-using IxsaVan.viewModel;
+using GRBase.viewModel;
 using ValbeRex.Interfaces;
 using Infra.Type;
 using System;

@@ -2,7 +2,7 @@ using DataTransfer.DTO;
 using Domain.entity;
 using Facilities.Caches;
 using Facilities.classes;
-using IxsaVan.viewModel;
+using GRBase.viewModel;
 using ValbeRex.Interfaces;
 using Infra.Type;
 using Infra.TypeExtension;

@@ -8,7 +8,7 @@ using Domain.service;
 using Facilities.classes;
 using Facilities.Caches;
 using AlsaRel.Extensions;
-using IxsaVan.viewModel;
+using GRBase.viewModel;
 using ValbeRex.Interfaces;
 using Infra.Type;
 using Infra.TypeExtension;

@@ -1,6 +1,6 @@
 using DataTransfer.DTO;
 using Domain.selectable;
-using Facilities.Caches.Cache;
+using static Facilities.Caches.Cache;
 using Facilities.classes;
 using GRBase.generico;
 using GRBase.viewModel;

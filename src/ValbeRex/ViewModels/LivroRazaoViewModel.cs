@@ -6,7 +6,7 @@ using Infra.TypeExtension;
 using GRBase.viewModel;
 using ValbeRex.Builders;
 using Facilities.classes;
-using Facilities.Caches.Cache;
+using static Facilities.Caches.Cache;
 using WebserviceClients.Rest;
 using DataTransfer.DTO;
 using Domain.selectable;

@@ -6,7 +6,7 @@ using Domain.entity;
 using Facilities.Caches;
 using static Facilities.Caches.Cache;
 using Facilities.classes;
-using IxsaVan.viewModel;
+using GRBase.viewModel;
 using ValbeRex.Interfaces;
 using Infra.Type;
 using WebserviceClients.Rest;

@@ -70,10 +70,10 @@ namespace ValbeRex.Views {
             this.layoutPanel = new System.Windows.Forms.TableLayoutPanel();
             this.panelFiltros = new System.Windows.Forms.FlowLayoutPanel();
             this.ckConsiderarTransferencias = new System.Windows.Forms.CheckBox();
-            this.filtroDeEmpresas = new IxsaVan.components.FilterButton();
-            this.filtroDeContasCorrentes = new IxsaVan.components.FilterButton();
-            this.filtroDeData = new IxsaVan.components.FilterButton();
-            this.filtroDeContas = new IxsaVan.components.FilterButton();
+            this.filtroDeEmpresas = new GRBase.components.FilterButton();
+            this.filtroDeContasCorrentes = new GRBase.components.FilterButton();
+            this.filtroDeData = new GRBase.components.FilterButton();
+            this.filtroDeContas = new GRBase.components.FilterButton();
             this.btAdicionarFiltro = new System.Windows.Forms.Button();
             this.panelBotoesDoFiltro = new System.Windows.Forms.FlowLayoutPanel();
             this.btAplicarFiltro = new System.Windows.Forms.Button();
@@ -541,8 +541,8 @@ namespace ValbeRex.Views {
             this.filtroDeEmpresas.Name = "filtroDeEmpresas";
             this.filtroDeEmpresas.Size = new System.Drawing.Size(73, 30);
             this.filtroDeEmpresas.TabIndex = 9;
-            this.filtroDeEmpresas.TextClick += new IxsaVan.components.FilterButton.TextClickHandler(this.filtroDeEmpresas_TextClick);
-            this.filtroDeEmpresas.CloseIconClick += new IxsaVan.components.FilterButton.CloseIconClickHandler(this.filtroDeEmpresas_CloseIconClick);
+            this.filtroDeEmpresas.TextClick += new GRBase.components.FilterButton.TextClickHandler(this.filtroDeEmpresas_TextClick);
+            this.filtroDeEmpresas.CloseIconClick += new GRBase.components.FilterButton.CloseIconClickHandler(this.filtroDeEmpresas_CloseIconClick);
             // 
             // filtroDeContasCorrentes
             // 
@@ -554,8 +554,8 @@ namespace ValbeRex.Views {
             this.filtroDeContasCorrentes.Name = "filtroDeContasCorrentes";
             this.filtroDeContasCorrentes.Size = new System.Drawing.Size(73, 30);
             this.filtroDeContasCorrentes.TabIndex = 10;
-            this.filtroDeContasCorrentes.TextClick += new IxsaVan.components.FilterButton.TextClickHandler(this.filtroDeContasCorrentes_TextClick);
-            this.filtroDeContasCorrentes.CloseIconClick += new IxsaVan.components.FilterButton.CloseIconClickHandler(this.filtroDeContasCorrentes_CloseIconClick);
+            this.filtroDeContasCorrentes.TextClick += new GRBase.components.FilterButton.TextClickHandler(this.filtroDeContasCorrentes_TextClick);
+            this.filtroDeContasCorrentes.CloseIconClick += new GRBase.components.FilterButton.CloseIconClickHandler(this.filtroDeContasCorrentes_CloseIconClick);
             // 
             // filtroDeData
             // 
@@ -567,8 +567,8 @@ namespace ValbeRex.Views {
             this.filtroDeData.Name = "filtroDeData";
             this.filtroDeData.Size = new System.Drawing.Size(73, 30);
             this.filtroDeData.TabIndex = 11;
-            this.filtroDeData.TextClick += new IxsaVan.components.FilterButton.TextClickHandler(this.filtroDeData_TextClick);
-            this.filtroDeData.CloseIconClick += new IxsaVan.components.FilterButton.CloseIconClickHandler(this.filtroDeData_CloseIconClick);
+            this.filtroDeData.TextClick += new GRBase.components.FilterButton.TextClickHandler(this.filtroDeData_TextClick);
+            this.filtroDeData.CloseIconClick += new GRBase.components.FilterButton.CloseIconClickHandler(this.filtroDeData_CloseIconClick);
             // 
             // filtroDeContas
             // 
@@ -580,8 +580,8 @@ namespace ValbeRex.Views {
             this.filtroDeContas.Name = "filtroDeContas";
             this.filtroDeContas.Size = new System.Drawing.Size(73, 30);
             this.filtroDeContas.TabIndex = 13;
-            this.filtroDeContas.TextClick += new IxsaVan.components.FilterButton.TextClickHandler(this.filtroDeContas_TextClick);
-            this.filtroDeContas.CloseIconClick += new IxsaVan.components.FilterButton.CloseIconClickHandler(this.filtroDeContas_CloseIconClick);
+            this.filtroDeContas.TextClick += new GRBase.components.FilterButton.TextClickHandler(this.filtroDeContas_TextClick);
+            this.filtroDeContas.CloseIconClick += new GRBase.components.FilterButton.CloseIconClickHandler(this.filtroDeContas_CloseIconClick);
             // 
             // btAdicionarFiltro
             // 
@@ -754,9 +754,9 @@ namespace ValbeRex.Views {
         private System.Windows.Forms.ToolStripMenuItem miPeriodoDeEntrada;
         private System.Windows.Forms.FlowLayoutPanel panelFiltros;
         private System.Windows.Forms.Button btAdicionarFiltro;
-        private IxsaVan.components.FilterButton filtroDeEmpresas;
-        private IxsaVan.components.FilterButton filtroDeContasCorrentes;
-        private IxsaVan.components.FilterButton filtroDeData;
+        private GRBase.components.FilterButton filtroDeEmpresas;
+        private GRBase.components.FilterButton filtroDeContasCorrentes;
+        private GRBase.components.FilterButton filtroDeData;
         private System.Windows.Forms.ToolStripButton btApropriar;
         private System.Windows.Forms.ToolStripButton btRemoverApropriacao;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
@@ -772,7 +772,7 @@ namespace ValbeRex.Views {
         private System.Windows.Forms.DataGridViewTextBoxColumn NomeDaContaDoBudget;
         private System.Windows.Forms.DataGridViewTextBoxColumn valorEntradaDataGridViewTextBoxColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn valorSaidaDataGridViewTextBoxColumn;
-        private IxsaVan.components.FilterButton filtroDeContas;
+        private GRBase.components.FilterButton filtroDeContas;
         private System.Windows.Forms.ToolStripMenuItem miContas;
         private System.Windows.Forms.ToolStripDropDownButton btExportar;
         private System.Windows.Forms.ToolStripMenuItem mnExportarParaExcel;

@@ -1,9 +1,9 @@
 using DataTransfer.DTO;
 using ExcelUtility;
 using Facilities.classes;
-using IxsaVan.generico;
-using IxsaVan.selecao;
-using IxsaVan.util;
+using GRBase.generico;
+using GRBase.selecao;
+using GRBase.util;
 using ValbeRex.Interfaces;
 using ValbeRex.Services;
 using ValbeRex.ViewModels;

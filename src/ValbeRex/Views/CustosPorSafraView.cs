@@ -1,8 +1,8 @@
 using DataTransfer.DTO;
 using Facilities.classes;
 using Infra.TypeExtension;
-using IxsaVan.contabil.Views;
-using IxsaVan.generico;
+using GRBase.contabil.Views;
+using GRBase.generico;
 using ValbeRex.Interfaces;
 using Presentation.Infra.Context;
 using ValbeRex.ViewModels;

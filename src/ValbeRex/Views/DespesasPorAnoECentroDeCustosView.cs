@@ -1,7 +1,7 @@
 using DataTransfer.DTO;
 using Facilities.classes;
-using IxsaVan.contabil.Views;
-using IxsaVan.generico;
+using GRBase.contabil.Views;
+using GRBase.generico;
 using ValbeRex.Interfaces;
 using ValbeRex.ViewModels;
 using Presentation.Infra.Context;

@@ -1,6 +1,6 @@
 using DataTransfer.DTO;
 using Facilities.classes;
-using IxsaVan.generico;
+using GRBase.generico;
 using ValbeRex.ViewModels;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,7 @@
 using DataTransfer.DTO;
 using ExcelUtility;
 using Facilities.classes;
-using IxsaVan.generico;
+using GRBase.generico;
 using ValbeRex.Interfaces;
 using ValbeRex.ViewModels;
 using PdfUtility;
@@ -370,7 +370,7 @@ namespace ValbeRex.Views
 
         private void mnSelecionarColunas_Click(object sender, EventArgs e)
         {
-            IxsaVan.selecao.FSelecionaColunas editor = new IxsaVan.selecao.FSelecionaColunas(GetType().Name, grid.Columns);
+            GRBase.selecao.FSelecionaColunas editor = new GRBase.selecao.FSelecionaColunas(GetType().Name, grid.Columns);
 
             if (editor.ShowDialog() != DialogResult.OK)
             {

@@ -3,9 +3,9 @@ using System.Linq;
 using DataTransfer.DTO;
 using Facilities.Caches;
 using Facilities.classes;
-using IxsaVan;
-using IxsaVan.Interfaces;
-using IxsaVan.viewModel;
+using GRBase;
+using GRBase.Interfaces;
+using GRBase.viewModel;
 using WebserviceClients.Services;
 
 namespace ValbeRex.ViewModels

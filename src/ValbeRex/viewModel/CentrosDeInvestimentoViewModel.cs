@@ -3,7 +3,7 @@ using System.Linq;
 using DataTransfer.DTO;
 using Facilities.Caches;
 using Facilities.classes;
-using IxsaVan.viewModel;
+using GRBase.viewModel;
 using ValbeRex.Interfaces;
 using Infra.Type;
 using WebserviceClients.Services;

@@ -1,8 +1,8 @@
 using System;
 using DataTransfer.DTO;
 using Facilities.classes;
-using IxsaVan;
-using IxsaVan.viewModel;
+using GRBase;
+using GRBase.viewModel;
 using Presentation.Infra.Collections;
 using WebserviceClients.Services;
 

@@ -6,9 +6,9 @@ using System.Text;
 using DataTransfer.DTO;
 using Domain;
 using Domain.selectable;
-using Facilities.Caches.Cache;
+using static Facilities.Caches.Cache;
 using Facilities.classes;
-using IxsaVan.generico;
+using GRBase.generico;
 
 namespace ValbeRex.ViewModels
 {

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Text;
 using DataTransfer.DTO;
 using Facilities.classes;
-using IxsaVan.generico;
+using GRBase.generico;
 using Infra.Type;
 using Infra.TypeExtension;
 using DataTransfer.Proxy;

@@ -6,10 +6,10 @@ using System.Text;
 using DataTransfer.DTO;
 using Domain;
 using Domain.selectable;
-using Facilities.Caches.Cache;
+using static Facilities.Caches.Cache;
 using Facilities.classes;
-using IxsaVan.generico;
-using IxsaVan.viewModel;
+using GRBase.generico;
+using GRBase.viewModel;
 using Infra.TypeExtension;
 
 namespace ValbeRex.ViewModels

@@ -1,8 +1,8 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using IxsaVan.generico;
-using IxsaVan.viewModel;
+using GRBase.generico;
+using GRBase.viewModel;
 using DataTransfer.DTO;
 using Infra.Type;
 using WebserviceClients.Services;

@@ -3,8 +3,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DataTransfer.DTO;
 using DataTransfer.Proxy;
-using IxsaVan.generico;
-using IxsaVan.selecao.Views;
+using GRBase.generico;
+using GRBase.selecao.Views;
 using ValbeRex.Interfaces;
 using ValbeRex.ViewModels;
 
@@ -64,7 +64,7 @@ namespace ValbeRex.Views
 
         private void tbOrdem_Validating(object sender, CancelEventArgs e)
         {
-            var numericTextBox = sender as IxsaVan.components.NumericTextBox;
+            var numericTextBox = sender as GRBase.components.NumericTextBox;
 
             if ((numericTextBox.Text == null) || (numericTextBox.Text.Trim().Length == 0))
                 numericTextBox.Text = "0";

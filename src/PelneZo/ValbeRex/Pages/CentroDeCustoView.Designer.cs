@@ -35,7 +35,7 @@ namespace ValbeRex.Views
             this.tbNomeDaUnidadeDeNegocio = new System.Windows.Forms.TextBox();
             this.label3 = new System.Windows.Forms.Label();
             this.tbNome = new System.Windows.Forms.TextBox();
-            this.tbCapacidade = new IxsaVan.components.NumericTextBox();
+            this.tbCapacidade = new GRBase.components.NumericTextBox();
             this.lbNomeDaEmpresa = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
             this.cbTipo = new System.Windows.Forms.ComboBox();
@@ -48,7 +48,7 @@ namespace ValbeRex.Views
             this.tbPeriodo = new System.Windows.Forms.TextBox();
             this.label6 = new System.Windows.Forms.Label();
             this.lbAbreviaturaDaUnidadeDeMedidaDoProduto = new System.Windows.Forms.Label();
-            this.tbQuantidadeProduzida = new IxsaVan.components.NumericTextBox();
+            this.tbQuantidadeProduzida = new GRBase.components.NumericTextBox();
             this.label5 = new System.Windows.Forms.Label();
             this.tbNomeDoItemDeEstoque = new System.Windows.Forms.TextBox();
             this.label4 = new System.Windows.Forms.Label();
@@ -460,7 +460,7 @@ namespace ValbeRex.Views
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.ComboBox cbUnidadeDeMedida;
         private System.Windows.Forms.Label label2;
-        private IxsaVan.components.NumericTextBox tbCapacidade;
+        private GRBase.components.NumericTextBox tbCapacidade;
         private System.Windows.Forms.Button btLimparUnidadeDeNegocio;
         private System.Windows.Forms.ToolTip toolTip;
         private System.Windows.Forms.Button btSelecionarUnidadeDeNegocio;
@@ -473,7 +473,7 @@ namespace ValbeRex.Views
         private System.Windows.Forms.Button btSelecionarItemDeEstoque;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label lbAbreviaturaDaUnidadeDeMedidaDoProduto;
-        private IxsaVan.components.NumericTextBox tbQuantidadeProduzida;
+        private GRBase.components.NumericTextBox tbQuantidadeProduzida;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Panel panelBotoes;
         private System.Windows.Forms.CheckBox checkAtivo;

@@ -1,12 +1,12 @@
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using System;
-using IxsaVan.generico;
+using GRBase.generico;
 using Facilities.Caches;
 using Domain.entity;
-using IxsaVan.selecao;
+using GRBase.selecao;
 using System.ComponentModel;
-using IxsaVan.components.Pager;
+using GRBase.components.Pager;
 using ValbeRex.ViewModels;
 
 namespace ValbeRex.Views
@@ -102,7 +102,7 @@ namespace ValbeRex.Views
 
         private void numericTextBox_Validating(object sender, CancelEventArgs e)
         {
-            IxsaVan.components.NumericTextBox boxNumero = sender as IxsaVan.components.NumericTextBox;
+            GRBase.components.NumericTextBox boxNumero = sender as GRBase.components.NumericTextBox;
 
             if (string.IsNullOrWhiteSpace(boxNumero.Text))
                 boxNumero.Text = "0";

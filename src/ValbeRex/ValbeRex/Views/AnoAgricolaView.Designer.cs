@@ -34,9 +34,9 @@ namespace ValbeRex.Views
             this.panelDados = new System.Windows.Forms.Panel();
             this.panelLayoutInterno = new System.Windows.Forms.TableLayoutPanel();
             this.panelAno = new System.Windows.Forms.FlowLayoutPanel();
-            this.tbAnoInicial = new IxsaVan.components.NumericTextBox();
+            this.tbAnoInicial = new GRBase.components.NumericTextBox();
             this.lbSeparador = new System.Windows.Forms.Label();
-            this.tbAnoFinal = new IxsaVan.components.NumericTextBox();
+            this.tbAnoFinal = new GRBase.components.NumericTextBox();
             this.label1 = new System.Windows.Forms.Label();
             this.ckAtivo = new System.Windows.Forms.CheckBox();
             this.bindingSource = new System.Windows.Forms.BindingSource(this.components);
@@ -312,8 +312,8 @@ namespace ValbeRex.Views
         private System.Windows.Forms.DataGridViewTextBoxColumn tagDataGridViewTextBoxColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn tagAsIntDataGridViewTextBoxColumn;
         private System.Windows.Forms.Label lbSeparador;
-        private IxsaVan.components.NumericTextBox tbAnoFinal;
-        private IxsaVan.components.NumericTextBox tbAnoInicial;
+        private GRBase.components.NumericTextBox tbAnoFinal;
+        private GRBase.components.NumericTextBox tbAnoInicial;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.TableLayoutPanel panelLayoutExterno;
         private System.Windows.Forms.TableLayoutPanel panelLayoutInterno;

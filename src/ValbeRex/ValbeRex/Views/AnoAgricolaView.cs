@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using IxsaVan.generico;
+using GRBase.generico;
 using DataTransfer.DTO;
 using ValbeRex.ViewModels;
 

@@ -7,7 +7,7 @@ using ValbeRex.ViewModels;
 
 namespace ValbeRex.Views
 {
-    public class FiltroDoDemonstrativoDeResultadoAnualView : IxsaVan.generico.GenericFormModal
+    public class FiltroDoDemonstrativoDeResultadoAnualView : GRBase.generico.GenericFormModal
     {
         private readonly FiltroDoDemonstrativoDeResultadoAnualViewModel viewModel;
         private System.ComponentModel.IContainer components;

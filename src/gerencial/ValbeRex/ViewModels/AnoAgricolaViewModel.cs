@@ -1,7 +1,7 @@
 using System;
 using System.Text;
-using IxsaVan.generico;
-using IxsaVan.viewModel;
+using GRBase.generico;
+using GRBase.viewModel;
 using DataTransfer.DTO;
 using WebserviceClients.Services;
 using Facilities.Caches;

@@ -4,7 +4,7 @@ using System.Linq;
 using Domain.selectable;
 using Facilities.Caches;
 using Facilities.classes;
-using IxsaVan.viewModel;
+using GRBase.viewModel;
 using ValbeRex.Interfaces;
 using Newtonsoft.Json;
 using WebserviceClients;

@@ -4,7 +4,7 @@ using DataTransfer.Util;
 using Domain.selectable;
 using Domain.service;
 using Presentation.Infra.Filtro;
-using IxsaVan.viewModel;
+using GRBase.viewModel;
 using ValbeRex.Interfaces;
 using Infra.Type;
 using Infra.TypeExtension;

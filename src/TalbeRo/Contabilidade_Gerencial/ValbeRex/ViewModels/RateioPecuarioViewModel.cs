@@ -1,5 +1,5 @@
 using DataTransfer.DTO;
-using IxsaVan.viewModel;
+using GRBase.viewModel;
 using ValbeRex.Interfaces;
 using Infra.Type;
 using Infra.TypeExtension;

@@ -33,7 +33,7 @@ namespace ValbeRex.Views
             this.btCancelar = new System.Windows.Forms.Button();
             this.cbNatureza = new System.Windows.Forms.ComboBox();
             this.label5 = new System.Windows.Forms.Label();
-            this.tbOrdem = new IxsaVan.components.NumericTextBox();
+            this.tbOrdem = new GRBase.components.NumericTextBox();
             this.tbNome = new System.Windows.Forms.TextBox();
             this.label3 = new System.Windows.Forms.Label();
             this.lbCpnjCpf = new System.Windows.Forms.Label();
@@ -322,7 +322,7 @@ namespace ValbeRex.Views
         private System.Windows.Forms.Button btCancelar;
         private System.Windows.Forms.Button btSalvar;
         private System.Windows.Forms.TextBox tbNome;
-        private IxsaVan.components.NumericTextBox tbOrdem;
+        private GRBase.components.NumericTextBox tbOrdem;
         private System.Windows.Forms.ComboBox cbNatureza;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Panel panelDados;

@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Forms;
 using DataTransfer.DTO;
-using IxsaVan.components;
-using IxsaVan.generico;
+using GRBase.components;
+using GRBase.generico;
 using ValbeRex.Interfaces;
 using ValbeRex.ViewModels;
 

@@ -9,8 +9,8 @@ using System.Linq;
 using System.Text;
 using WebserviceClients.Rest;
 using System.IO;
-using IxsaVan.viewModel;
-using IxsaVan.generico;
+using GRBase.viewModel;
+using GRBase.generico;
 using ValbeRex.Interfaces;
 
 namespace ValbeRex.ViewModels

@@ -4,14 +4,14 @@ using Domain.report;
 using Domain.selectable;
 using Facilities.Caches;
 using Facilities.classes;
-using IxsaVan.viewModel;
+using GRBase.viewModel;
 using Infra.Type;
 using System;
 using System.Linq;
 using WebserviceClients.Rest;
 using WebserviceClients.Services;
 using System.Collections.Generic;
-using IxsaVan.generico;
+using GRBase.generico;
 
 namespace ValbeRex.ViewModels
 {

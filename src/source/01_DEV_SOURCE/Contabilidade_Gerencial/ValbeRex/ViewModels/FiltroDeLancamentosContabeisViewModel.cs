@@ -1,12 +1,12 @@
 using DataTransfer.DTO;
 using Domain.selectable;
 using Facilities.Caches;
-using IxsaVan.viewModel;
+using GRBase.viewModel;
 using Infra.TypeExtension;
 using System;
 using System.Linq;
 using System.Text;
-using IxsaVan.generico;
+using GRBase.generico;
 
 namespace ValbeRex.ViewModels
 {

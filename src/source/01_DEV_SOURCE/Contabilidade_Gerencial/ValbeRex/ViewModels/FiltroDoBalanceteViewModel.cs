@@ -1,8 +1,8 @@
 using DataTransfer.DTO;
 using Domain.selectable;
 using Facilities.Caches;
-using IxsaVan.viewModel;
-using IxsaVan.generico;
+using GRBase.viewModel;
+using GRBase.generico;
 using Infra.TypeExtension;
 using System;
 using System.Collections.Generic;

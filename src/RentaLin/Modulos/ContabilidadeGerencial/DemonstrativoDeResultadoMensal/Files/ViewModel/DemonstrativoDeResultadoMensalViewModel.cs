@@ -1,8 +1,8 @@
 using DataTransfer.DTO;
 using Facilities.Caches;
 using Facilities.classes;
-using IxsaVan.generico;
-using IxsaVan.viewModel;
+using GRBase.generico;
+using GRBase.viewModel;
 using ValbeRex.Interfaces;
 using Infra.Type;
 using Infra.TypeExtension;

@@ -1,0 +1,9 @@
+namespace DataTransfer.DTO
+{
+    public class CentroDeCustoDTO
+    {
+        public int Id { get; set; }
+        public string Nome { get; set; }
+        public int? IdLavoura { get; set; }
+    }
+}

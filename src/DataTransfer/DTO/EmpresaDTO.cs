@@ -1,0 +1,8 @@
+namespace DataTransfer.DTO
+{
+    public class EmpresaDTO
+    {
+        public int Id { get; set; }
+        public string Nome { get; set; }
+    }
+}

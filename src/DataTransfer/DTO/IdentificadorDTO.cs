@@ -1,0 +1,8 @@
+namespace DataTransfer.DTO
+{
+    public class IdentificadorDTO
+    {
+        public int Id { get; set; }
+        public byte[] TimeStamp { get; set; }
+    }
+}

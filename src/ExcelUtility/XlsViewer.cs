@@ -1,0 +1,52 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using NPOI.SS.UserModel;
+using NPOI.XSSF.UserModel;
+
+namespace ExcelUtility
+{
+    public static class XlsViewer
+    {
+        /// <summary>Writes the visible columns and rows of a grid to a new .xlsx file and opens it with the desktop's default program.</summary>
+        public static void View(DataGridView grid, string nomeDoAplicativo, string titulo)
+        {
+            var workbook = new XSSFWorkbook();
+            var sheet = workbook.CreateSheet("Plan1");
+            sheet.CreateRow(0).CreateCell(0).SetCellValue(nomeDoAplicativo);
+            sheet.CreateRow(1).CreateCell(0).SetCellValue(titulo);
+
+            var colunas = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+            var negrito = workbook.CreateCellStyle();
+            var fonte = workbook.CreateFont();
+            fonte.IsBold = true;
+            negrito.SetFont(fonte);
+            var cabecalho = sheet.CreateRow(3);
+            for (var i = 0; i < colunas.Count; i++)
+            {
+                var celula = cabecalho.CreateCell(i);
+                celula.SetCellValue(colunas[i].HeaderText);
+                celula.CellStyle = negrito;
+            }
+            foreach (DataGridViewRow linha in grid.Rows)
+            {
+                var row = sheet.CreateRow(4 + linha.Index);
+                for (var i = 0; i < colunas.Count; i++)
+                {
+                    var valor = linha.Cells[colunas[i].Index].Value;
+                    if (valor is decimal || valor is int || valor is double)
+                        row.CreateCell(i).SetCellValue(Convert.ToDouble(valor));
+                    else
+                        row.CreateCell(i).SetCellValue(Convert.ToString(linha.Cells[colunas[i].Index].FormattedValue));
+                }
+            }
+
+            var caminho = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
+            using (var arquivo = new FileStream(caminho, FileMode.Create, FileAccess.Write))
+                workbook.Write(arquivo, false);
+            Process.Start(new ProcessStartInfo(caminho) { UseShellExecute = true });
+        }
+    }
+}

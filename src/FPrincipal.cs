@@ -1,0 +1,37 @@
+using System;
+using System.Windows.Forms;
+using Facilities.classes;
+using Presentation.Infra.Context;
+
+namespace ValbeRex
+{
+    /// <summary>The main window: holds the module's screens and the menu that opens them.</summary>
+    public class FPrincipal : Form
+    {
+        public MenuStrip menu = new MenuStrip { Name = "menu" };
+
+        public FPrincipal()
+        {
+            Text = $"{Context.NomeDoAplicativo} - {Login.Usuario?.Nome}";
+            IsMdiContainer = true;
+            ClientSize = new System.Drawing.Size(1280, 760);
+            WindowState = FormWindowState.Maximized;
+            MainMenuStrip = menu;
+            var cadastros = new ToolStripMenuItem("Cadastros");
+            cadastros.DropDownItems.Add(item("Centros de custos", () => abre(new FCentrosDeCustos())));
+            menu.Items.Add(cadastros);
+            Controls.Add(menu);
+        }
+
+        private static ToolStripMenuItem item(string texto, Action acao)
+        {
+            return new ToolStripMenuItem(texto, null, (s, e) => acao());
+        }
+
+        private void abre(Form tela)
+        {
+            tela.MdiParent = this;
+            tela.Show();
+        }
+    }
+}

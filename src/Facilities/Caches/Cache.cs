@@ -1,0 +1,19 @@
+using System.Collections.Generic;
+
+namespace Facilities.Caches
+{
+    public static class Cache
+    {
+        public static EmpresaCache EmpresaCache { get; } = new EmpresaCache();
+        public static UnidadeDeNegocioCache UnidadeDeNegocioCache { get; } = new UnidadeDeNegocioCache();
+        public static UnidadeDeMedidaCache UnidadeDeMedidaCache { get; } = new UnidadeDeMedidaCache();
+        public static ItemDeEstoqueCache ItemDeEstoqueCache { get; } = new ItemDeEstoqueCache();
+        public static GrupoDeEstoqueCache GrupoDeEstoqueCache { get; } = new GrupoDeEstoqueCache();
+
+        /// <summary>Drops the given caches, so that each reloads from the server on its next use.</summary>
+        public static void Atualiza(List<CacheBase> caches)
+        {
+            foreach (var cache in caches) cache.Atualiza();
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using System.Collections.Generic;
+using DataTransfer.DTO;
+using Domain.entity;
+using WebserviceClients.Rest;
+
+namespace Facilities.Caches
+{
+    /// <summary>Lists kept by the screens; a screen that changes one sets it to null, and the next use reloads it (GET Caches/{name}).</summary>
+    public static class CacheLocal
+    {
+        private static List<CentroDeCusto> centrosDeCustos;
+        private static List<CentroDeCustoDTO> centrosDeCustosDTO;
+        private static List<CentroDeCustoDTO> centrosDeCustosAtivos;
+
+        public static List<CentroDeCusto> CentrosDeCustos
+        {
+            get { return centrosDeCustos ?? (centrosDeCustos = carrega<CentroDeCusto>("CentrosDeCustos")); }
+            set { centrosDeCustos = value; }
+        }
+
+        public static List<CentroDeCustoDTO> CentrosDeCustosDTO
+        {
+            get { return centrosDeCustosDTO ?? (centrosDeCustosDTO = carrega<CentroDeCustoDTO>("CentrosDeCustosDTO")); }
+            set { centrosDeCustosDTO = value; }
+        }
+
+        public static List<CentroDeCustoDTO> CentrosDeCustosAtivos
+        {
+            get { return centrosDeCustosAtivos ?? (centrosDeCustosAtivos = carrega<CentroDeCustoDTO>("CentrosDeCustosAtivos")); }
+            set { centrosDeCustosAtivos = value; }
+        }
+
+        private static List<T> carrega<T>(string nome)
+        {
+            return RestClient.Get<List<T>>("Caches/" + nome);
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+using System.Linq;
+using DataTransfer.DTO;
+
+namespace Facilities.Caches
+{
+    public class GrupoDeEstoqueCache : CacheDeLista<GrupoDeEstoqueDTO>
+    {
+        public List<GrupoDeEstoqueDTO> GruposAtivos { get { return Itens.Where(g => g.Ativo).ToList(); } }
+    }
+}

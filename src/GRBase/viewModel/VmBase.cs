@@ -1,0 +1,32 @@
+using System.ComponentModel;
+using System.Dynamic;
+
+namespace GRBase.viewModel
+{
+    public abstract class VmBase : INotifyPropertyChanged
+    {
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>Names of the view model's properties: <c>ea.Nome</c> is "Nome".</summary>
+        protected static readonly dynamic ea = new NomesDePropriedades();
+
+        protected void notify(string propertyName)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        protected void NotifyPropertyChanged(string propertyName)
+        {
+            notify(propertyName);
+        }
+
+        private class NomesDePropriedades : DynamicObject
+        {
+            public override bool TryGetMember(GetMemberBinder binder, out object result)
+            {
+                result = binder.Name;
+                return true;
+            }
+        }
+    }
+}

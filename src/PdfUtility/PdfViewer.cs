@@ -1,0 +1,13 @@
+using System.Diagnostics;
+
+namespace PdfUtility
+{
+    public static class PdfViewer
+    {
+        /// <summary>Opens the PDF with the desktop's default program.</summary>
+        public static void View(string caminho)
+        {
+            Process.Start(new ProcessStartInfo(caminho) { UseShellExecute = true });
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using System.Drawing;
+
+namespace ValbeRex.Properties
+{
+    /// <summary>The module's images. The art is missing: each one is a blank 16×16 placeholder.</summary>
+    internal static class Resources
+    {
+        internal static Bitmap baseline_get_app_black_18dp { get { return new Bitmap(16, 16); } }
+        internal static Bitmap page_white_acrobat { get { return new Bitmap(16, 16); } }
+        internal static Bitmap page_white_excel { get { return new Bitmap(16, 16); } }
+    }
+}

@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+using DataTransfer.DTO;
+using Domain.entity;
+using WebserviceClients.Rest;
+
+namespace WebserviceClients.Services
+{
+    /// <summary>The server's ContabilidadeGerencial service: each method posts its arguments after the session id, as a JSON array, to ContabilidadeGerencial/{method}.</summary>
+    public static class ContabilidadeGerencial
+    {
+        public static List<CentroDeCusto> ListaCentrosDeCustosPorSituacao(string sessionId, bool ativos, bool inativos) => RestClient.Post<List<CentroDeCusto>>("ContabilidadeGerencial/ListaCentrosDeCustosPorSituacao", new object[] { ativos, inativos });
+        public static CentroDeCusto ConsultaCentroDeCusto(string sessionId, int id) => RestClient.Post<CentroDeCusto>("ContabilidadeGerencial/ConsultaCentroDeCusto", new object[] { id });
+        public static IdentificadorDTO SalvaCentroDeCusto(string sessionId, CentroDeCusto centroDeCusto) => RestClient.Post<IdentificadorDTO>("ContabilidadeGerencial/SalvaCentroDeCusto", new object[] { centroDeCusto });
+        public static void AlteraSituacaoDeCentrosDeCustos(string sessionId, int[] ids, bool ativo) => RestClient.Post("ContabilidadeGerencial/AlteraSituacaoDeCentrosDeCustos", new object[] { ids, ativo });
+    }
+}

@@ -1,0 +1,23 @@
+// Stand-in for the ERP application server: the lists the client's caches load, GET Caches/{Nome}.
+using System.Linq;
+
+namespace Stubs
+{
+    internal static class Caches
+    {
+        private static Dados Dados { get { return Servidor.Dados; } }
+
+        public static void Registra()
+        {
+            Servidor.Get("Caches/EmpresaCache", p => Dados.Empresas);
+            Servidor.Get("Caches/UnidadeDeNegocioCache", p => Dados.UnidadesDeNegocio);
+            Servidor.Get("Caches/UnidadeDeMedidaCache", p => Dados.UnidadesDeMedida);
+            Servidor.Get("Caches/GrupoDeEstoqueCache", p => Dados.GruposDeEstoque);
+            Servidor.Get("Caches/ItemDeEstoqueCache", p => Dados.ItensDeEstoque);
+            Servidor.Get("Caches/ParametroDeSistemaCache", p => Dados.ParametrosDeSistema);
+            Servidor.Get("Caches/CentrosDeCustos", p => Dados.CentrosDeCustos.Select(c => c.ComoEntidade()).ToList());
+            Servidor.Get("Caches/CentrosDeCustosDTO", p => Dados.CentrosDeCustos.Select(c => c.ComoDTO()).ToList());
+            Servidor.Get("Caches/CentrosDeCustosAtivos", p => Dados.CentrosDeCustos.Where(c => c.Ativo).Select(c => c.ComoDTO()).ToList());
+        }
+    }
+}

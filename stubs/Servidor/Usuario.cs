@@ -1,0 +1,13 @@
+// Stand-in for the ERP application server: a user, with the ids of what it may do and its saved preferences.
+using System.Collections.Generic;
+
+namespace Stubs
+{
+    public class Usuario
+    {
+        public int Id { get; set; }
+        public string Nome { get; set; }
+        public List<int> Permissoes { get; set; } = new List<int>();
+        public Dictionary<string, string> Preferencias { get; set; } = new Dictionary<string, string>();
+    }
+}
