@@ -1,8 +1,8 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Facilities.classes;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 
@@ -46,7 +46,7 @@ namespace ExcelUtility
             var caminho = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
             using (var arquivo = new FileStream(caminho, FileMode.Create, FileAccess.Write))
                 workbook.Write(arquivo, false);
-            Process.Start(new ProcessStartInfo(caminho) { UseShellExecute = true });
+            AbridorDeArquivos.Abre(caminho);
         }
     }
 }

@@ -1,4 +1,4 @@
-using System.Diagnostics;
+using Facilities.classes;
 
 namespace PdfUtility
 {
@@ -7,7 +7,7 @@ namespace PdfUtility
         /// <summary>Opens the PDF with the desktop's default program.</summary>
         public static void View(string caminho)
         {
-            Process.Start(new ProcessStartInfo(caminho) { UseShellExecute = true });
+            AbridorDeArquivos.Abre(caminho);
         }
     }
 }

@@ -1,0 +1,57 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace ValbeRex.Tests
+{
+    /// <summary>Drives screens as a user would: their own controls, and the dialogs they open while a modal loop runs.</summary>
+    public static class Tela
+    {
+        public static T Campo<T>(object form, string nome)
+        {
+            return (T)form.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        /// <summary>Once a form that matches opens (a dialog shown with ShowDialog), runs the action on it.</summary>
+        public static void QuandoAbrir(Func<Form, bool> filtro, Action<Form> acao)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && filtro(f));
+                if (form == null) return;
+                timer.Stop();
+                timer.Dispose();
+                acao(form);
+            };
+            timer.Start();
+        }
+
+        public static void QuandoAbrir<T>(Action<T> acao) where T : Form
+        {
+            QuandoAbrir(f => f is T, f => acao((T)f));
+        }
+
+        /// <summary>Answers the next message box and hands back its text.</summary>
+        public static void QuandoMensagem(DialogResult resposta, Action<string> recebe)
+        {
+            QuandoAbrir(f => f.GetType().Name == "MessageBoxForm", f =>
+            {
+                recebe(Campo<string>(f, "msgbox_text"));
+                f.DialogResult = resposta;
+            });
+        }
+
+        /// <summary>The file the program last handed to the desktop to open.</summary>
+        public static string ArquivoAberto()
+        {
+            for (var i = 0; i < 100 && !File.Exists(ServidorFixture.Abertos); i++) Thread.Sleep(50);
+            var caminho = File.ReadAllLines(ServidorFixture.Abertos).Last();
+            File.Delete(ServidorFixture.Abertos);
+            return caminho;
+        }
+    }
+}
