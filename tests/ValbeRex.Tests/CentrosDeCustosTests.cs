@@ -74,14 +74,39 @@ namespace ValbeRex.Tests
         }
 
         [Fact]
-        public void IncluiCentroDeCustoQueFicaListadoEGuardado()
+        public void IncluiCentroProdutivoEscolhendoUnidadeEItemNosDialogos()
         {
-            salvaComNome("Centro de teste");
+            Tela.QuandoAbrir<CentroDeCustoView>(view =>
+            {
+                Tela.Campo<TextBox>(view, "tbNome").Text = "Lavoura de milho";
+                var cbTipo = Tela.Campo<ComboBox>(view, "cbTipo");
+                cbTipo.SelectedItem = "Produtivo";
+                cbTipo.DataBindings["SelectedItem"].WriteValue();
+                Tela.QuandoAbrir<GRBase.selecao.FSelecionaUnidadeDeNegocio>(f =>
+                {
+                    var lista = Tela.Campo<ListBox>(f, "lista");
+                    lista.SelectedItem = lista.Items.Cast<DataTransfer.DTO.UnidadeDeNegocioDTO>().Single(u => u.Nome == "Boa Vista - Agricultura");
+                    ((Button)f.Controls.Find("btOk", true)[0]).PerformClick();
+                });
+                Tela.Campo<Button>(view, "btSelecionarUnidadeDeNegocio").PerformClick();
+                Tela.QuandoAbrir<GRBase.selecao.FSelecionaItemDeEstoque>(f =>
+                {
+                    Tela.Campo<ListView>(f, "lista").Items.Cast<ListViewItem>().Single(i => i.Text == "Milho em grão").Selected = true;
+                    ((Button)f.Controls.Find("btOk", true)[0]).PerformClick();
+                });
+                Tela.Campo<Button>(view, "btSelecionarItemDeEstoque").PerformClick();
+                Tela.Campo<TextBox>(view, "tbPeriodo").Text = "2026";
+                Tela.Campo<TextBox>(view, "tbCapacidade").Text = "100";
+                Tela.Campo<TextBox>(view, "tbQuantidadeProduzida").Text = "80";
+                Tela.Campo<ComboBox>(view, "cbUnidadeDeMedida").SelectedValue = 5;
+                Tela.Campo<Button>(view, "btSalvar").PerformClick();
+            });
             clica("btIncluir");
 
-            var incluido = linhas(tela).Single(c => c.Nome.Equals("Centro de teste", StringComparison.OrdinalIgnoreCase));
-            Assert.True(incluido.Id > 0);
-            Assert.Contains(Servidor.Dados.CentrosDeCustos, c => c.Id == incluido.Id && c.Tipo == "Não Produtivo" && c.Ativo);
+            var incluido = linhas(tela).Single(c => c.Nome.Equals("Lavoura de milho", StringComparison.OrdinalIgnoreCase));
+            var guardado = Servidor.Dados.ConsultaCentroDeCusto(incluido.Id);
+            Assert.Equal(new object[] { "Produtivo", "Boa Vista - Agricultura", "Milho em grão", "2026", 100m, 80m, 5 },
+                new object[] { guardado.Tipo, guardado.NomeDaUnidade, guardado.NomeDoItemDeEstoque, guardado.Periodo, guardado.Capacidade, guardado.QuantidadeProduzida, guardado.IdUnidadeDeMedida });
             using (var reaberta = abre())
                 Assert.Contains(linhas(reaberta), c => c.Id == incluido.Id);
         }

@@ -14,6 +14,25 @@ namespace GRBase.generico
     {
         public event PropertyChangedEventHandler PropertyChanged;
 
+        /// <summary>After the screen's Load has bound its controls, each bound control follows its view model's PropertyChanged
+        /// (Mono's bindings follow only "XChanged" events, .NET's also INotifyPropertyChanged).</summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            var bindings = controles(this).SelectMany(c => c.DataBindings.Cast<Binding>()).Where(b => b.DataSource is INotifyPropertyChanged).ToList();
+            foreach (var fonte in bindings.Select(b => b.DataSource).Distinct().Cast<INotifyPropertyChanged>())
+                fonte.PropertyChanged += (s, a) =>
+                {
+                    foreach (var binding in bindings.Where(b => b.DataSource == s && b.BindingMemberInfo.BindingField == a.PropertyName))
+                        binding.ReadValue();
+                };
+        }
+
+        private static IEnumerable<Control> controles(Control pai)
+        {
+            return pai.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(controles(c)));
+        }
+
         public virtual void AtribuiDataSources() { }
         public virtual void AtribuiDataBindings() { }
         public virtual void AtribuiPermissoes() { }

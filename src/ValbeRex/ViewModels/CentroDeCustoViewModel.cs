@@ -110,9 +110,9 @@ namespace ValbeRex.ViewModels
                     centroDeCusto.IdUnidadeDeMedidaDoProduto = null;
                     centroDeCusto.AbreviaturaDaUnidadeDeMedidaDoProduto = string.Empty;
                     centroDeCusto.QuantidadeProduzida = null;
-
-                    notify("IsProdutivo");
                 }
+
+                notify("IsProdutivo");
 
                 NotifyPropertyChanged(ea.Tipo);
             }
