@@ -4,27 +4,22 @@ using Domain.selectable;
 namespace GRBase.selecao
 {
     /// <summary>Column auto-filter: ticks the values of a column that stay visible.</summary>
-    public class FSelecionaOpcoesDeAutoFiltro : Form
+    public class FSelecionaOpcoesDeAutoFiltro : FSelecao
     {
         private readonly SelectableList opcoes;
-        private readonly CheckedListBox lista = new CheckedListBox { Name = "lista", Dock = DockStyle.Fill, CheckOnClick = true };
+        private readonly CheckedListBox lista = new CheckedListBox { Name = "lista", CheckOnClick = true };
 
-        public FSelecionaOpcoesDeAutoFiltro(SelectableList opcoes)
+        public FSelecionaOpcoesDeAutoFiltro(SelectableList opcoes) : base("Filtrar", 300, 360)
         {
             this.opcoes = opcoes;
-            Text = "Filtrar";
-            StartPosition = FormStartPosition.CenterParent;
-            MinimizeBox = MaximizeBox = ShowInTaskbar = false;
-            ClientSize = new System.Drawing.Size(300, 360);
+            Adiciona(lista);
             foreach (var opcao in opcoes) lista.Items.Add(opcao.Caption, opcao.Selected);
-            var btOk = new Button { Name = "btOk", Text = "OK", Dock = DockStyle.Right };
-            btOk.Click += (s, e) => { for (var i = 0; i < opcoes.Count; i++) opcoes[i].Selected = lista.GetItemChecked(i); DialogResult = DialogResult.OK; };
-            var btCancelar = new Button { Name = "btCancelar", Text = "Cancelar", DialogResult = DialogResult.Cancel, Dock = DockStyle.Right };
-            var botoes = new Panel { Dock = DockStyle.Bottom, Height = 28 };
-            botoes.Controls.AddRange(new Control[] { btOk, btCancelar });
-            Controls.AddRange(new Control[] { lista, botoes });
-            AcceptButton = btOk;
-            CancelButton = btCancelar;
+        }
+
+        protected override bool Aceita()
+        {
+            for (var i = 0; i < opcoes.Count; i++) opcoes[i].Selected = lista.GetItemChecked(i);
+            return true;
         }
     }
 }
