@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using WebserviceClients.Rest;
 
 namespace Facilities.Caches
@@ -6,9 +8,20 @@ namespace Facilities.Caches
     /// <summary>A cache whose list is loaded on first use with one GET Caches/{name of the cache}.</summary>
     public abstract class CacheDeLista<T> : CacheBase
     {
+        private readonly Func<T, int> idDe;
         private List<T> itens;
 
+        protected CacheDeLista(Func<T, int> idDe)
+        {
+            this.idDe = idDe;
+        }
+
         protected List<T> Itens { get { return itens ?? (itens = RestClient.Get<List<T>>("Caches/" + GetType().Name)); } }
+
+        public T Consulta(int? id)
+        {
+            return Itens.FirstOrDefault(item => idDe(item) == id);
+        }
 
         public override void Atualiza()
         {

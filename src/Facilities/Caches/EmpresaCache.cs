@@ -1,16 +1,12 @@
 using System.Collections.Generic;
-using System.Linq;
 using DataTransfer.DTO;
 
 namespace Facilities.Caches
 {
     public class EmpresaCache : CacheDeLista<EmpresaDTO>
     {
-        public List<EmpresaDTO> Empresas { get { return Itens; } }
+        public EmpresaCache() : base(e => e.Id) { }
 
-        public EmpresaDTO Consulta(int? id)
-        {
-            return Itens.FirstOrDefault(e => e.Id == id);
-        }
+        public List<EmpresaDTO> Empresas { get { return Itens; } }
     }
 }

@@ -6,6 +6,8 @@ namespace Facilities.Caches
 {
     public class GrupoDeEstoqueCache : CacheDeLista<GrupoDeEstoqueDTO>
     {
+        public GrupoDeEstoqueCache() : base(g => g.Id) { }
+
         public List<GrupoDeEstoqueDTO> GruposAtivos { get { return Itens.Where(g => g.Ativo).ToList(); } }
     }
 }

@@ -6,11 +6,8 @@ namespace Facilities.Caches
 {
     public class ItemDeEstoqueCache : CacheDeLista<ItemDeEstoqueDTO>
     {
-        public List<ItemDeEstoqueDTO> ItensAtivos { get { return Itens.Where(i => i.Ativo).ToList(); } }
+        public ItemDeEstoqueCache() : base(i => i.Id) { }
 
-        public ItemDeEstoqueDTO Consulta(int? id)
-        {
-            return Itens.FirstOrDefault(i => i.Id == id);
-        }
+        public List<ItemDeEstoqueDTO> ItensAtivos { get { return Itens.Where(i => i.Ativo).ToList(); } }
     }
 }

@@ -6,11 +6,8 @@ namespace Facilities.Caches
 {
     public class UnidadeDeMedidaCache : CacheDeLista<UnidadeDeMedidaDTO>
     {
-        public List<UnidadeDeMedidaDTO> UnidadesAtivas { get { return Itens.Where(u => u.Ativa).ToList(); } }
+        public UnidadeDeMedidaCache() : base(u => u.Id) { }
 
-        public UnidadeDeMedidaDTO Consulta(int? id)
-        {
-            return Itens.FirstOrDefault(u => u.Id == id);
-        }
+        public List<UnidadeDeMedidaDTO> UnidadesAtivas { get { return Itens.Where(u => u.Ativa).ToList(); } }
     }
 }

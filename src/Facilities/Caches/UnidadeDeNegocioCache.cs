@@ -6,12 +6,9 @@ namespace Facilities.Caches
 {
     public class UnidadeDeNegocioCache : CacheDeLista<UnidadeDeNegocioDTO>
     {
+        public UnidadeDeNegocioCache() : base(u => u.Id) { }
+
         /// <summary>The active units that belong to a parent unit.</summary>
         public List<UnidadeDeNegocioDTO> UnidadesFilhasAtivas { get { return Itens.Where(u => u.IdUnidadeMae.HasValue && u.Ativa).ToList(); } }
-
-        public UnidadeDeNegocioDTO Consulta(int? id)
-        {
-            return Itens.FirstOrDefault(u => u.Id == id);
-        }
     }
 }

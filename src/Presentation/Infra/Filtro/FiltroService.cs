@@ -38,7 +38,7 @@ namespace Presentation.Infra.Filtro
             var valores = originalData.Select(item => valor(item, coluna)).Distinct().OrderBy(v => v).ToList();
             opcoes.TryGetValue(coluna, out var atuais);
             var lista = new SelectableList();
-            lista.AddRange(valores.Select((v, i) => new SelectableItem { Id = i, Caption = v, Selected = atuais?.FirstOrDefault(o => o.Caption == v)?.Selected ?? true }));
+            lista.AddRange(valores.Select(v => new SelectableItem { Caption = v, Selected = atuais?.FirstOrDefault(o => o.Caption == v)?.Selected ?? true }));
             return opcoes[coluna] = lista;
         }
 
