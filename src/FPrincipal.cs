@@ -20,6 +20,10 @@ namespace ValbeRex
             var cadastros = new ToolStripMenuItem("Cadastros");
             cadastros.DropDownItems.Add(item("Centros de custos", () => abre(new FCentrosDeCustos())));
             menu.Items.Add(cadastros);
+            var lancamentos = new ToolStripMenuItem("Lançamentos");
+            lancamentos.DropDownItems.Add(item("Lançamentos contábeis", () => abre(new Views.LancamentosContabeisView())));
+            lancamentos.DropDownItems.Add(item("Log contábil", () => abre(new Views.LogContabilView())));
+            menu.Items.Add(lancamentos);
             Controls.Add(menu);
         }
 

@@ -1,3 +1,4 @@
 // Namespaces that first-commit files import but from which they use no type: declared here so those usings resolve.
 namespace DataTransfer.SelectObject { }
 namespace GRBase.components.Pager { }
+namespace Infra.Enumerations { }

@@ -16,6 +16,10 @@ namespace Stubs
             Servidor.Post("ContabilidadeGerencial/ConsultaCentroDeCusto", ConsultaCentroDeCusto);
             Servidor.Post("ContabilidadeGerencial/SalvaCentroDeCusto", SalvaCentroDeCusto);
             Servidor.Post("ContabilidadeGerencial/AlteraSituacaoDeCentrosDeCustos", AlteraSituacaoDeCentrosDeCustos);
+            Servidor.Post("ContabilidadeGerencial/ConsultaLancamentoContabil", ConsultaLancamentoContabil);
+            Servidor.Post("ContabilidadeGerencial/SalvaLancamentoContabil", SalvaLancamentoContabil);
+            Servidor.Post("ContabilidadeGerencial/ExcluiLancamentoContabil", ExcluiLancamentoContabil);
+            Servidor.Post("ContabilidadeGerencial/ConsultaLogContabil", ConsultaLogContabil);
         }
 
         private static object ListaCentrosDeCustosPorSituacao(Pedido pedido)
@@ -71,6 +75,83 @@ namespace Stubs
                 centroDeCusto.TimeStamp = Dados.NovoTimeStamp();
             }
             return null;
+        }
+
+        /// <summary>A copy of the entry with its names, or null when there is none of that id.</summary>
+        private static object ConsultaLancamentoContabil(Pedido pedido)
+        {
+            var id = pedido.Argumento<int>(0);
+            var lancamento = Dados.Lancamentos.FirstOrDefault(l => l.Id == id)?.Clona();
+            if (lancamento != null) Dados.Completa(lancamento);
+            return lancamento;
+        }
+
+        private static object SalvaLancamentoContabil(Pedido pedido)
+        {
+            var lancamento = pedido.Argumento<LancamentoContabilDTO>(0);
+            if (lancamento == null) throw new Exception("Lançamento não informado!");
+            if (!Dados.Empresas.Any(e => e.Id == lancamento.IdEmpresa)) throw new Exception("Empresa não encontrada!");
+            if (!Dados.AnosAgricolas.Any(a => a.Id == lancamento.IdAnoAgricola)) throw new Exception("Ano agrícola não encontrado!");
+            if (!lancamento.DataReferencia.HasValue) throw new Exception("Data de referência não informada!");
+            if (lancamento.Partidas == null || lancamento.Partidas.Count == 0) throw new Exception("Lançamento sem partidas!");
+
+            foreach (var partida in lancamento.Partidas)
+            {
+                Dados.ConsultaContaAnalitica(partida.IdContaContabil);
+                if (partida.ValorDebito < 0 || partida.ValorCredito < 0) throw new Exception("Valor negativo na partida!");
+                if (partida.ValorDebito == 0) partida.ValorDebito = null;
+                if (partida.ValorCredito == 0) partida.ValorCredito = null;
+                if (partida.ValorDebito.HasValue && partida.ValorCredito.HasValue) throw new Exception("Partida com débito e crédito ao mesmo tempo!");
+                if (!partida.ValorDebito.HasValue && !partida.ValorCredito.HasValue) throw new Exception("Partida sem valor de débito ou crédito!");
+            }
+            if (lancamento.Partidas.Sum(p => p.ValorDebito ?? 0) != lancamento.Partidas.Sum(p => p.ValorCredito ?? 0))
+                throw new Exception("Débitos e créditos não conferem!");
+
+            var antigo = lancamento.Id == 0 ? null : Dados.ConsultaLancamento(lancamento.Id);
+            var ultimaPartida = Dados.Lancamentos.SelectMany(l => l.Partidas).Select(p => p.Id).DefaultIfEmpty().Max();
+            if (antigo == null) lancamento.Id = Dados.Lancamentos.Select(l => l.Id).DefaultIfEmpty().Max() + 1;
+            foreach (var partida in lancamento.Partidas)
+            {
+                if (antigo == null || !antigo.Partidas.Any(p => p.Id == partida.Id)) partida.Id = ++ultimaPartida;
+                partida.IdLancamento = lancamento.Id;
+            }
+
+            Dados.Completa(lancamento);
+            lancamento.TimeStamp = Dados.NovoTimeStamp();
+
+            var agora = DateTime.Now;
+            var usuario = pedido.Usuario?.Nome;
+            if (antigo == null)
+            {
+                Dados.Lancamentos.Add(lancamento);
+            }
+            else
+            {
+                Dados.Lancamentos[Dados.Lancamentos.IndexOf(antigo)] = lancamento;
+                Dados.RegistraLog(antigo, "E", agora, usuario);
+            }
+            Dados.RegistraLog(lancamento, "I", agora, usuario);
+
+            return new IdentificadorDTO { Id = lancamento.Id, TimeStamp = lancamento.TimeStamp };
+        }
+
+        private static object ExcluiLancamentoContabil(Pedido pedido)
+        {
+            var lancamento = Dados.ConsultaLancamento(pedido.Argumento<int>(0));
+            Dados.Lancamentos.Remove(lancamento);
+            Dados.RegistraLog(lancamento, "E", DateTime.Now, pedido.Usuario?.Nome);
+            return null;
+        }
+
+        private static object ConsultaLogContabil(Pedido pedido)
+        {
+            var dataInicial = pedido.Argumento<DateTime>(0).Date;
+            var dataFinal = pedido.Argumento<DateTime>(1).Date;
+            return new LogContabilDTO
+            {
+                Itens = Dados.Log.Where(i => i.DataCriacao.Value.Date >= dataInicial && i.DataCriacao.Value.Date <= dataFinal)
+                                 .OrderBy(i => i.DataCriacao).Cast<LogContabilDTO.Item>().ToList()
+            };
         }
     }
 }

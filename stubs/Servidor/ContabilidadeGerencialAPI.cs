@@ -1,6 +1,8 @@
 // Stand-in for the ERP application server: the routes of ContabilidadeGerencialAPI (ContabilidadeGerencialAPI/{Controlador}/{Acao}).
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using DataTransfer.DTO;
 
 namespace Stubs
 {
@@ -13,6 +15,7 @@ namespace Stubs
             Servidor.Get("ContabilidadeGerencialAPI/CentrosDeCustos/CentroDeCustos", CentroDeCustos);
             Servidor.Get("ContabilidadeGerencialAPI/CentrosDeCustos/CentrosDeCustosDeNome", CentrosDeCustosDeNome);
             Servidor.Post("ContabilidadeGerencialAPI/CentrosDeCustos/Exclui", ExcluiCentroDeCustos);
+            Servidor.Post("ContabilidadeGerencialAPI/Lancamentos/Lista", ListaLancamentos);
         }
 
         private static object CentroDeCustos(Pedido pedido)
@@ -38,6 +41,34 @@ namespace Stubs
 
             Dados.CentrosDeCustos.Remove(centroDeCusto);
             return null;
+        }
+
+        private static object ListaLancamentos(Pedido pedido)
+        {
+            var filtro = pedido.Le<FiltroDeLancamentosContabeisDTO>() ?? new FiltroDeLancamentosContabeisDTO();
+            var idsEmpresas = filtro.IdsEmpresas ?? new List<int>();
+            var lancamentos = Dados.Lancamentos
+                .Where(l => idsEmpresas.Contains(l.IdEmpresa)
+                            && (!filtro.IsConsiderarDataInicial || l.DataReferencia.Value.Date >= filtro.DataInicial.Date)
+                            && (!filtro.IsConsiderarDataFinal || l.DataReferencia.Value.Date <= filtro.DataFinal.Date))
+                .OrderBy(l => l.DataReferencia).ThenBy(l => l.Id)
+                .ToList();
+
+            return new LancamentosContabeisDTO
+            {
+                Lancamentos = lancamentos.Select(l => new LancamentosContabeisDTO.Lancamento
+                {
+                    Id = l.Id,
+                    DataReferencia = l.DataReferencia,
+                    Historico = l.Historico,
+                    IdEmpresa = l.IdEmpresa,
+                    IdOrigem = l.IdOrigem,
+                    NumeroDocumento = l.NumeroDocumento,
+                    Origem = l.Origem,
+                    Valor = l.Valor
+                }).ToList(),
+                Empresas = Dados.Empresas.Where(e => lancamentos.Any(l => l.IdEmpresa == e.Id)).Select(e => new EmpresaDTO { Id = e.Id, Nome = e.Nome }).ToList()
+            };
         }
     }
 }

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using DataTransfer.DTO;
+using DataTransfer.Proxy;
 using Domain.entity;
 using Newtonsoft.Json;
 
@@ -19,7 +20,16 @@ namespace Stubs
         public List<ItemDeEstoqueDTO> ItensDeEstoque { get; set; } = new List<ItemDeEstoqueDTO>();
         public List<CentroDeCustoRegistro> CentrosDeCustos { get; set; } = new List<CentroDeCustoRegistro>();
         public List<Usuario> Usuarios { get; set; } = new List<Usuario>();
-        public List<ParametroDeSistema> ParametrosDeSistema { get; set; } = new List<ParametroDeSistema>();
+        public List<ParametroDeSistemaDTO> ParametrosDeSistema { get; set; } = new List<ParametroDeSistemaDTO>();
+        public List<ContaContabilDTO> ContasContabeis { get; set; } = new List<ContaContabilDTO>();
+        public List<AnoAgricolaDTO> AnosAgricolas { get; set; } = new List<AnoAgricolaDTO>();
+        public List<ClienteFornecedorDTO> ClientesFornecedores { get; set; } = new List<ClienteFornecedorDTO>();
+        public List<ContratoDeServicosProxy> ContratosDeServicos { get; set; } = new List<ContratoDeServicosProxy>();
+        public List<LancamentoContabilDTO> Lancamentos { get; set; } = new List<LancamentoContabilDTO>();
+
+        /// <summary>The accounting log: built at start from the seeded entries, then one item per line of each entry saved or deleted.</summary>
+        [JsonIgnore]
+        public List<RegistroDeLog> Log { get; } = new List<RegistroDeLog>();
 
         private long ultimoTimeStamp;
 
@@ -32,7 +42,77 @@ namespace Stubs
                 dados.Completa(centroDeCusto);
                 centroDeCusto.TimeStamp = dados.NovoTimeStamp();
             }
+            foreach (var conta in dados.ContasContabeis)
+                conta.Grau = conta.Classificacao.Split('.').Length;
+            foreach (var lancamento in dados.Lancamentos)
+            {
+                dados.Completa(lancamento);
+                lancamento.TimeStamp = dados.NovoTimeStamp();
+                dados.RegistraLog(lancamento, "I", lancamento.DataReferencia, "admin");
+            }
             return dados;
+        }
+
+        public LancamentoContabilDTO ConsultaLancamento(int id)
+        {
+            var lancamento = Lancamentos.FirstOrDefault(l => l.Id == id);
+            if (lancamento == null) throw new Exception("Lançamento não encontrado!");
+            return lancamento;
+        }
+
+        /// <summary>An account that takes entries: it exists, is active and has no accounts under it.</summary>
+        public ContaContabilDTO ConsultaContaAnalitica(int? id)
+        {
+            if (!id.HasValue) throw new Exception("Conta contábil não informada!");
+            var conta = ContasContabeis.FirstOrDefault(c => c.Id == id);
+            if (conta == null) throw new Exception("Conta contábil não encontrada!");
+            if (ContasContabeis.Any(c => c.IdContaMae == conta.Id)) throw new Exception("A conta " + conta.Descricao + " não é analítica!");
+            if (!conta.Ativa) throw new Exception("A conta " + conta.Descricao + " está inativa!");
+            return conta;
+        }
+
+        /// <summary>Fills the names an entry and its lines show from the records their ids point to, and its value (the sum of the debits).</summary>
+        public void Completa(LancamentoContabilDTO lancamento)
+        {
+            lancamento.NomeDaEmpresa = Empresas.FirstOrDefault(e => e.Id == lancamento.IdEmpresa)?.Nome;
+            lancamento.NomeDoAnoAgricola = AnosAgricolas.FirstOrDefault(a => a.Id == lancamento.IdAnoAgricola)?.AnoFormatado;
+            lancamento.Valor = lancamento.Partidas.Sum(p => p.ValorDebito ?? 0);
+
+            foreach (var partida in lancamento.Partidas)
+            {
+                var conta = ContasContabeis.FirstOrDefault(c => c.Id == partida.IdContaContabil);
+                partida.NomeDaContaContabil = conta?.Descricao;
+                partida.CodigoReduzidoDaContaContabil = conta?.CodigoReduzido;
+
+                partida.NomeDaUnidadeOuCentro = partida.IdCentroDeCusto.HasValue
+                    ? CentrosDeCustos.FirstOrDefault(c => c.Id == partida.IdCentroDeCusto)?.Nome
+                    : UnidadesDeNegocio.FirstOrDefault(u => u.Id == partida.IdUnidadeDeNegocio)?.Nome;
+            }
+        }
+
+        /// <summary>One log item per line of the entry: "I" when it is included, "E" when it is reversed.</summary>
+        public void RegistraLog(LancamentoContabilDTO lancamento, string operacao, DateTime? dataCriacao, string usuario)
+        {
+            foreach (var partida in lancamento.Partidas)
+            {
+                Log.Add(new RegistroDeLog
+                {
+                    DataCriacao = dataCriacao,
+                    DataReferencia = lancamento.DataReferencia,
+                    IdLancamento = lancamento.Id,
+                    IdEmpresa = lancamento.IdEmpresa,
+                    IdContaContabil = partida.IdContaContabil,
+                    IdUnidadeDeNegocio = partida.IdUnidadeDeNegocio,
+                    IdCentroDeCusto = partida.IdCentroDeCusto,
+                    Origem = lancamento.Origem,
+                    IdOrigem = lancamento.IdOrigem,
+                    Historico = lancamento.Historico,
+                    Operacao = operacao,
+                    Natureza = (partida.ValorDebito ?? 0) != 0 ? "D" : "C",
+                    Valor = (partida.ValorDebito ?? 0) != 0 ? partida.ValorDebito : partida.ValorCredito,
+                    Usuario = usuario
+                });
+            }
         }
 
         public CentroDeCustoRegistro ConsultaCentroDeCusto(int id)

@@ -19,6 +19,10 @@ namespace ValbeRex.Tests
             public void showWaitCursor() { }
             public void showDefaultCursor() { }
             public void Fecha(bool isOk) { Fechada = isOk; }
+            public void showInfo(string message) { Mensagens.Add(message); }
+            public bool Confirma(string mensagem) => true;
+            public bool SelecionaOpcoesDeAutoFiltro(Domain.selectable.SelectableList opcoes) => true;
+            public bool EditaPeriodo(DataTransfer.DTO.PeriodoDTO periodo, int maxDias = 0) => true;
         }
 
         public CentroDeCustoViewModelTests()

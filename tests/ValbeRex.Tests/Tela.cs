@@ -16,7 +16,7 @@ namespace ValbeRex.Tests
         }
 
         /// <summary>Once a form that matches opens (a dialog shown with ShowDialog), runs the action on it.</summary>
-        public static void QuandoAbrir(Func<Form, bool> filtro, Action<Form> acao)
+        public static System.Windows.Forms.Timer QuandoAbrir(Func<Form, bool> filtro, Action<Form> acao)
         {
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -28,6 +28,7 @@ namespace ValbeRex.Tests
                 acao(form);
             };
             timer.Start();
+            return timer;
         }
 
         public static void QuandoAbrir<T>(Action<T> acao) where T : Form
@@ -36,9 +37,9 @@ namespace ValbeRex.Tests
         }
 
         /// <summary>Answers the next message box and hands back its text.</summary>
-        public static void QuandoMensagem(DialogResult resposta, Action<string> recebe)
+        public static System.Windows.Forms.Timer QuandoMensagem(DialogResult resposta, Action<string> recebe)
         {
-            QuandoAbrir(f => f.GetType().Name == "MessageBoxForm", f =>
+            return QuandoAbrir(f => f.GetType().Name == "MessageBoxForm", f =>
             {
                 recebe(Campo<string>(f, "msgbox_text"));
                 f.DialogResult = resposta;

@@ -2,6 +2,7 @@ namespace Domain.selectable
 {
     public class SelectableItem
     {
+        public int Id { get; set; }
         public string Caption { get; set; }
         public bool Selected { get; set; }
     }

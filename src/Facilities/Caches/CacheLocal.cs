@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using DataTransfer.DTO;
+using DataTransfer.Proxy;
 using Domain.entity;
 using WebserviceClients.Rest;
 
@@ -11,6 +12,7 @@ namespace Facilities.Caches
         private static List<CentroDeCusto> centrosDeCustos;
         private static List<CentroDeCustoDTO> centrosDeCustosDTO;
         private static List<CentroDeCustoDTO> centrosDeCustosAtivos;
+        private static List<ContratoDeServicosProxy> contratosDeServicosAtivos;
 
         public static List<CentroDeCusto> CentrosDeCustos
         {
@@ -28,6 +30,12 @@ namespace Facilities.Caches
         {
             get { return centrosDeCustosAtivos ?? (centrosDeCustosAtivos = carrega<CentroDeCustoDTO>("CentrosDeCustosAtivos")); }
             set { centrosDeCustosAtivos = value; }
+        }
+
+        public static List<ContratoDeServicosProxy> ContratosDeServicosAtivos
+        {
+            get { return contratosDeServicosAtivos ?? (contratosDeServicosAtivos = carrega<ContratoDeServicosProxy>("ContratosDeServicosAtivos")); }
+            set { contratosDeServicosAtivos = value; }
         }
 
         private static List<T> carrega<T>(string nome)

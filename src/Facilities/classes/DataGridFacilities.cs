@@ -6,6 +6,12 @@ namespace Facilities.classes
 {
     public static class DataGridFacilities
     {
+        /// <summary>The current row's index, or -1.</summary>
+        public static int SelectedIndex(this DataGridView grid)
+        {
+            return grid.CurrentRow?.Index ?? -1;
+        }
+
         public static List<int> SelectedIndexes(this DataGridView grid)
         {
             return grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(i => i).ToList();

@@ -3,8 +3,10 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
+using DataTransfer.DTO;
 using Domain.selectable;
 using Facilities.classes;
+using GRBase.cadastro.Views;
 using GRBase.selecao;
 using PdfUtility;
 
@@ -33,6 +35,15 @@ namespace GRBase.generico
             return pai.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(controles(c)));
         }
 
+        /// <summary>A grid column of the property, sorted by the screen; values formatted "#,##0.00" are aligned right.</summary>
+        protected static DataGridViewTextBoxColumn coluna(string propriedade, string titulo, int largura, string formato = null)
+        {
+            var coluna = new DataGridViewTextBoxColumn { Name = propriedade, DataPropertyName = propriedade, HeaderText = titulo, Width = largura, SortMode = DataGridViewColumnSortMode.Programmatic };
+            coluna.DefaultCellStyle.Format = formato;
+            if (formato == "#,##0.00") coluna.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            return coluna;
+        }
+
         public virtual void AtribuiDataSources() { }
         public virtual void AtribuiDataBindings() { }
         public virtual void AtribuiPermissoes() { }
@@ -45,6 +56,11 @@ namespace GRBase.generico
         public void showMessage(Exception exception)
         {
             MessageBox.Show(this, exception.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        }
+
+        public void showInfo(string message)
+        {
+            MessageBox.Show(this, message, Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         public void showWaitCursor()
@@ -72,6 +88,24 @@ namespace GRBase.generico
         {
             using (var form = new FSelecionaOpcoesDeAutoFiltro(opcoes) { Owner = this })
                 return form.ShowDialog() == DialogResult.OK;
+        }
+
+        /// <summary>Edits the period in place; maxDias limits its length (0: no limit).</summary>
+        public bool EditaPeriodo(PeriodoDTO periodo, int maxDias = 0)
+        {
+            using (var form = new PeriodoView(periodo, maxDias) { Owner = this })
+                return form.ShowDialog() == DialogResult.OK;
+        }
+
+        /// <summary>Consultation mode: the container's inputs become read-only.</summary>
+        public void AplicaModoConsulta(Control container)
+        {
+            foreach (var controle in controles(container))
+            {
+                if (controle is TextBoxBase texto) texto.ReadOnly = true;
+                else if (controle is DataGridView grid) grid.ReadOnly = true;
+                else if (controle is ComboBox || controle is DateTimePicker || controle is CheckBox) controle.Enabled = false;
+            }
         }
 
         public void exportToPdf(DataGridView grid, string titulo, Dictionary<string, string> filtros, string nomeDoAplicativo, bool paisagem = false)

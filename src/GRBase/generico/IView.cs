@@ -1,12 +1,18 @@
 using System;
+using DataTransfer.DTO;
+using Domain.selectable;
 
 namespace GRBase.generico
 {
     public interface IView
     {
         void showMessage(Exception exception);
+        void showInfo(string message);
         void showWaitCursor();
         void showDefaultCursor();
+        bool Confirma(string mensagem);
         void Fecha(bool isOk);
+        bool SelecionaOpcoesDeAutoFiltro(SelectableList opcoes);
+        bool EditaPeriodo(PeriodoDTO periodo, int maxDias = 0);
     }
 }

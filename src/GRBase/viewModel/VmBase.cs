@@ -12,7 +12,18 @@ namespace GRBase.viewModel
 
         protected void notify(string propertyName)
         {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+            notify(new PropertyChangedEventArgs(propertyName));
+        }
+
+        protected void notify(PropertyChangedEventArgs args)
+        {
+            PropertyChanged?.Invoke(this, args);
+        }
+
+        /// <summary>Every property may have changed.</summary>
+        protected void NotifyAll()
+        {
+            notify(string.Empty);
         }
 
         protected void NotifyPropertyChanged(string propertyName)

@@ -14,6 +14,7 @@ namespace Infra.Type
         private string propriedadeDeOrdenacao;
         private bool isDecrescente;
         private bool isExibindo;
+        private int linhasFixas;
 
         public void ClearAll()
         {
@@ -27,27 +28,48 @@ namespace Infra.Type
             exibe(novos);
         }
 
-        public void Search(string texto)
+        public int LastIndex { get { return Count - 1; } }
+
+        public void AddItem(T item)
+        {
+            Add(item);
+        }
+
+        public void InsertNewItem(int indice, T item)
+        {
+            Insert(indice, item);
+        }
+
+        public void Search(string texto) => Search(texto, 0);
+
+        /// <summary>Shows the items that hold the text; the last <paramref name="linhasFixas"/> items (totals) always stay, at the end.</summary>
+        public void Search(string texto, int linhasFixas)
         {
             textoDaBusca = texto;
+            this.linhasFixas = linhasFixas;
             exibe(filtra());
         }
 
-        /// <summary>Sorts by the property; sorting again by the same property reverses the order.</summary>
-        public void Sort(string propriedade)
+        public void Sort(string propriedade) => Sort(propriedade, 0);
+
+        /// <summary>Sorts by the property; sorting again by the same property reverses the order. The last <paramref name="linhasFixas"/> items (totals) stay at the end.</summary>
+        public void Sort(string propriedade, int linhasFixas)
         {
             var descritor = TypeDescriptor.GetProperties(typeof(T)).Find(propriedade, true);
             if (descritor == null) return;
             isDecrescente = propriedade == propriedadeDeOrdenacao && !isDecrescente;
             propriedadeDeOrdenacao = propriedade;
-            todos = isDecrescente ? todos.OrderByDescending(i => descritor.GetValue(i)).ToList() : todos.OrderBy(i => descritor.GetValue(i)).ToList();
+            this.linhasFixas = linhasFixas;
+            var ordenaveis = todos.Take(Math.Max(todos.Count - linhasFixas, 0));
+            ordenaveis = isDecrescente ? ordenaveis.OrderByDescending(i => descritor.GetValue(i)) : ordenaveis.OrderBy(i => descritor.GetValue(i));
+            todos = ordenaveis.Concat(fixas()).ToList();
             exibe(filtra());
         }
 
         protected override void InsertItem(int index, T item)
         {
+            if (!isExibindo) todos.Insert(index < Count ? todos.IndexOf(this[index]) : todos.Count, item);
             base.InsertItem(index, item);
-            if (!isExibindo) todos.Add(item);
         }
 
         protected override void RemoveItem(int index)
@@ -66,7 +88,14 @@ namespace Infra.Type
         {
             if (string.IsNullOrWhiteSpace(textoDaBusca)) return todos;
             var propriedades = TypeDescriptor.GetProperties(typeof(T)).Cast<PropertyDescriptor>().ToList();
-            return todos.Where(item => propriedades.Any(p => Convert.ToString(p.GetValue(item))?.IndexOf(textoDaBusca.Trim(), StringComparison.CurrentCultureIgnoreCase) >= 0));
+            return todos.Take(Math.Max(todos.Count - linhasFixas, 0))
+                .Where(item => propriedades.Any(p => Convert.ToString(p.GetValue(item))?.IndexOf(textoDaBusca.Trim(), StringComparison.CurrentCultureIgnoreCase) >= 0))
+                .Concat(fixas());
+        }
+
+        private IEnumerable<T> fixas()
+        {
+            return todos.Skip(Math.Max(todos.Count - linhasFixas, 0));
         }
 
         private void exibe(IEnumerable<T> itens)

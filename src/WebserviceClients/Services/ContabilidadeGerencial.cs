@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using DataTransfer.DTO;
 using Domain.entity;
@@ -12,5 +13,9 @@ namespace WebserviceClients.Services
         public static CentroDeCusto ConsultaCentroDeCusto(string sessionId, int id) => RestClient.Post<CentroDeCusto>("ContabilidadeGerencial/ConsultaCentroDeCusto", new object[] { id });
         public static IdentificadorDTO SalvaCentroDeCusto(string sessionId, CentroDeCusto centroDeCusto) => RestClient.Post<IdentificadorDTO>("ContabilidadeGerencial/SalvaCentroDeCusto", new object[] { centroDeCusto });
         public static void AlteraSituacaoDeCentrosDeCustos(string sessionId, int[] ids, bool ativo) => RestClient.Post("ContabilidadeGerencial/AlteraSituacaoDeCentrosDeCustos", new object[] { ids, ativo });
+        public static LancamentoContabilDTO ConsultaLancamentoContabil(string sessionId, int id) => RestClient.Post<LancamentoContabilDTO>("ContabilidadeGerencial/ConsultaLancamentoContabil", new object[] { id });
+        public static IdentificadorDTO SalvaLancamentoContabil(string sessionId, LancamentoContabilDTO lancamento) => RestClient.Post<IdentificadorDTO>("ContabilidadeGerencial/SalvaLancamentoContabil", new object[] { lancamento });
+        public static void ExcluiLancamentoContabil(string sessionId, int id) => RestClient.Post("ContabilidadeGerencial/ExcluiLancamentoContabil", new object[] { id });
+        public static LogContabilDTO ConsultaLogContabil(string sessionId, DateTime dataInicial, DateTime dataFinal) => RestClient.Post<LogContabilDTO>("ContabilidadeGerencial/ConsultaLogContabil", new object[] { dataInicial, dataFinal });
     }
 }

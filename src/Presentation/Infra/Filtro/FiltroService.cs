@@ -13,7 +13,7 @@ namespace Presentation.Infra.Filtro
         private List<T> originalData;
         private readonly Dictionary<string, SelectableList> opcoes = new Dictionary<string, SelectableList>();
 
-        public FiltroService(ExtendedBindingList<T> dados)
+        public FiltroService(IEnumerable<T> dados)
         {
             originalData = dados.ToList();
             FilteredData = originalData;

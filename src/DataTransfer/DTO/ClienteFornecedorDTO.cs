@@ -1,0 +1,8 @@
+namespace DataTransfer.DTO
+{
+    public class ClienteFornecedorDTO
+    {
+        public int Id { get; set; }
+        public string Nome { get; set; }
+    }
+}

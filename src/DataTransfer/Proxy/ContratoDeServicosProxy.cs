@@ -1,0 +1,7 @@
+namespace DataTransfer.Proxy
+{
+    public class ContratoDeServicosProxy
+    {
+        public int Id { get; set; }
+    }
+}

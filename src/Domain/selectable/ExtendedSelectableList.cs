@@ -1,0 +1,22 @@
+using System.Collections.Generic;
+using System.Linq;
+using Infra.Type;
+
+namespace Domain.selectable
+{
+    /// <summary>A list of items to tick (companies, years, …), each with its id.</summary>
+    public class ExtendedSelectableList : ExtendedBindingList<SelectableItem>
+    {
+        public List<int> SelectedIds()
+        {
+            return this.Where(i => i.Selected).Select(i => i.Id).ToList();
+        }
+
+        public void ApplySelectedIds(IEnumerable<int> ids)
+        {
+            var selecionados = new HashSet<int>(ids ?? Enumerable.Empty<int>());
+            foreach (var item in this) item.Selected = selecionados.Contains(item.Id);
+            ResetBindings();
+        }
+    }
+}

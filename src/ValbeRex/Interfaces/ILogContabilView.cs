@@ -1,0 +1,8 @@
+using GRBase.generico;
+
+namespace ValbeRex.Interfaces
+{
+    public interface ILogContabilView : IView
+    {
+    }
+}
