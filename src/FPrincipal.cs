@@ -23,7 +23,14 @@ namespace ValbeRex
             var lancamentos = new ToolStripMenuItem("Lançamentos");
             lancamentos.DropDownItems.Add(item("Lançamentos contábeis", () => abre(new Views.LancamentosContabeisView())));
             lancamentos.DropDownItems.Add(item("Log contábil", () => abre(new Views.LogContabilView())));
+            lancamentos.DropDownItems.Add(item("Conciliação financeiro-contábil", () => abre(new Views.ConciliacaoFinanceiroContabilView())));
             menu.Items.Add(lancamentos);
+            var livros = new ToolStripMenuItem("Livros");
+            livros.DropDownItems.Add(item("Diário contábil", () => abre(new Views.DiarioContabilView())));
+            menu.Items.Add(livros);
+            var relatorios = new ToolStripMenuItem("Relatórios");
+            relatorios.DropDownItems.Add(item("Balancete por ano agrícola", () => abre(new Views.BalancetePorAnoAgricolaView())));
+            menu.Items.Add(relatorios);
             Controls.Add(menu);
         }
 

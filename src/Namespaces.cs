@@ -2,3 +2,7 @@
 namespace DataTransfer.SelectObject { }
 namespace GRBase.components.Pager { }
 namespace Infra.Enumerations { }
+namespace AlsaRel.Extensions { }
+namespace Domain.helper { }
+namespace Facilities.Parametros { }
+namespace Infra.Extension { }

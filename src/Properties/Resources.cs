@@ -8,5 +8,8 @@ namespace ValbeRex.Properties
         internal static Bitmap baseline_get_app_black_18dp { get { return new Bitmap(16, 16); } }
         internal static Bitmap page_white_acrobat { get { return new Bitmap(16, 16); } }
         internal static Bitmap page_white_excel { get { return new Bitmap(16, 16); } }
+        internal static Bitmap page_white_add { get { return new Bitmap(16, 16); } }
+        internal static Bitmap page_white_edit { get { return new Bitmap(16, 16); } }
+        internal static Bitmap page_white_delete { get { return new Bitmap(16, 16); } }
     }
 }

@@ -22,6 +22,8 @@ namespace Stubs
             Servidor.Get("Caches/CentrosDeCustos", p => Dados.CentrosDeCustos.Select(c => c.ComoEntidade()).ToList());
             Servidor.Get("Caches/CentrosDeCustosDTO", p => Dados.CentrosDeCustos.Select(c => c.ComoDTO()).ToList());
             Servidor.Get("Caches/CentrosDeCustosAtivos", p => Dados.CentrosDeCustos.Where(c => c.Ativo).Select(c => c.ComoDTO()).ToList());
+            Servidor.Get("Caches/GrausDeContasContabeisDTO", p => Dados.GrausDeContasContabeis());
+            Servidor.Get("Caches/ContasCorrentesPermitidas", p => Dados.ContasCorrentes);
         }
     }
 }

@@ -1,5 +1,6 @@
 // Stand-in for the ERP application server: the service methods of ContabilidadeGerencial (POST ContabilidadeGerencial/{Metodo}).
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using DataTransfer.DTO;
 using Domain.entity;
@@ -20,6 +21,8 @@ namespace Stubs
             Servidor.Post("ContabilidadeGerencial/SalvaLancamentoContabil", SalvaLancamentoContabil);
             Servidor.Post("ContabilidadeGerencial/ExcluiLancamentoContabil", ExcluiLancamentoContabil);
             Servidor.Post("ContabilidadeGerencial/ConsultaLogContabil", ConsultaLogContabil);
+            Servidor.Post("ContabilidadeGerencial/ConsultaDiario", ConsultaDiario);
+            Servidor.Post("ContabilidadeGerencial/ConsultaBalancetePorAnoAgricola", ConsultaBalancetePorAnoAgricola);
         }
 
         private static object ListaCentrosDeCustosPorSituacao(Pedido pedido)
@@ -152,6 +155,85 @@ namespace Stubs
                 Itens = Dados.Log.Where(i => i.DataCriacao.Value.Date >= dataInicial && i.DataCriacao.Value.Date <= dataFinal)
                                  .OrderBy(i => i.DataCriacao).Cast<LogContabilDTO.Item>().ToList()
             };
+        }
+
+        /// <summary>One item per line of each entry of the period; the apportionments only when asked.</summary>
+        private static object ConsultaDiario(Pedido pedido)
+        {
+            var dataInicial = pedido.Argumento<DateTime>(0).Date;
+            var dataFinal = pedido.Argumento<DateTime>(1).Date;
+            var incluirRateios = pedido.Argumento<bool>(2);
+            return new DiarioContabilDTO
+            {
+                Partidas = Dados.Lancamentos
+                    .Where(l => l.DataReferencia.Value.Date >= dataInicial && l.DataReferencia.Value.Date <= dataFinal
+                                && (incluirRateios || (l.Origem != "Rateio" && l.Origem != "RateioPorCapacidade")))
+                    .OrderBy(l => l.DataReferencia.Value.Date).ThenBy(l => l.Id)
+                    .SelectMany(l => l.Partidas.OrderBy(p => p.Id).Select(p => Dados.PartidaDoDiario(l, p)))
+                    .ToList()
+            };
+        }
+
+        /// <summary>
+        /// Per account up to the grade asked: the balance before the year, the debits and credits of the year's entries and the balance after them.
+        /// An analytic account sums its lines; a synthetic one sums the accounts under it.
+        /// </summary>
+        private static object ConsultaBalancetePorAnoAgricola(Pedido pedido)
+        {
+            var filtro = pedido.Argumento<FiltroDoBalancetePorAnoAgricolaDTO>(0);
+            if (filtro == null) throw new Exception("Filtro não informado!");
+            var ano = Dados.AnosAgricolas.FirstOrDefault(a => a.Id == filtro.IdAnoAgricola);
+            if (ano == null) throw new Exception("Ano agrícola não encontrado!");
+            var grau = Dados.GrausDeContasContabeis().FirstOrDefault(g => g.Id == filtro.IdGrau);
+            if (grau == null) throw new Exception("Grau de conta contábil não encontrado!");
+
+            var idsEmpresas = filtro.IdsEmpresas ?? new List<int>();
+            var lancamentos = Dados.Lancamentos
+                .Where(l => idsEmpresas.Contains(l.IdEmpresa) && (filtro.IncluirEncerramentoDeExercicio || l.Origem != "EncerramentoDeExercicio"))
+                .ToList();
+
+            return new BalancetePorAnoAgricolaDTO
+            {
+                Detalhes = Dados.ContasContabeis
+                    .Where(c => c.Grau <= grau.Grau)
+                    .OrderBy(c => c.Classificacao, StringComparer.Ordinal)
+                    .Select(c => DetalheDoBalancete(c, lancamentos, ano))
+                    .Where(d => filtro.IncluirContasSemSaldo || d.SaldoInicial != 0 || d.Debitos != 0 || d.Creditos != 0 || d.SaldoAtual != 0)
+                    .ToList()
+            };
+        }
+
+        private static BalancetePorAnoAgricolaDTO.Detalhe DetalheDoBalancete(ContaContabilDTO conta, List<LancamentoContabilDTO> lancamentos, AnoAgricolaDTO ano)
+        {
+            var detalhe = new BalancetePorAnoAgricolaDTO.Detalhe
+            {
+                IdConta = conta.Id,
+                Grau = conta.Grau,
+                ClassificacaoConta = conta.Classificacao,
+                CodigoReduzidoConta = conta.CodigoReduzido,
+                NomeConta = conta.Nome
+            };
+
+            var filhas = Dados.ContasContabeis.Where(c => c.IdContaMae == conta.Id).ToList();
+            if (filhas.Count == 0)
+            {
+                var anteriores = lancamentos.Where(l => l.DataReferencia.Value.Date < ano.DataInicial.Date)
+                                            .SelectMany(l => l.Partidas).Where(p => p.IdContaContabil == conta.Id).ToList();
+                var doAno = lancamentos.Where(l => l.IdAnoAgricola == ano.Id)
+                                       .SelectMany(l => l.Partidas).Where(p => p.IdContaContabil == conta.Id).ToList();
+                detalhe.SaldoInicial = anteriores.Sum(p => (p.ValorDebito ?? 0) - (p.ValorCredito ?? 0));
+                detalhe.Debitos = doAno.Sum(p => p.ValorDebito ?? 0);
+                detalhe.Creditos = doAno.Sum(p => p.ValorCredito ?? 0);
+            }
+            foreach (var filha in filhas)
+            {
+                var daFilha = DetalheDoBalancete(filha, lancamentos, ano);
+                detalhe.SaldoInicial += daFilha.SaldoInicial;
+                detalhe.Debitos += daFilha.Debitos;
+                detalhe.Creditos += daFilha.Creditos;
+            }
+            detalhe.SaldoAtual = detalhe.SaldoInicial + detalhe.Debitos - detalhe.Creditos;
+            return detalhe;
         }
     }
 }

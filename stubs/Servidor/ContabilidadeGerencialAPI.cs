@@ -16,6 +16,8 @@ namespace Stubs
             Servidor.Get("ContabilidadeGerencialAPI/CentrosDeCustos/CentrosDeCustosDeNome", CentrosDeCustosDeNome);
             Servidor.Post("ContabilidadeGerencialAPI/CentrosDeCustos/Exclui", ExcluiCentroDeCustos);
             Servidor.Post("ContabilidadeGerencialAPI/Lancamentos/Lista", ListaLancamentos);
+            Servidor.Post("ContabilidadeGerencialAPI/Razao/Contabil", RazaoContabil);
+            Servidor.Post("ContabilidadeGerencialAPI/Razao/RegimeDeCaixa", RazaoRegimeDeCaixa);
         }
 
         private static object CentroDeCustos(Pedido pedido)
@@ -69,6 +71,90 @@ namespace Stubs
                 }).ToList(),
                 Empresas = Dados.Empresas.Where(e => lancamentos.Any(l => l.IdEmpresa == e.Id)).Select(e => new EmpresaDTO { Id = e.Id, Nome = e.Nome }).ToList()
             };
+        }
+
+        /// <summary>
+        /// The lines on the account of the entries that pass the filter, by date. The opening balance is that of the account's lines
+        /// (same companies, cost centres and units) before the first of the crop years asked, or before the initial date.
+        /// </summary>
+        private static object RazaoContabil(Pedido pedido)
+        {
+            var filtro = pedido.Le<FiltroDoRazaoContabilDTO>() ?? new FiltroDoRazaoContabilDTO();
+            if (!Dados.ContasContabeis.Any(c => c.Id == filtro.IdContaContabil)) throw new Exception("Conta contábil não encontrada!");
+            var idsAnosAgricolas = filtro.IdsAnosAgricolas ?? new List<int>();
+
+            var daConta = (from l in Dados.Lancamentos
+                           where Contem(filtro.IdsEmpresas, l.IdEmpresa)
+                           from p in l.Partidas
+                           where p.IdContaContabil == filtro.IdContaContabil
+                                 && Contem(filtro.IdsCentrosDeCustos, p.IdCentroDeCusto)
+                                 && Contem(filtro.IdsUnidadesDeNegocios, p.IdUnidadeDeNegocio)
+                           select new { Lancamento = l, Partida = p, Data = l.DataReferencia.Value.Date }).ToList();
+
+            var razao = new RazaoContabilDTO
+            {
+                Partidas = daConta
+                    .Where(i => Contem(idsAnosAgricolas, i.Lancamento.IdAnoAgricola)
+                                && (!filtro.ConsiderarDataInicial || i.Data >= filtro.DataInicial.Date)
+                                && (!filtro.ConsiderarDataFinal || i.Data <= filtro.DataFinal.Date))
+                    .OrderBy(i => i.Data).ThenBy(i => i.Lancamento.Id).ThenBy(i => i.Partida.Id)
+                    .Select(i => Dados.PartidaDoDiario(i.Lancamento, i.Partida))
+                    .ToList()
+            };
+
+            var primeiroAno = Dados.AnosAgricolas.Where(a => idsAnosAgricolas.Contains(a.Id)).OrderBy(a => a.DataInicial).FirstOrDefault();
+            DateTime? saldoAntesDe = null;
+            if (filtro.IsCalcularSaldoInicialDoAnoAgricola && primeiroAno != null) saldoAntesDe = primeiroAno.DataInicial.Date;
+            else if (filtro.ConsiderarDataInicial) saldoAntesDe = filtro.DataInicial.Date;
+            if (filtro.ConsiderarSaldoInicial && saldoAntesDe.HasValue)
+                razao.SaldoInicial = daConta.Where(i => i.Data < saldoAntesDe.Value).Sum(i => (i.Partida.ValorDebito ?? 0) - (i.Partida.ValorCredito ?? 0));
+            return razao;
+        }
+
+        /// <summary>
+        /// The ledger on the cash basis: only the paid lines, each dated by its payment. The opening balance is that of the lines
+        /// (same companies, cost centres and units) paid before the initial date.
+        /// </summary>
+        private static object RazaoRegimeDeCaixa(Pedido pedido)
+        {
+            var filtro = pedido.Le<FiltroDoRazaoRegimeDeCaixaDTO>() ?? new FiltroDoRazaoRegimeDeCaixaDTO();
+            if (!Dados.ContasContabeis.Any(c => c.Id == filtro.IdContaContabil)) throw new Exception("Conta contábil não encontrada!");
+            var idsUnidades = filtro.IdsUnidadesDeNegocios ?? new List<int>();
+
+            var pagas = (from l in Dados.Lancamentos
+                         where Contem(filtro.IdsEmpresas, l.IdEmpresa)
+                         from p in l.Partidas
+                         where p.IdContaContabil == filtro.IdContaContabil
+                               && p.DataDePagamento.HasValue
+                               && Contem(filtro.IdsCentrosDeCustos, p.IdCentroDeCusto)
+                               && (idsUnidades.Count == 0 || (p.IdUnidadeDeNegocio.HasValue ? idsUnidades.Contains(p.IdUnidadeDeNegocio.Value) : filtro.IncluirLancamentosSemUnidadeDefinida))
+                         select new { Lancamento = l, Partida = p, Data = p.DataDePagamento.Value.Date }).ToList();
+
+            var razao = new RazaoContabilDTO
+            {
+                Partidas = pagas
+                    .Where(i => Contem(filtro.IdsAnosAgricolas, i.Lancamento.IdAnoAgricola)
+                                && (!filtro.ConsiderarDataInicial || i.Data >= filtro.DataInicial.Date)
+                                && (!filtro.ConsiderarDataFinal || i.Data <= filtro.DataFinal.Date))
+                    .OrderBy(i => i.Data).ThenBy(i => i.Lancamento.Id).ThenBy(i => i.Partida.Id)
+                    .Select(i =>
+                    {
+                        var partida = Dados.PartidaDoDiario(i.Lancamento, i.Partida);
+                        partida.DataReferencia = i.Data;
+                        return partida;
+                    })
+                    .ToList()
+            };
+
+            if (filtro.ConsiderarDataInicial)
+                razao.SaldoInicial = pagas.Where(i => i.Data < filtro.DataInicial.Date).Sum(i => (i.Partida.ValorDebito ?? 0) - (i.Partida.ValorCredito ?? 0));
+            return razao;
+        }
+
+        /// <summary>An empty list (or none) takes every id; otherwise the id must be in it.</summary>
+        private static bool Contem(List<int> ids, int? id)
+        {
+            return ids == null || ids.Count == 0 || (id.HasValue && ids.Contains(id.Value));
         }
     }
 }

@@ -26,6 +26,8 @@ namespace Stubs
         public List<ClienteFornecedorDTO> ClientesFornecedores { get; set; } = new List<ClienteFornecedorDTO>();
         public List<ContratoDeServicosProxy> ContratosDeServicos { get; set; } = new List<ContratoDeServicosProxy>();
         public List<LancamentoContabilDTO> Lancamentos { get; set; } = new List<LancamentoContabilDTO>();
+        public List<ContaCorrenteDTO> ContasCorrentes { get; set; } = new List<ContaCorrenteDTO>();
+        public List<Movimentacao> Movimentacoes { get; set; } = new List<Movimentacao>();
 
         /// <summary>The accounting log: built at start from the seeded entries, then one item per line of each entry saved or deleted.</summary>
         [JsonIgnore]
@@ -113,6 +115,33 @@ namespace Stubs
                     Usuario = usuario
                 });
             }
+        }
+
+        /// <summary>One item per distinct grade of the chart of accounts, its id the grade, in order.</summary>
+        public List<GrauDeContaContabilDTO> GrausDeContasContabeis()
+        {
+            return ContasContabeis.Select(c => c.Grau).Distinct().OrderBy(g => g).Select(g => new GrauDeContaContabilDTO { Id = g, Grau = g }).ToList();
+        }
+
+        /// <summary>A line of an entry as the journal and the ledger show it.</summary>
+        public DiarioContabilDTO.Partida PartidaDoDiario(LancamentoContabilDTO lancamento, LancamentoContabilDTO.Partida partida)
+        {
+            return new DiarioContabilDTO.Partida
+            {
+                IdLancamento = lancamento.Id,
+                DataReferencia = lancamento.DataReferencia.Value,
+                IdEmpresa = lancamento.IdEmpresa,
+                IdAnoAgricola = lancamento.IdAnoAgricola,
+                IdUnidadeDeNegocio = partida.IdUnidadeDeNegocio,
+                IdContaContabil = partida.IdContaContabil,
+                Historico = lancamento.Historico,
+                NumeroDoDocumento = lancamento.NumeroDocumento,
+                Origem = lancamento.Origem,
+                NomeDoCentroDeCusto = CentrosDeCustos.FirstOrDefault(c => c.Id == partida.IdCentroDeCusto)?.Nome,
+                NomeDoClienteFornecedor = partida.NomeDoClienteFornecedor,
+                Natureza = (partida.ValorDebito ?? 0) != 0 ? "DEBITO" : "CREDITO",
+                Valor = (partida.ValorDebito ?? 0) != 0 ? partida.ValorDebito.Value : partida.ValorCredito ?? 0
+            };
         }
 
         public CentroDeCustoRegistro ConsultaCentroDeCusto(int id)

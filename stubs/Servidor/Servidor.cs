@@ -30,6 +30,7 @@ namespace Stubs
             Caches.Registra();
             ContabilidadeGerencial.Registra();
             ContabilidadeGerencialAPI.Registra();
+            ContabilidadeGerencial2.Registra();
         }
 
         static void Main(string[] args)

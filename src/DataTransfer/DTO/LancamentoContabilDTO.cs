@@ -51,6 +51,7 @@ namespace DataTransfer.DTO
             public string NomeDoClienteFornecedor { get; set; }
             public decimal? ValorDebito { get; set; }
             public decimal? ValorCredito { get; set; }
+            public DateTime? DataDePagamento { get; set; }
             public bool ExigeCentroDeCustos { get; set; }
             public bool ExigeUnidadeDeNegocios { get; set; }
 

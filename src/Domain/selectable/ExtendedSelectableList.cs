@@ -12,6 +12,13 @@ namespace Domain.selectable
             return this.Where(i => i.Selected).Select(i => i.Id).ToList();
         }
 
+        /// <summary>Ticks all the items, or none when all are ticked.</summary>
+        public void ComuteSelection()
+        {
+            var selecionar = this.Any(i => !i.Selected);
+            foreach (var item in this) item.Selected = selecionar;
+        }
+
         public void ApplySelectedIds(IEnumerable<int> ids)
         {
             var selecionados = new HashSet<int>(ids ?? Enumerable.Empty<int>());

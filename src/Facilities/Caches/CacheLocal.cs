@@ -13,6 +13,8 @@ namespace Facilities.Caches
         private static List<CentroDeCustoDTO> centrosDeCustosDTO;
         private static List<CentroDeCustoDTO> centrosDeCustosAtivos;
         private static List<ContratoDeServicosProxy> contratosDeServicosAtivos;
+        private static List<GrauDeContaContabilDTO> grausDeContasContabeisDTO;
+        private static List<ContaCorrenteDTO> contasCorrentesPermitidas;
 
         public static List<CentroDeCusto> CentrosDeCustos
         {
@@ -36,6 +38,19 @@ namespace Facilities.Caches
         {
             get { return contratosDeServicosAtivos ?? (contratosDeServicosAtivos = carrega<ContratoDeServicosProxy>("ContratosDeServicosAtivos")); }
             set { contratosDeServicosAtivos = value; }
+        }
+
+        public static List<GrauDeContaContabilDTO> GrausDeContasContabeisDTO
+        {
+            get { return grausDeContasContabeisDTO ?? (grausDeContasContabeisDTO = carrega<GrauDeContaContabilDTO>("GrausDeContasContabeisDTO")); }
+            set { grausDeContasContabeisDTO = value; }
+        }
+
+        /// <summary>The bank accounts the user may see.</summary>
+        public static List<ContaCorrenteDTO> ContasCorrentesPermitidas
+        {
+            get { return contasCorrentesPermitidas ?? (contasCorrentesPermitidas = carrega<ContaCorrenteDTO>("ContasCorrentesPermitidas")); }
+            set { contasCorrentesPermitidas = value; }
         }
 
         private static List<T> carrega<T>(string nome)

@@ -12,6 +12,31 @@ namespace Facilities.classes
             return grid.CurrentRow?.Index ?? -1;
         }
 
+        /// <summary>The index of the last row (the totals of a report), or -1.</summary>
+        public static int LastRowIndex(this DataGridView grid)
+        {
+            return grid.RowCount - 1;
+        }
+
+        /// <summary>Lets the column titles take more than one line.</summary>
+        public static void WrapColumnHeaders(this DataGridView grid)
+        {
+            grid.ColumnHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.True;
+            grid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+        }
+
+        /// <summary>Stops the grid from drawing while its rows change, until EndUpdate.</summary>
+        public static void BeginUpdate(this DataGridView grid)
+        {
+            grid.SuspendLayout();
+        }
+
+        public static void EndUpdate(this DataGridView grid)
+        {
+            grid.ResumeLayout();
+            grid.Refresh();
+        }
+
         public static List<int> SelectedIndexes(this DataGridView grid)
         {
             return grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(i => i).ToList();

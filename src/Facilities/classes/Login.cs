@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using DataTransfer.DTO;
 using WebserviceClients.Rest;
 
@@ -46,10 +47,23 @@ namespace Facilities.classes
             return DateTime.TryParse(GetPreferencia(chave), CultureInfo.InvariantCulture, DateTimeStyles.None, out var valor) ? valor : padrao;
         }
 
-        /// <summary>Keeps the preference for this session and on the server (dates as yyyy-MM-dd, numbers in the invariant culture).</summary>
+        public static DateTime? GetPreferenciaAsNullableDateTime(string chave)
+        {
+            return DateTime.TryParse(GetPreferencia(chave), CultureInfo.InvariantCulture, DateTimeStyles.None, out var valor) ? valor : (DateTime?)null;
+        }
+
+        public static List<int> GetPreferenciaAsIntList(string chave, List<int> padrao)
+        {
+            var texto = GetPreferencia(chave);
+            return texto == null ? padrao : texto.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToList();
+        }
+
+        /// <summary>Keeps the preference for this session and on the server (dates as yyyy-MM-dd, lists of ids separated by commas, numbers in the invariant culture).</summary>
         public static void SetPreferencia(string chave, object valor)
         {
-            var texto = valor is DateTime data ? data.ToString("yyyy-MM-dd") : Convert.ToString(valor, CultureInfo.InvariantCulture);
+            var texto = valor is DateTime data ? data.ToString("yyyy-MM-dd")
+                : valor is IEnumerable<int> ids ? string.Join(",", ids)
+                : Convert.ToString(valor, CultureInfo.InvariantCulture);
             preferencias[chave] = texto;
             RestClient.Post("Sessoes/SalvaPreferencia", new Dictionary<string, string> { { "Chave", chave }, { "Valor", texto } });
         }

@@ -17,7 +17,7 @@ namespace GRBase.generico
         public event PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>After the screen's Load has bound its controls, each bound control follows its view model's PropertyChanged
-        /// (Mono's bindings follow only "XChanged" events, .NET's also INotifyPropertyChanged).</summary>
+        /// (Mono's bindings follow only "XChanged" events, .NET's also INotifyPropertyChanged), except the text box being typed in.</summary>
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
@@ -25,7 +25,7 @@ namespace GRBase.generico
             foreach (var fonte in bindings.Select(b => b.DataSource).Distinct().Cast<INotifyPropertyChanged>())
                 fonte.PropertyChanged += (s, a) =>
                 {
-                    foreach (var binding in bindings.Where(b => b.DataSource == s && b.BindingMemberInfo.BindingField == a.PropertyName))
+                    foreach (var binding in bindings.Where(b => b.DataSource == s && b.BindingMemberInfo.BindingField == a.PropertyName && !(b.Control is TextBoxBase && b.Control.Focused)))
                         binding.ReadValue();
                 };
         }
@@ -33,6 +33,16 @@ namespace GRBase.generico
         private static IEnumerable<Control> controles(Control pai)
         {
             return pai.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(controles(c)));
+        }
+
+        /// <summary>The read-only grid of a list screen: it fills its container and selects one whole row at a time.</summary>
+        protected static DataGridView gradeDeLista()
+        {
+            return new DataGridView
+            {
+                Name = "grid", Dock = DockStyle.Fill, AutoGenerateColumns = false, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
+                SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, RowHeadersVisible = false
+            };
         }
 
         /// <summary>A grid column of the property, sorted by the screen; values formatted "#,##0.00" are aligned right.</summary>

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Runtime.CompilerServices;
 using System.Dynamic;
 
 namespace GRBase.viewModel
@@ -10,7 +11,7 @@ namespace GRBase.viewModel
         /// <summary>Names of the view model's properties: <c>ea.Nome</c> is "Nome".</summary>
         protected static readonly dynamic ea = new NomesDePropriedades();
 
-        protected void notify(string propertyName)
+        protected void notify([CallerMemberName] string propertyName = null)
         {
             notify(new PropertyChangedEventArgs(propertyName));
         }

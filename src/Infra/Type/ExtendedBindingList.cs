@@ -6,8 +6,9 @@ using System.Linq;
 
 namespace Infra.Type
 {
-    /// <summary>A binding list that can be searched by text and sorted by property; the search shows a part of its items and keeps the rest.</summary>
-    public class ExtendedBindingList<T> : BindingList<T>
+    /// <summary>A binding list that can be searched by text and sorted by property; the search shows a part of its items and keeps the rest.
+    /// Its columns are the properties of T, whatever the type of its first item (Mono's grids otherwise take that item's).</summary>
+    public class ExtendedBindingList<T> : BindingList<T>, ITypedList
     {
         private List<T> todos = new List<T>();
         private string textoDaBusca;
@@ -26,6 +27,16 @@ namespace Infra.Type
             var novos = itens.ToList();
             todos = novos;
             exibe(novos);
+        }
+
+        public PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors)
+        {
+            return TypeDescriptor.GetProperties(typeof(T));
+        }
+
+        public string GetListName(PropertyDescriptor[] listAccessors)
+        {
+            return typeof(T).Name;
         }
 
         public int LastIndex { get { return Count - 1; } }

@@ -24,13 +24,13 @@ namespace ValbeRex.ViewModels
 		private string textoParaBusca;
 		private bool incluirRateios;
 
-		public bool IsAnoAgricolaVisivel => ParametroDeSistemaCache.ValorDeParametro("VERTICAL") == "Agrícola";
+		public bool IsAnoAgricolaVisivel => Cache.ParametroDeSistemaCache.ValorDeParametro("VERTICAL") == "Agrícola";
 
-		public bool IsNumeroDoContratoVisivel => ParametroDeSistemaCache.ValorDeParametro("VERTICAL") == "Serviços";
+		public bool IsNumeroDoContratoVisivel => Cache.ParametroDeSistemaCache.ValorDeParametro("VERTICAL") == "Serviços";
 
-		public bool IsNomeDoProjetoVisivel => ParametroDeSistemaCache.ValorDeParametro("VERTICAL") == "Serviços";
+		public bool IsNomeDoProjetoVisivel => Cache.ParametroDeSistemaCache.ValorDeParametro("VERTICAL") == "Serviços";
 
-		public bool IsNomeDoRepresentanteVisivel => ParametroDeSistemaCache.ValorDeParametro("VERTICAL") == "Serviços";
+		public bool IsNomeDoRepresentanteVisivel => Cache.ParametroDeSistemaCache.ValorDeParametro("VERTICAL") == "Serviços";
 
 		public bool IsAlteracaoPermitida => Login.PodeAcessar(252);
 
@@ -130,7 +130,7 @@ namespace ValbeRex.ViewModels
 				view.showDefaultCursor();
 
 				var isSomenteLeitura = !IsAlteracaoPermitida;
-				view.EditaLancamento(lancamento, isSomenteLeitura);
+				if (view.EditaLancamento(lancamento, isSomenteLeitura)) carregaDetalhes();
 			}
 			catch (ArgumentOutOfRangeException)
 			{

@@ -57,11 +57,7 @@ namespace ValbeRex.Views
             var painel = new Panel { Dock = DockStyle.Top, Height = 32 };
             painel.Controls.AddRange(new Control[] { new Label { Text = "Localizar:", Left = 6, Top = 9, Width = 62 }, tbLocalizar });
 
-            grid = new DataGridView
-            {
-                Name = "grid", Dock = DockStyle.Fill, AutoGenerateColumns = false, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
-                SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, RowHeadersVisible = false
-            };
+            grid = gradeDeLista();
             grid.Columns.AddRange(
                 coluna("DataReferencia", "Data", 80, "dd/MM/yyyy"),
                 coluna("Id", "Lançamento", 80, "#,###"),

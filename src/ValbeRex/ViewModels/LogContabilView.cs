@@ -46,11 +46,7 @@ namespace ValbeRex.Views
                 new Label { Text = "Período:", Left = 6, Top = 9, Width = 54 }, lbPeriodo,
                 new Label { Text = "Localizar:", Left = 276, Top = 9, Width = 62 }, tbLocalizar });
 
-            grid = new DataGridView
-            {
-                Name = "grid", Dock = DockStyle.Fill, AutoGenerateColumns = false, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
-                SelectionMode = DataGridViewSelectionMode.FullRowSelect, RowHeadersVisible = false
-            };
+            grid = gradeDeLista();
             grid.Columns.AddRange(
                 coluna("DataCriacao", "Data", 80, "dd/MM/yyyy"),
                 coluna("HoraCriacao", "Hora", 60, "HH:mm:ss"),

@@ -17,5 +17,7 @@ namespace WebserviceClients.Services
         public static IdentificadorDTO SalvaLancamentoContabil(string sessionId, LancamentoContabilDTO lancamento) => RestClient.Post<IdentificadorDTO>("ContabilidadeGerencial/SalvaLancamentoContabil", new object[] { lancamento });
         public static void ExcluiLancamentoContabil(string sessionId, int id) => RestClient.Post("ContabilidadeGerencial/ExcluiLancamentoContabil", new object[] { id });
         public static LogContabilDTO ConsultaLogContabil(string sessionId, DateTime dataInicial, DateTime dataFinal) => RestClient.Post<LogContabilDTO>("ContabilidadeGerencial/ConsultaLogContabil", new object[] { dataInicial, dataFinal });
+        public static DiarioContabilDTO ConsultaDiario(string sessionId, DateTime dataInicial, DateTime dataFinal, bool incluirRateios) => RestClient.Post<DiarioContabilDTO>("ContabilidadeGerencial/ConsultaDiario", new object[] { dataInicial, dataFinal, incluirRateios });
+        public static BalancetePorAnoAgricolaDTO ConsultaBalancetePorAnoAgricola(string sessionId, FiltroDoBalancetePorAnoAgricolaDTO filtro) => RestClient.Post<BalancetePorAnoAgricolaDTO>("ContabilidadeGerencial/ConsultaBalancetePorAnoAgricola", new object[] { filtro });
     }
 }

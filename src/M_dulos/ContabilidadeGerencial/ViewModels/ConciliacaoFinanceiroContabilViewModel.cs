@@ -263,7 +263,7 @@ namespace ValbeRex.ViewModels
                 lancamento.Partidas.Add(new LancamentoContabilDTO.Partida { ValorCredito = 0 });
                 var empresa = Facilities.Caches.Cache.EmpresaCache.Consulta(lancamento.IdEmpresa);
                 lancamento.NomeDaEmpresa = (empresa == null) ? string.Empty : empresa.Nome;
-                if (!view.EditaLancamento(lancamento, isSomenteLeitura: false))
+                if (!view.EditaLancamento(lancamento, isModoConsulta: false))
                     return false;
                 carregaConciliacao();
                 return true;

@@ -10,8 +10,8 @@ namespace Presentation.Infra.Filtro
     /// <summary>Column auto-filter over a list: per column, the values whose rows stay visible.</summary>
     public class FiltroService<T>
     {
-        private List<T> originalData;
-        private readonly Dictionary<string, SelectableList> opcoes = new Dictionary<string, SelectableList>();
+        protected List<T> originalData;
+        protected readonly Dictionary<string, SelectableList> opcoes = new Dictionary<string, SelectableList>();
 
         public FiltroService(IEnumerable<T> dados)
         {

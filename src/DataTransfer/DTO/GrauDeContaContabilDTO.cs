@@ -1,0 +1,9 @@
+namespace DataTransfer.DTO
+{
+    /// <summary>A grade of the chart of accounts (1 the groups, the highest the analytic accounts).</summary>
+    public class GrauDeContaContabilDTO
+    {
+        public int Id { get; set; }
+        public int Grau { get; set; }
+    }
+}
