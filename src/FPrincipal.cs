@@ -27,6 +27,9 @@ namespace ValbeRex
             menu.Items.Add(lancamentos);
             var livros = new ToolStripMenuItem("Livros");
             livros.DropDownItems.Add(item("Diário contábil", () => abre(new Views.DiarioContabilView())));
+            livros.DropDownItems.Add(item("Livro diário", () => abre(new Views.LivroDiarioView())));
+            livros.DropDownItems.Add(item("Livro razão", () => abre(new Views.LivroRazaoView())));
+            livros.DropDownItems.Add(item("Livro caixa", () => abre(new FLivroCaixa())));
             menu.Items.Add(livros);
             var relatorios = new ToolStripMenuItem("Relatórios");
             relatorios.DropDownItems.Add(item("Balancete por ano agrícola", () => abre(new Views.BalancetePorAnoAgricolaView())));

@@ -1,5 +1,6 @@
 using System;
 using System.Configuration;
+using System.Globalization;
 using System.Windows.Forms;
 using Facilities.classes;
 using Presentation.Infra.Context;
@@ -11,6 +12,7 @@ namespace ValbeRex
         [STAThread]
         public static void Main()
         {
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = new CultureInfo("pt-BR");
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             try

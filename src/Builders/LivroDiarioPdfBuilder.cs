@@ -163,7 +163,7 @@ namespace ValbeRex.Builders
             t.WidthPercentage = 100;
             t.SetWidths(largurasDasColunas);
            
-            t.DefaultCell.BackgroundColor = iTextSharp.text.Color.WHITE;
+            t.DefaultCell.BackgroundColor = iTextSharp.text.BaseColor.White;
             t.DefaultCell.BorderWidth = 0.3f;
             t.DefaultCell.VerticalAlignment = VERTICAL_ALIGN_CENTER;
             t.DefaultCell.HorizontalAlignment = HORIZONTAL_ALIGN_LEFT;

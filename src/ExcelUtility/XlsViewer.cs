@@ -51,7 +51,7 @@ namespace ExcelUtility
                 }
             }
 
-            var caminho = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
+            var caminho = new ExcelFileNameGenerator().Name();
             using (var arquivo = new FileStream(caminho, FileMode.Create, FileAccess.Write))
                 workbook.Write(arquivo, false);
             AbridorDeArquivos.Abre(caminho);

@@ -11,5 +11,6 @@ namespace ValbeRex.Properties
         internal static Bitmap page_white_add { get { return new Bitmap(16, 16); } }
         internal static Bitmap page_white_edit { get { return new Bitmap(16, 16); } }
         internal static Bitmap page_white_delete { get { return new Bitmap(16, 16); } }
+        internal static Bitmap preferencias { get { return new Bitmap(16, 16); } }
     }
 }

@@ -132,7 +132,7 @@ namespace ValbeRex.Views
         #region Eventos do ViewModel
         public void ExibeDiario(string url)
         {
-          webBrowser.Url = new Uri(url);
+          ExibePdf(webBrowser, url);
         }
         
         public bool EditaModelo(ModeloDeDocumentoDTO modelo, bool modoConsulta)

@@ -13,6 +13,127 @@ namespace Stubs
         public static void Registra()
         {
             Servidor.Post("ContabilidadeGerencial2/ConsultaConciliacaoFinanceiroContabil", ConsultaConciliacaoFinanceiroContabil);
+            Servidor.Post("ContabilidadeGerencial2/ConsultaLivroDiario", ConsultaLivroDiario);
+            Servidor.Post("ContabilidadeGerencial2/MontaLivroCaixa", MontaLivroCaixa);
+        }
+
+        /// <summary>
+        /// The journal book: the lines of the companies' entries in the period, one movement per day with the day's sums,
+        /// and the statements filled in from the "… DIÁRIO" templates.
+        /// </summary>
+        private static object ConsultaLivroDiario(Pedido pedido)
+        {
+            var filtro = pedido.Argumento<FiltroDoLivroDiarioDTO>(0);
+            if (filtro == null) throw new Exception("Filtro não informado!");
+            var dataInicial = filtro.DataInicial.Date;
+            var dataFinal = filtro.DataFinal.Date;
+            var empresas = Dados.ConsultaEmpresas(filtro.IdsEmpresas);
+
+            var livro = new LivroDiarioDTO
+            {
+                IncluirTermosDeAberturaEEncerramento = filtro.IncluirTermosDeAberturaEEncerramento,
+                TermoDeAbertura = Dados.Termo("TERMO DE ABERTURA DIÁRIO", empresas, dataInicial, dataFinal),
+                TermoDeEncerramento = Dados.Termo("TERMO DE ENCERRAMENTO DIÁRIO", empresas, dataInicial, dataFinal),
+                Cabecalho = new LivroDiarioDTO.CabecalhoDTO
+                {
+                    NomeDaEmpresa = string.Join(", ", empresas.Select(e => e.RazaoSocial)),
+                    DataInicial = filtro.DataInicial,
+                    DataFinal = filtro.DataFinal
+                }
+            };
+
+            var dias = Dados.Lancamentos
+                .Where(l => empresas.Any(e => e.Id == l.IdEmpresa) && l.DataReferencia.Value.Date >= dataInicial && l.DataReferencia.Value.Date <= dataFinal)
+                .GroupBy(l => l.DataReferencia.Value.Date)
+                .OrderBy(d => d.Key);
+            foreach (var dia in dias)
+            {
+                var movimento = new LivroDiarioDTO.MovimentoDTO
+                {
+                    Data = dia.Key,
+                    Partidas = dia.OrderBy(l => l.Id)
+                        .SelectMany(l => l.Partidas.OrderBy(p => p.Id).Select(p => new LivroDiarioDTO.PartidaDTO
+                        {
+                            CodigoReduzido = p.CodigoReduzidoDaContaContabil ?? 0,
+                            NomeDaConta = p.NomeDaContaContabil,
+                            Historico = l.Historico,
+                            ValorDebito = p.ValorDebito,
+                            ValorCredito = p.ValorCredito
+                        }))
+                        .ToList()
+                };
+                movimento.ValorDebito = movimento.Partidas.Sum(p => p.ValorDebito ?? 0);
+                movimento.ValorCredito = movimento.Partidas.Sum(p => p.ValorCredito ?? 0);
+                livro.Movimentos.Add(movimento);
+            }
+            return livro;
+        }
+
+        /// <summary>
+        /// The cash book: each line of the companies' entries in the period on a cash or bank account (the accounting account of
+        /// one of the company's bank accounts), with its counterpart: the entry's first line on another account, or, in a transfer
+        /// between cash and bank accounts, its other line. The balance runs from that of those lines before the initial date.
+        /// </summary>
+        private static object MontaLivroCaixa(Pedido pedido)
+        {
+            var filtro = pedido.Argumento<LivroCaixaDTO.Filtro>(0);
+            if (filtro == null) throw new Exception("Filtro não informado!");
+            var dataInicial = filtro.DataInicial.Date;
+            var dataFinal = filtro.DataFinal.Date;
+            var empresas = Dados.ConsultaEmpresas(filtro.IdsEmpresas);
+
+            Func<LancamentoContabilDTO, LancamentoContabilDTO.Partida, bool> deCaixa =
+                (l, p) => Dados.ContasCorrentes.Any(c => c.IdEmpresa == l.IdEmpresa && c.IdContaContabil == p.IdContaContabil);
+            var lancamentos = Dados.Lancamentos.Where(l => empresas.Any(e => e.Id == l.IdEmpresa)).ToList();
+
+            var saldo = lancamentos.Where(l => l.DataReferencia.Value.Date < dataInicial)
+                                   .SelectMany(l => l.Partidas.Where(p => deCaixa(l, p)))
+                                   .Sum(p => (p.ValorDebito ?? 0) - (p.ValorCredito ?? 0));
+
+            var livro = new LivroCaixaDTO
+            {
+                NomesDasEmpresas = string.Join(", ", empresas.Select(e => e.RazaoSocial)),
+                Periodo = Dados.Data(dataInicial) + " a " + Dados.Data(dataFinal)
+            };
+            var doPeriodo = lancamentos.Where(l => l.DataReferencia.Value.Date >= dataInicial && l.DataReferencia.Value.Date <= dataFinal)
+                                       .OrderBy(l => l.DataReferencia.Value.Date).ThenBy(l => l.Id);
+            foreach (var lancamento in doPeriodo)
+            {
+                foreach (var partida in lancamento.Partidas.OrderBy(p => p.Id).Where(p => deCaixa(lancamento, p)))
+                {
+                    var contraPartida = lancamento.Partidas.OrderBy(p => p.Id).FirstOrDefault(p => !deCaixa(lancamento, p))
+                                        ?? lancamento.Partidas.OrderBy(p => p.Id).FirstOrDefault(p => p.Id != partida.Id);
+                    var conta = Dados.ContasContabeis.First(c => c.Id == partida.IdContaContabil);
+                    saldo += (partida.ValorDebito ?? 0) - (partida.ValorCredito ?? 0);
+
+                    var detalhe = new LivroCaixaDTO.Detalhe
+                    {
+                        IdLancamentoContabil = lancamento.Id,
+                        DataReferencia = lancamento.DataReferencia.Value.Date,
+                        Historico = lancamento.Historico,
+                        NomeFavorecido = partida.NomeDoClienteFornecedor,
+                        CodigoReduzidoDaContaContabil = conta.CodigoReduzido,
+                        ClassificacaoContabil = conta.Classificacao,
+                        NomeDaContaContabil = conta.Nome,
+                        ValorEntrada = partida.ValorDebito,
+                        ValorSaida = partida.ValorCredito,
+                        ValorSaldo = saldo
+                    };
+                    if (contraPartida != null)
+                    {
+                        var contaDaContraPartida = Dados.ContasContabeis.First(c => c.Id == contraPartida.IdContaContabil);
+                        var centroDeCusto = Dados.CentrosDeCustos.FirstOrDefault(c => c.Id == contraPartida.IdCentroDeCusto);
+                        if (string.IsNullOrEmpty(detalhe.NomeFavorecido)) detalhe.NomeFavorecido = contraPartida.NomeDoClienteFornecedor;
+                        detalhe.CodigoReduzidoDaContraPartida = contaDaContraPartida.CodigoReduzido;
+                        detalhe.ClassificacaoDaContraPartida = contaDaContraPartida.Classificacao;
+                        detalhe.NomeDaContraPartida = contaDaContraPartida.Nome;
+                        detalhe.NomeDaUnidadeDeNegocio = Dados.UnidadesDeNegocio.FirstOrDefault(u => u.Id == (contraPartida.IdUnidadeDeNegocio ?? centroDeCusto?.IdUnidade))?.Nome;
+                        detalhe.NomeDoCentroDeCusto = centroDeCusto?.Nome;
+                    }
+                    livro.Detalhes.Add(detalhe);
+                }
+            }
+            return livro;
         }
 
         /// <summary>

@@ -18,6 +18,7 @@ namespace Stubs
             Servidor.Post("ContabilidadeGerencialAPI/Lancamentos/Lista", ListaLancamentos);
             Servidor.Post("ContabilidadeGerencialAPI/Razao/Contabil", RazaoContabil);
             Servidor.Post("ContabilidadeGerencialAPI/Razao/RegimeDeCaixa", RazaoRegimeDeCaixa);
+            Servidor.Post("ContabilidadeGerencialAPI/LivroRazao", LivroRazao);
         }
 
         private static object CentroDeCustos(Pedido pedido)
@@ -149,6 +150,91 @@ namespace Stubs
             if (filtro.ConsiderarDataInicial)
                 razao.SaldoInicial = pagas.Where(i => i.Data < filtro.DataInicial.Date).Sum(i => (i.Partida.ValorDebito ?? 0) - (i.Partida.ValorCredito ?? 0));
             return razao;
+        }
+
+        /// <summary>
+        /// The general-ledger book: per analytic account asked (none: every one with lines in the period) of the companies' entries,
+        /// the balance before the initial date and then the lines of the period with the running balance; by classification.
+        /// An account without lines in the period and with no opening balance is left out. The statements come from the "… RAZÃO" templates.
+        /// </summary>
+        private static object LivroRazao(Pedido pedido)
+        {
+            var filtro = pedido.Le<FiltroDoLivroRazaoDTO>();
+            if (filtro == null) throw new Exception("Filtro não informado!");
+            var dataInicial = filtro.DataInicial.Date;
+            var dataFinal = filtro.DataFinal.Date;
+            var empresas = Dados.ConsultaEmpresas(filtro.IdsEmpresas);
+            var idsContas = filtro.IdsContas ?? new List<int>();
+
+            var pedidas = idsContas.Distinct().Select(id =>
+            {
+                var conta = Dados.ContasContabeis.FirstOrDefault(c => c.Id == id);
+                if (conta == null) throw new Exception("Conta contábil não encontrada!");
+                return conta;
+            }).ToList();
+
+            var daEmpresa = (from l in Dados.Lancamentos
+                             where empresas.Any(e => e.Id == l.IdEmpresa)
+                             from p in l.Partidas
+                             select new { Lancamento = l, Partida = p, Data = l.DataReferencia.Value.Date }).ToList();
+            var doPeriodo = daEmpresa.Where(i => i.Data >= dataInicial && i.Data <= dataFinal).ToList();
+
+            var analiticas = Dados.ContasContabeis.Where(c => !Dados.ContasContabeis.Any(f => f.IdContaMae == c.Id));
+            var contas = idsContas.Count == 0
+                ? analiticas.Where(c => doPeriodo.Any(i => i.Partida.IdContaContabil == c.Id)).ToList()
+                : analiticas.Where(c => idsContas.Contains(c.Id)).ToList();
+
+            var livro = new LivroRazaoDTO
+            {
+                IsIncluirTermosDeAberturaEEncerramento = filtro.IncluirTermosDeAberturaEEncerramento,
+                TermoDeAbertura = Dados.Termo("TERMO DE ABERTURA RAZÃO", empresas, dataInicial, dataFinal),
+                TermoDeEncerramento = Dados.Termo("TERMO DE ENCERRAMENTO RAZÃO", empresas, dataInicial, dataFinal),
+                Cabecalho = new LivroRazaoDTO.CabecalhoDTO
+                {
+                    NomeDaEmpresa = string.Join(", ", empresas.Select(e => e.RazaoSocial)),
+                    NomeDaConta = idsContas.Count == 0 ? "Todas" : string.Join(", ", pedidas.Select(c => c.Nome)),
+                    DataInicial = filtro.DataInicial,
+                    DataFinal = filtro.DataFinal
+                }
+            };
+
+            foreach (var conta in contas.OrderBy(c => c.Classificacao, StringComparer.Ordinal))
+            {
+                var saldo = daEmpresa.Where(i => i.Partida.IdContaContabil == conta.Id && i.Data < dataInicial)
+                                     .Sum(i => (i.Partida.ValorDebito ?? 0) - (i.Partida.ValorCredito ?? 0));
+                var daConta = doPeriodo.Where(i => i.Partida.IdContaContabil == conta.Id)
+                                       .OrderBy(i => i.Data).ThenBy(i => i.Lancamento.Id).ThenBy(i => i.Partida.Id).ToList();
+                if (daConta.Count == 0 && saldo == 0) continue;
+
+                var razao = new LivroRazaoDTO.RazaoDTO { IdConta = conta.Id };
+                razao.Partidas.Add(new LivroRazaoDTO.PartidaDTO { Data = dataInicial, Historico = "Saldo anterior", ValorSaldo = saldo });
+                foreach (var item in daConta)
+                {
+                    saldo += (item.Partida.ValorDebito ?? 0) - (item.Partida.ValorCredito ?? 0);
+                    razao.Partidas.Add(new LivroRazaoDTO.PartidaDTO
+                    {
+                        Data = item.Data,
+                        Historico = item.Lancamento.Historico,
+                        ValorDebito = item.Partida.ValorDebito,
+                        ValorCredito = item.Partida.ValorCredito,
+                        ValorSaldo = saldo
+                    });
+                }
+                livro.Razoes.Add(razao);
+                livro.Contas.Add(new ContaContabilDTO
+                {
+                    Id = conta.Id,
+                    IdContaMae = conta.IdContaMae,
+                    Classificacao = conta.Classificacao,
+                    Nome = conta.Nome,
+                    CodigoReduzido = conta.CodigoReduzido,
+                    Grau = conta.Grau,
+                    Ativa = conta.Ativa,
+                    Natureza = conta.Natureza,
+                    GrupoDoDRE = conta.GrupoDoDRE
+                });
+            }
+            return livro;
         }
 
         /// <summary>An empty list (or none) takes every id; otherwise the id must be in it.</summary>

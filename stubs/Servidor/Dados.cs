@@ -1,6 +1,7 @@
 // Stand-in for the ERP application server: its data, in memory, read from dados.json beside the assembly.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -28,6 +29,7 @@ namespace Stubs
         public List<LancamentoContabilDTO> Lancamentos { get; set; } = new List<LancamentoContabilDTO>();
         public List<ContaCorrenteDTO> ContasCorrentes { get; set; } = new List<ContaCorrenteDTO>();
         public List<Movimentacao> Movimentacoes { get; set; } = new List<Movimentacao>();
+        public List<ModeloDeDocumentoDTO> ModelosDeDocumentos { get; set; } = new List<ModeloDeDocumentoDTO>();
 
         /// <summary>The accounting log: built at start from the seeded entries, then one item per line of each entry saved or deleted.</summary>
         [JsonIgnore]
@@ -52,6 +54,8 @@ namespace Stubs
                 lancamento.TimeStamp = dados.NovoTimeStamp();
                 dados.RegistraLog(lancamento, "I", lancamento.DataReferencia, "admin");
             }
+            foreach (var modelo in dados.ModelosDeDocumentos)
+                modelo.TimeStamp = dados.NovoTimeStamp();
             return dados;
         }
 
@@ -165,6 +169,36 @@ namespace Stubs
             centroDeCusto.AbreviaturaDaUnidadeDeMedidaDoProduto = item?.Unidade?.Abreviatura;
 
             centroDeCusto.NomeDaUnidadeDeMedida = UnidadesDeMedida.FirstOrDefault(u => u.Id == centroDeCusto.IdUnidadeDeMedida)?.Abreviatura;
+        }
+
+        /// <summary>The companies of those ids, in the order of the data.</summary>
+        public List<EmpresaDTO> ConsultaEmpresas(List<int> ids)
+        {
+            return Empresas.Where(e => ids != null && ids.Contains(e.Id)).ToList();
+        }
+
+        /// <summary>The stored template of that name (trimmed, any case), or null.</summary>
+        public ModeloDeDocumentoDTO ModeloDeNome(string nome)
+        {
+            return ModelosDeDocumentos.FirstOrDefault(m => string.Equals(m.Nome?.Trim(), nome?.Trim(), StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>The text of the template of that name with the companies' names and CNPJs and the period filled in, or null when there is none.</summary>
+        public string Termo(string nomeDoModelo, List<EmpresaDTO> empresas, DateTime dataInicial, DateTime dataFinal)
+        {
+            var modelo = ModeloDeNome(nomeDoModelo);
+            if (modelo == null) return null;
+            return modelo.Texto
+                .Replace("[Empresa]", string.Join(", ", empresas.Select(e => e.RazaoSocial)))
+                .Replace("[CNPJ]", string.Join(", ", empresas.Select(e => e.CnpjCpf)))
+                .Replace("[Data Inicial]", Data(dataInicial))
+                .Replace("[Data Final]", Data(dataFinal));
+        }
+
+        /// <summary>A date as the books show it: dd/MM/yyyy.</summary>
+        public static string Data(DateTime data)
+        {
+            return data.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
         }
 
         /// <summary>A new row version: 8 bytes of a counter, most significant first.</summary>

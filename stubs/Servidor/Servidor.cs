@@ -31,6 +31,7 @@ namespace Stubs
             ContabilidadeGerencial.Registra();
             ContabilidadeGerencialAPI.Registra();
             ContabilidadeGerencial2.Registra();
+            Ferramentas.Registra();
         }
 
         static void Main(string[] args)

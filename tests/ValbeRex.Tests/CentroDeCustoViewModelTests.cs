@@ -23,6 +23,9 @@ namespace ValbeRex.Tests
             public bool Confirma(string mensagem) => true;
             public bool SelecionaOpcoesDeAutoFiltro(Domain.selectable.SelectableList opcoes) => true;
             public bool EditaPeriodo(DataTransfer.DTO.PeriodoDTO periodo, int maxDias = 0) => true;
+            public List<int> SelecionaMultiplosItens(string titulo, Domain.selectable.ExtendedSelectableList itens, List<int> ids, bool isToCheckAll) => ids;
+            public List<int> SelecionaContasContabeis(List<int> ids) => ids;
+            public void ApresentaDocumentoExcel(string caminho) { }
         }
 
         public CentroDeCustoViewModelTests()

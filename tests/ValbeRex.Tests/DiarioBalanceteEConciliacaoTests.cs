@@ -35,12 +35,6 @@ namespace ValbeRex.Tests
             }));
         }
 
-        private static T abre<T>(T form) where T : Form
-        {
-            form.Show();
-            Application.DoEvents();
-            return form;
-        }
 
         private static List<T> linhas<T>(Form form)
         {
@@ -73,7 +67,7 @@ namespace ValbeRex.Tests
         [Fact]
         public void DiarioListaAsPartidasDoPeriodoEOsRateiosQuandoPedido()
         {
-            using (var diario = abre(new DiarioContabilView()))
+            using (var diario = Tela.Abre(new DiarioContabilView()))
             {
                 var detalhes = linhas<DiarioContabilViewModel.Detalhe>(diario);
                 Assert.Equal(new[] { "14", "15", "16", "17", "18" }, detalhes.Take(detalhes.Count - 1).Select(d => d.IdLancamento).Distinct());
@@ -88,7 +82,7 @@ namespace ValbeRex.Tests
         [Fact]
         public void DiarioAlteraOLancamentoEMostraAMudanca()
         {
-            using (var diario = abre(new DiarioContabilView()))
+            using (var diario = Tela.Abre(new DiarioContabilView()))
             {
                 seleciona(diario, linhas<DiarioContabilViewModel.Detalhe>(diario).FindIndex(d => d.IdLancamento == "17"));
                 Tela.QuandoAbrir<LancamentoContabilView>(editor =>
@@ -106,7 +100,7 @@ namespace ValbeRex.Tests
         [Fact]
         public void PeriodoAcimaDoMaximoERecusado()
         {
-            using (var diario = abre(new DiarioContabilView()))
+            using (var diario = Tela.Abre(new DiarioContabilView()))
             {
                 string recusa = null;
                 Tela.QuandoAbrir<PeriodoView>(periodo =>
@@ -115,7 +109,7 @@ namespace ValbeRex.Tests
                     recusa = mensagemAo(() => Tela.Campo<Button>(periodo, "btOk").PerformClick());
                     Tela.Campo<Button>(periodo, "btCancelar").PerformClick();
                 });
-                typeof(DiarioContabilView).GetMethod("lbPeriodo_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(diario, new object[] { null, EventArgs.Empty });
+                Tela.Clique(diario, "lbPeriodo_Click");
 
                 Assert.Equal("O período não pode ser superior a 1460 dias!", recusa);
                 Assert.Equal(new DateTime(2026, 11, 1), Tela.Campo<DiarioContabilViewModel>(diario, "viewModel").DataInicial);
@@ -125,7 +119,7 @@ namespace ValbeRex.Tests
         [Fact]
         public void DiarioEscondeColunasEscolhidasEExportaParaExcelEPdf()
         {
-            using (var diario = abre(new DiarioContabilView()))
+            using (var diario = Tela.Abre(new DiarioContabilView()))
             {
                 Tela.QuandoAbrir<FSelecionaColunas>(f =>
                 {
@@ -147,14 +141,14 @@ namespace ValbeRex.Tests
                 clica(diario, "mnExportarParaPdf");
                 Assert.Equal("%PDF", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(Tela.ArquivoAberto()), 0, 4));
             }
-            using (var reaberto = abre(new DiarioContabilView()))
+            using (var reaberto = Tela.Abre(new DiarioContabilView()))
                 Assert.False(Tela.Campo<DataGridView>(reaberto, "grid").Columns["Historico"].Visible);
         }
 
         [Fact]
         public void BalanceteDaContaSomaSuasPartidasDoAnoESaldoAnterior()
         {
-            using (var balancete = abre(new BalancetePorAnoAgricolaView()))
+            using (var balancete = Tela.Abre(new BalancetePorAnoAgricolaView()))
             {
                 var detalhes = linhas<BalancetePorAnoAgricolaViewModel.Detalhe>(balancete);
                 var banco = detalhes.Single(d => d.IdConta == 7);
@@ -173,7 +167,7 @@ namespace ValbeRex.Tests
         [Fact]
         public void RazaoDaContaDoBalanceteAcumulaOSaldoAteOSaldoAtual()
         {
-            using (var balancete = abre(new BalancetePorAnoAgricolaView()))
+            using (var balancete = Tela.Abre(new BalancetePorAnoAgricolaView()))
             {
                 var detalhes = linhas<BalancetePorAnoAgricolaViewModel.Detalhe>(balancete);
                 seleciona(balancete, detalhes.FindIndex(d => d.ClassificacaoConta == "1.1.1"));
@@ -199,7 +193,7 @@ namespace ValbeRex.Tests
         [Fact]
         public void FiltroDoBalanceteRecusaSemEmpresaEMudaOAno()
         {
-            using (var balancete = abre(new BalancetePorAnoAgricolaView()))
+            using (var balancete = Tela.Abre(new BalancetePorAnoAgricolaView()))
             {
                 string recusa = null;
                 Tela.QuandoAbrir<FiltroDoBalancetePorAnoAgricolaView>(filtro =>
@@ -224,14 +218,14 @@ namespace ValbeRex.Tests
         [Fact]
         public void ConciliacaoDaContaEscolhidaMostraAsDiferencas()
         {
-            using (var conciliacao = abre(new ConciliacaoFinanceiroContabilView()))
+            using (var conciliacao = Tela.Abre(new ConciliacaoFinanceiroContabilView()))
             {
                 Tela.QuandoAbrir<SelecaoDeContasCorrentesView>(f =>
                 {
                     Tela.Campo<CheckedListBox>(f, "lista").SetItemChecked(0, true);
                     f.AcceptButton.PerformClick();
                 });
-                typeof(ConciliacaoFinanceiroContabilView).GetMethod("lkContaCorrente_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(conciliacao, new object[] { null, EventArgs.Empty });
+                Tela.Clique(conciliacao, "lkContaCorrente_Click");
                 var viewModel = Tela.Campo<ConciliacaoFinanceiroContabilViewModel>(conciliacao, "viewModel");
                 viewModel.DataInicial = "01/11/2026";
                 viewModel.DataFinal = "31/12/2026";
@@ -250,7 +244,7 @@ namespace ValbeRex.Tests
             Login.SetPreferencia("ConciliacaoFinanceiroContabilIdsContasCorrentes", new List<int> { 1 });
             Login.SetPreferencia("ConciliacaoFinanceiroContabilDataInicial", new DateTime(2026, 11, 1));
             Login.SetPreferencia("ConciliacaoFinanceiroContabilDataFinal", new DateTime(2026, 12, 31));
-            using (var conciliacao = abre(new ConciliacaoFinanceiroContabilView()))
+            using (var conciliacao = Tela.Abre(new ConciliacaoFinanceiroContabilView()))
             {
                 seleciona(conciliacao, linhas<ConciliacaoFinanceiroContabilViewModel.Detalhe>(conciliacao).FindIndex(d => d.IdMovimentacao == 9));
                 Assert.Equal("Confirma a exclusão?", mensagemAo(() => clica(conciliacao, "btExcluir"), DialogResult.Yes));

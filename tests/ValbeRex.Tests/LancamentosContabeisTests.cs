@@ -30,7 +30,7 @@ namespace ValbeRex.Tests
             {
                 DataInicial = new DateTime(2026, 11, 1), IsConsiderarDataInicial = true, IdsEmpresas = new List<int> { 1, 2 }
             }));
-            tela = abre(new LancamentosContabeisView());
+            tela = Tela.Abre(new LancamentosContabeisView());
         }
 
         public void Dispose()
@@ -39,12 +39,6 @@ namespace ValbeRex.Tests
             tela.Dispose();
         }
 
-        private static T abre<T>(T form) where T : Form
-        {
-            form.Show();
-            Application.DoEvents();
-            return form;
-        }
 
         private static List<LancamentosContabeisViewModel.LancamentoVM> linhas(LancamentosContabeisView form)
         {
@@ -117,7 +111,7 @@ namespace ValbeRex.Tests
             Assert.Equal(new object[] { "Manual", 1, 2, 150m, DateTime.Today }, new object[] { guardado.Origem, guardado.IdEmpresa, guardado.Partidas.Count, guardado.Valor, guardado.DataReferencia.Value.Date });
             Assert.Equal(150m, incluido.Valor);
             Assert.Equal(linhas(tela).Take(linhas(tela).Count - 1).Sum(l => l.Valor), linhas(tela).Last().Valor);
-            using (var reaberta = abre(new LancamentosContabeisView()))
+            using (var reaberta = Tela.Abre(new LancamentosContabeisView()))
                 Assert.Contains(linhas(reaberta), l => l.Id == incluido.Id);
         }
 
@@ -228,7 +222,7 @@ namespace ValbeRex.Tests
             try
             {
                 Login.Entra("consulta");
-                using (var semPermissao = abre(new LancamentosContabeisView()))
+                using (var semPermissao = Tela.Abre(new LancamentosContabeisView()))
                     foreach (var botao in new[] { "btIncluir", "btCopiar", "btExcluir", "btImplantarSaldo" })
                         Assert.False(Tela.Campo<ToolStripItem>(semPermissao, botao).Enabled, botao);
             }
@@ -245,7 +239,7 @@ namespace ValbeRex.Tests
             clica("btIncluir");
             var id = linhas(tela).Single(l => l.Historico == "Frete de adubo").Id;
 
-            using (var log = abre(new LogContabilView()))
+            using (var log = Tela.Abre(new LogContabilView()))
             {
                 var itens = linhas(log).Where(d => d.IdLancamento == id).Select(d => (d.Operacao, d.NomeDaConta, d.NomeDaEmpresa, d.ValorDebito, d.ValorCredito));
                 Assert.Equal(new[] { ("Inclusão", "Fertilizantes", "Agropecuária Boa Vista Ltda", (decimal?)80m, (decimal?)null), ("Inclusão", "Banco do Brasil c/c", "Agropecuária Boa Vista Ltda", null, 80m) }, itens);
@@ -255,14 +249,9 @@ namespace ValbeRex.Tests
         [Fact]
         public void LogContabilMudaOPeriodoEFiltraPorEmpresa()
         {
-            using (var log = abre(new LogContabilView()))
+            using (var log = Tela.Abre(new LogContabilView()))
             {
-                Tela.QuandoAbrir<PeriodoView>(periodo =>
-                {
-                    Tela.Campo<DateTimePicker>(periodo, "dtpDataInicial").Value = new DateTime(2026, 11, 1);
-                    Tela.Campo<DateTimePicker>(periodo, "dtpDataFinal").Value = new DateTime(2026, 11, 30);
-                    Tela.Campo<Button>(periodo, "btOk").PerformClick();
-                });
+                Tela.QuandoEscolherPeriodo(new DateTime(2026, 11, 1), new DateTime(2026, 11, 30));
                 var viewModel = Tela.Campo<LogContabilViewModel>(log, "viewModel");
                 viewModel.AlteraPeriodo();
                 var detalhes = linhas(log).Take(linhas(log).Count - 1).ToList();

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -19,6 +20,7 @@ namespace ValbeRex.Tests
 
         public ServidorFixture()
         {
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = new CultureInfo("pt-BR");
             var pasta = Directory.CreateDirectory(Abertos + ".bin").FullName;
             var xdgOpen = Path.Combine(pasta, "xdg-open");
             File.WriteAllText(xdgOpen, "#!/bin/sh\necho \"$1\" >> " + Abertos + "\n");

@@ -46,6 +46,31 @@ namespace ValbeRex.Tests
             });
         }
 
+        /// <summary>Shows a screen and lets it load.</summary>
+        public static T Abre<T>(T form) where T : Form
+        {
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>Runs one of the form's own event handlers, as a click on a control that has no PerformClick (a label).</summary>
+        public static void Clique(Form form, string manipulador)
+        {
+            form.GetType().GetMethod(manipulador, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>Once the period dialog opens, chooses the period and confirms it.</summary>
+        public static void QuandoEscolherPeriodo(DateTime inicial, DateTime final)
+        {
+            QuandoAbrir<GRBase.cadastro.Views.PeriodoView>(periodo =>
+            {
+                Campo<DateTimePicker>(periodo, "dtpDataInicial").Value = inicial;
+                Campo<DateTimePicker>(periodo, "dtpDataFinal").Value = final;
+                Campo<Button>(periodo, "btOk").PerformClick();
+            });
+        }
+
         /// <summary>The file the program last handed to the desktop to open.</summary>
         public static string ArquivoAberto()
         {

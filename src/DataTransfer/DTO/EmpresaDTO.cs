@@ -5,5 +5,7 @@ namespace DataTransfer.DTO
         public int Id { get; set; }
         public string Nome { get; set; }
         public string RazaoSocial { get; set; }
+        public string CnpjCpf { get; set; }
+        public bool Ativa { get; set; }
     }
 }

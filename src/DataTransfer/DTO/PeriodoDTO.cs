@@ -9,6 +9,14 @@ namespace DataTransfer.DTO
         public bool ConsiderarDataInicial { get; set; } = true;
         public bool ConsiderarDataFinal { get; set; } = true;
 
+        public PeriodoDTO() { }
+
+        public PeriodoDTO(DateTime dataInicial, DateTime dataFinal)
+        {
+            DataInicial = dataInicial;
+            DataFinal = dataFinal;
+        }
+
         public string Descricao
         {
             get

@@ -6,7 +6,7 @@ namespace Facilities.classes
     public static class FileWriter
     {
         /// <summary>Writes a generated PDF to a new temporary file and returns its path.</summary>
-        public static string Write(MemoryStream stream)
+        public static string Write(this MemoryStream stream)
         {
             var caminho = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
             File.WriteAllBytes(caminho, stream.ToArray());

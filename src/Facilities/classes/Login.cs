@@ -47,6 +47,11 @@ namespace Facilities.classes
             return DateTime.TryParse(GetPreferencia(chave), CultureInfo.InvariantCulture, DateTimeStyles.None, out var valor) ? valor : padrao;
         }
 
+        public static bool GetPreferenciaAsBool(string chave, bool padrao)
+        {
+            return bool.TryParse(GetPreferencia(chave), out var valor) ? valor : padrao;
+        }
+
         public static DateTime? GetPreferenciaAsNullableDateTime(string chave)
         {
             return DateTime.TryParse(GetPreferencia(chave), CultureInfo.InvariantCulture, DateTimeStyles.None, out var valor) ? valor : (DateTime?)null;

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DataTransfer.DTO;
 using Domain.selectable;
+using Facilities.Caches;
 using Facilities.classes;
 using GRBase.cadastro.Views;
 using GRBase.selecao;
@@ -107,6 +108,26 @@ namespace GRBase.generico
                 return form.ShowDialog() == DialogResult.OK;
         }
 
+        /// <summary>Ticks items of a list; the ids ticked, or null when cancelled. isToCheckAll offers a box that ticks or clears them all.</summary>
+        public List<int> SelecionaMultiplosItens(string titulo, ExtendedSelectableList itens, List<int> idsSelecionados, bool isToCheckAll)
+        {
+            itens.ApplySelectedIds(idsSelecionados);
+            using (var form = new FSelecionaMultiplosItens(titulo, itens, isToCheckAll) { Owner = this })
+                return form.ShowDialog() == DialogResult.OK ? itens.SelectedIds() : null;
+        }
+
+        /// <summary>Ticks analytic accounts of the chart of accounts.</summary>
+        public List<int> SelecionaContasContabeis(List<int> idsSelecionados)
+        {
+            var contas = new ExtendedSelectableListFactory().Create(Cache.ContaContabilCache.ContasAnaliticas, idsSelecionados);
+            return SelecionaMultiplosItens("Selecione as contas", contas, idsSelecionados, true);
+        }
+
+        public void ApresentaDocumentoExcel(string caminho)
+        {
+            AbridorDeArquivos.Abre(caminho);
+        }
+
         /// <summary>Consultation mode: the container's inputs become read-only.</summary>
         public void AplicaModoConsulta(Control container)
         {
@@ -116,6 +137,21 @@ namespace GRBase.generico
                 else if (controle is DataGridView grid) grid.ReadOnly = true;
                 else if (controle is ComboBox || controle is DateTimePicker || controle is CheckBox) controle.Enabled = false;
             }
+        }
+
+        /// <summary>Shows a PDF in the browser. Mono's browser has no engine and shows nothing, so there a link above it opens the file with the desktop's program.</summary>
+        protected void ExibePdf(WebBrowser navegador, string caminho)
+        {
+            navegador.Url = new Uri(caminho);
+            if (Type.GetType("Mono.Runtime") == null) return;
+            var link = navegador.Parent.Controls.OfType<LinkLabel>().FirstOrDefault(l => l.Name == "lkAbrirPdf");
+            if (link == null)
+            {
+                link = new LinkLabel { Name = "lkAbrirPdf", Dock = DockStyle.Top, Height = 24, Text = "Abrir o PDF no programa do sistema" };
+                link.LinkClicked += (s, e) => PdfViewer.View((string)link.Tag);
+                navegador.Parent.Controls.Add(link);
+            }
+            link.Tag = caminho;
         }
 
         public void exportToPdf(DataGridView grid, string titulo, Dictionary<string, string> filtros, string nomeDoAplicativo, bool paisagem = false)

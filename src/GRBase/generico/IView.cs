@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using DataTransfer.DTO;
 using Domain.selectable;
 
@@ -14,5 +15,8 @@ namespace GRBase.generico
         void Fecha(bool isOk);
         bool SelecionaOpcoesDeAutoFiltro(SelectableList opcoes);
         bool EditaPeriodo(PeriodoDTO periodo, int maxDias = 0);
+        List<int> SelecionaMultiplosItens(string titulo, ExtendedSelectableList itens, List<int> idsSelecionados, bool isToCheckAll);
+        List<int> SelecionaContasContabeis(List<int> idsSelecionados);
+        void ApresentaDocumentoExcel(string caminho);
     }
 }

@@ -29,6 +29,13 @@ namespace Infra.Type
             exibe(novos);
         }
 
+        public ExtendedBindingList() { }
+
+        public ExtendedBindingList(IEnumerable<T> itens)
+        {
+            Replace(itens);
+        }
+
         public PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors)
         {
             return TypeDescriptor.GetProperties(typeof(T));

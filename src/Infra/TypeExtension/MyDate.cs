@@ -7,6 +7,12 @@ namespace Infra.TypeExtension
     {
         private static readonly string[] formatos = { "dd/MM/yyyy", "d/M/yyyy", "dd/MM/yy", "d/M/yy", "ddMMyyyy", "ddMMyy" };
 
+        /// <summary>The last day of the month of the year.</summary>
+        public static DateTime UltimoDiaDoMes(this int mes, int ano)
+        {
+            return new DateTime(ano, mes, DateTime.DaysInMonth(ano, mes));
+        }
+
         /// <summary>A date typed as dd/MM/yyyy (or dd/MM/yy, or its digits only); DateTime.MinValue when it is not a date.</summary>
         public static DateTime FormatAndParse(this string texto)
         {
