@@ -19,11 +19,14 @@ namespace ValbeRex
             MainMenuStrip = menu;
             var cadastros = new ToolStripMenuItem("Cadastros");
             cadastros.DropDownItems.Add(item("Centros de custos", () => abre(new FCentrosDeCustos())));
+            cadastros.DropDownItems.Add(item("Anos agrícolas", () => abre(new Views.AnosAgricolasView())));
+            cadastros.DropDownItems.Add(item("Data de fechamento contábil", () => dialogo(new Views.DataDeFechamentoContabilView())));
             menu.Items.Add(cadastros);
             var lancamentos = new ToolStripMenuItem("Lançamentos");
             lancamentos.DropDownItems.Add(item("Lançamentos contábeis", () => abre(new Views.LancamentosContabeisView())));
             lancamentos.DropDownItems.Add(item("Log contábil", () => abre(new Views.LogContabilView())));
             lancamentos.DropDownItems.Add(item("Conciliação financeiro-contábil", () => abre(new Views.ConciliacaoFinanceiroContabilView())));
+            lancamentos.DropDownItems.Add(item("Autorizações de lançamento fora do prazo", () => abre(new Views.AutorizacoesDeLancamentoForaDoPrazoView())));
             menu.Items.Add(lancamentos);
             var livros = new ToolStripMenuItem("Livros");
             livros.DropDownItems.Add(item("Diário contábil", () => abre(new Views.DiarioContabilView())));
@@ -46,6 +49,11 @@ namespace ValbeRex
         {
             tela.MdiParent = this;
             tela.Show();
+        }
+
+        private void dialogo(Form tela)
+        {
+            using (tela) tela.ShowDialog(this);
         }
     }
 }

@@ -6,3 +6,5 @@ namespace AlsaRel.Extensions { }
 namespace Domain.helper { }
 namespace Facilities.Parametros { }
 namespace Infra.Extension { }
+namespace DataTransfer.Filter { }
+namespace Facilities.componentes { }

@@ -12,5 +12,9 @@ namespace ValbeRex.Properties
         internal static Bitmap page_white_edit { get { return new Bitmap(16, 16); } }
         internal static Bitmap page_white_delete { get { return new Bitmap(16, 16); } }
         internal static Bitmap preferencias { get { return new Bitmap(16, 16); } }
+        internal static Bitmap cancelar { get { return new Bitmap(16, 16); } }
+        internal static Bitmap page_white_find { get { return new Bitmap(16, 16); } }
+        internal static Bitmap ic_clear_black_18dp_1x { get { return new Bitmap(16, 16); } }
+        internal static Bitmap filtro { get { return new Bitmap(16, 16); } }
     }
 }

@@ -23,6 +23,12 @@ namespace Stubs
             Servidor.Post("ContabilidadeGerencial/ConsultaLogContabil", ConsultaLogContabil);
             Servidor.Post("ContabilidadeGerencial/ConsultaDiario", ConsultaDiario);
             Servidor.Post("ContabilidadeGerencial/ConsultaBalancetePorAnoAgricola", ConsultaBalancetePorAnoAgricola);
+            Servidor.Post("ContabilidadeGerencial/SalvaAnoAgricola", SalvaAnoAgricola);
+            Servidor.Post("ContabilidadeGerencial/ExcluiAnoAgricola", ExcluiAnoAgricola);
+            Servidor.Post("ContabilidadeGerencial/AlteraMesInicialDosAnosAgricolas", AlteraMesInicialDosAnosAgricolas);
+            Servidor.Post("ContabilidadeGerencial/ListaEncerramentosDeAno", ListaEncerramentosDeAno);
+            Servidor.Post("ContabilidadeGerencial/ReverteEncerramentoDeAno", ReverteEncerramentoDeAno);
+            Servidor.Post("ContabilidadeGerencial/ConsultaLancamentoDeEncerramentoDeExercicio", ConsultaLancamentoDeEncerramentoDeExercicio);
         }
 
         private static object ListaCentrosDeCustosPorSituacao(Pedido pedido)
@@ -111,6 +117,8 @@ namespace Stubs
                 throw new Exception("Débitos e créditos não conferem!");
 
             var antigo = lancamento.Id == 0 ? null : Dados.ConsultaLancamento(lancamento.Id);
+            Dados.VerificaDataDeFechamento(lancamento.DataReferencia, pedido.Usuario);
+            if (antigo != null) Dados.VerificaDataDeFechamento(antigo.DataReferencia, pedido.Usuario);
             var ultimaPartida = Dados.Lancamentos.SelectMany(l => l.Partidas).Select(p => p.Id).DefaultIfEmpty().Max();
             if (antigo == null) lancamento.Id = Dados.Lancamentos.Select(l => l.Id).DefaultIfEmpty().Max() + 1;
             foreach (var partida in lancamento.Partidas)
@@ -141,9 +149,99 @@ namespace Stubs
         private static object ExcluiLancamentoContabil(Pedido pedido)
         {
             var lancamento = Dados.ConsultaLancamento(pedido.Argumento<int>(0));
-            Dados.Lancamentos.Remove(lancamento);
-            Dados.RegistraLog(lancamento, "E", DateTime.Now, pedido.Usuario?.Nome);
+            Dados.VerificaDataDeFechamento(lancamento.DataReferencia, pedido.Usuario);
+            Dados.ExcluiLancamento(lancamento, pedido.Usuario?.Nome);
             return null;
+        }
+
+        /// <summary>
+        /// Id 0 adds the crop year (the next id), any other replaces that one. Its dates come from MES_INICIAL_DO_ANO_AGRICOLA;
+        /// AnoFinal 0 is AnoInicial + 1; AnoFormatado follows FORMATO_ANO ("aaaa": the initial year only).
+        /// </summary>
+        private static object SalvaAnoAgricola(Pedido pedido)
+        {
+            var ano = pedido.Argumento<AnoAgricolaDTO>(0);
+            if (ano == null || ano.AnoInicial < 1000) throw new Exception("Ano não informado!");
+            if (ano.AnoFinal == 0) ano.AnoFinal = ano.AnoInicial + 1;
+            if (ano.AnoFinal < ano.AnoInicial) throw new Exception("Ano final anterior ao ano inicial!");
+
+            var antigo = ano.Id == 0 ? null : Dados.AnosAgricolas.FirstOrDefault(a => a.Id == ano.Id);
+            if (ano.Id != 0 && antigo == null) throw new Exception("Ano agrícola não encontrado!");
+
+            ano.AnoFormatado = Dados.Parametro("FORMATO_ANO")?.Valor == "aaaa" ? ano.AnoInicial.ToString() : ano.AnoInicial + "/" + ano.AnoFinal;
+            if (Dados.AnosAgricolas.Any(a => a.Id != ano.Id && a.AnoFormatado == ano.AnoFormatado)) throw new Exception("Ano já cadastrado!");
+            Dados.CalculaDatas(ano);
+            ano.TimeStamp = Dados.NovoTimeStamp();
+            if (antigo == null)
+            {
+                ano.Id = Dados.AnosAgricolas.Select(a => a.Id).DefaultIfEmpty().Max() + 1;
+                Dados.AnosAgricolas.Add(ano);
+            }
+            else
+            {
+                Dados.AnosAgricolas[Dados.AnosAgricolas.IndexOf(antigo)] = ano;
+            }
+            Dados.RegistraTransacao(pedido.Usuario?.Nome, antigo == null ? "Inclusão" : "Alteração", "ANOS EXERCÍCIO", ano.Id, Dados.Descricao(ano));
+
+            return new IdentificadorDTO { Id = ano.Id, TimeStamp = ano.TimeStamp };
+        }
+
+        private static object ExcluiAnoAgricola(Pedido pedido)
+        {
+            var id = pedido.Argumento<int>(0);
+            var ano = Dados.AnosAgricolas.FirstOrDefault(a => a.Id == id);
+            if (ano == null) throw new Exception("Ano agrícola não encontrado!");
+            if (Dados.Lancamentos.Any(l => l.IdAnoAgricola == id)) throw new Exception("Ano exercício em uso por lançamentos contábeis!");
+
+            Dados.AnosAgricolas.Remove(ano);
+            Dados.RegistraTransacao(pedido.Usuario?.Nome, "Exclusão", "ANOS EXERCÍCIO", ano.Id, Dados.Descricao(ano));
+            return null;
+        }
+
+        /// <summary>Sets MES_INICIAL_DO_ANO_AGRICOLA and moves every crop year's dates to it.</summary>
+        private static object AlteraMesInicialDosAnosAgricolas(Pedido pedido)
+        {
+            var mes = pedido.Argumento<int>(0);
+            if (mes < 1 || mes > 12) throw new Exception("Mês inicial inválido!");
+
+            Dados.SalvaParametro("MES_INICIAL_DO_ANO_AGRICOLA", mes.ToString(), pedido.Usuario?.Nome);
+            foreach (var ano in Dados.AnosAgricolas)
+            {
+                Dados.CalculaDatas(ano);
+                ano.TimeStamp = Dados.NovoTimeStamp();
+            }
+            return null;
+        }
+
+        /// <summary>One per company: "Encerrado" when the company has the year's closing entry, else "Não encerrado".</summary>
+        private static object ListaEncerramentosDeAno(Pedido pedido)
+        {
+            var idAno = pedido.Argumento<int>(0);
+            if (!Dados.AnosAgricolas.Any(a => a.Id == idAno)) throw new Exception("Ano agrícola não encontrado!");
+            return Dados.Empresas.Select(e => new EncerramentoDeAnoExercicioDTO
+            {
+                IdAnoAgricola = idAno,
+                IdEmpresa = e.Id,
+                NomeDaEmpresa = e.Nome,
+                Situacao = Dados.LancamentoDeEncerramento(idAno, e.Id) == null ? "Não encerrado" : "Encerrado"
+            }).ToList();
+        }
+
+        /// <summary>Deletes the closing entry of the year and company, whatever the close date.</summary>
+        private static object ReverteEncerramentoDeAno(Pedido pedido)
+        {
+            var lancamento = Dados.LancamentoDeEncerramento(pedido.Argumento<int>(0), pedido.Argumento<int>(1));
+            if (lancamento == null) throw new Exception("Encerramento não encontrado!");
+            Dados.ExcluiLancamento(lancamento, pedido.Usuario?.Nome);
+            return null;
+        }
+
+        /// <summary>A copy of the closing entry of the year and company with its names, or null when there is none.</summary>
+        private static object ConsultaLancamentoDeEncerramentoDeExercicio(Pedido pedido)
+        {
+            var lancamento = Dados.LancamentoDeEncerramento(pedido.Argumento<int>(0), pedido.Argumento<int>(1))?.Clona();
+            if (lancamento != null) Dados.Completa(lancamento);
+            return lancamento;
         }
 
         private static object ConsultaLogContabil(Pedido pedido)

@@ -15,6 +15,88 @@ namespace Stubs
             Servidor.Post("ContabilidadeGerencial2/ConsultaConciliacaoFinanceiroContabil", ConsultaConciliacaoFinanceiroContabil);
             Servidor.Post("ContabilidadeGerencial2/ConsultaLivroDiario", ConsultaLivroDiario);
             Servidor.Post("ContabilidadeGerencial2/MontaLivroCaixa", MontaLivroCaixa);
+            Servidor.Post("ContabilidadeGerencial2/ListaAutorizacoesDeLancamentoForaDoPrazo", ListaAutorizacoesDeLancamentoForaDoPrazo);
+            Servidor.Post("ContabilidadeGerencial2/ConsultaAutorizacaoDeLancamentoForaDoPrazo", ConsultaAutorizacaoDeLancamentoForaDoPrazo);
+            Servidor.Post("ContabilidadeGerencial2/AutorizaLancamentoForaDoPrazo", AutorizaLancamentoForaDoPrazo);
+            Servidor.Post("ContabilidadeGerencial2/CancelaAutorizacoesDeLancamentoForaDoPrazo", CancelaAutorizacoesDeLancamentoForaDoPrazo);
+        }
+
+        /// <summary>
+        /// The authorisations that pass each filter turned on: the reference and validity periods overlap the filter's, the creation and
+        /// cancellation dates fall in its periods, the user and the creator are in its lists. With every user, for the names.
+        /// </summary>
+        private static object ListaAutorizacoesDeLancamentoForaDoPrazo(Pedido pedido)
+        {
+            var filtro = pedido.Argumento<FiltroDeAutorizacoesDeLancamentoForaDoPrazoDTO>(0) ?? new FiltroDeAutorizacoesDeLancamentoForaDoPrazoDTO();
+            var idsUsuarios = filtro.IdsUsuarios ?? new List<int>();
+            var idsUsuariosCriadores = filtro.IdsUsuariosCriadores ?? new List<int>();
+            return new AutorizacoesDeLancamentoForaDoPrazoDTO
+            {
+                Autorizacoes = Dados.Autorizacoes
+                    .Where(a => (!filtro.IsFiltrarPeriodoDeReferencia || Dados.Sobrepoe(a.PeriodoDeReferencia, filtro.PeriodoDeReferencia))
+                                && (!filtro.IsFiltrarPeriodoDeVigencia || Dados.Sobrepoe(a.PeriodoDeVigencia, filtro.PeriodoDeVigencia))
+                                && (!filtro.IsFiltrarPeriodoDeCriacao || Dados.Contem(filtro.PeriodoDeCriacao, a.DataEHoraDaCriacao))
+                                && (!filtro.IsFiltrarPeriodoDeCancelamento || (a.DataEHoraDoCancelamento.HasValue && Dados.Contem(filtro.PeriodoDeCancelamento, a.DataEHoraDoCancelamento.Value)))
+                                && (!filtro.IsFiltrarUsuarios || idsUsuarios.Contains(a.IdUsuario))
+                                && (!filtro.IsFiltrarUsuariosCriadores || idsUsuariosCriadores.Contains(a.IdUsuarioCriador)))
+                    .OrderBy(a => a.Id)
+                    .Select(a => a.ComoItem())
+                    .ToList(),
+                Usuarios = Dados.Usuarios.Select(u => u.ComoDTO()).ToList()
+            };
+        }
+
+        private static object ConsultaAutorizacaoDeLancamentoForaDoPrazo(Pedido pedido)
+        {
+            var id = pedido.Argumento<int>(0);
+            var autorizacao = Dados.Autorizacoes.FirstOrDefault(a => a.Id == id);
+            if (autorizacao == null) throw new Exception("Autorização não encontrada!");
+            return autorizacao.ComoDTO();
+        }
+
+        /// <summary>Adds an authorisation (the next id, a new Uid), made now by the signed-in user.</summary>
+        private static object AutorizaLancamentoForaDoPrazo(Pedido pedido)
+        {
+            var autorizacao = pedido.Argumento<AutorizacaoDeLancamentoForaDoPrazoDTO>(0);
+            if (autorizacao == null) throw new Exception("Autorização não informada!");
+            var criador = pedido.Usuario;
+            if (criador == null) throw new Exception("Sessão inválida! Entre no sistema novamente.");
+            if (!Dados.Usuarios.Any(u => u.Id == autorizacao.IdUsuario)) throw new Exception("Usuário não encontrado!");
+            if (string.IsNullOrWhiteSpace(autorizacao.Motivo)) throw new Exception("Motivo não informado!");
+
+            var registro = new AutorizacaoRegistro
+            {
+                Id = Dados.Autorizacoes.Select(a => a.Id).DefaultIfEmpty().Max() + 1,
+                Uid = Guid.NewGuid().ToString(),
+                IdUsuario = autorizacao.IdUsuario,
+                IdUsuarioCriador = criador.Id,
+                DataEHoraDaCriacao = DateTime.Now,
+                Motivo = autorizacao.Motivo.Trim(),
+                PeriodoDeReferencia = (autorizacao.PeriodoDeReferencia ?? new PeriodoDTO()).Clone(),
+                PeriodoDeVigencia = (autorizacao.PeriodoDeVigencia ?? new PeriodoDTO()).Clone(),
+                TimeStamp = Dados.NovoTimeStamp()
+            };
+            Dados.Autorizacoes.Add(registro);
+            return new IdentificadorDTO { Id = registro.Id, TimeStamp = registro.TimeStamp, Uid = registro.Uid };
+        }
+
+        /// <summary>Cancels now, by the signed-in user, the authorisations of those Uids not yet cancelled; one identifier per one cancelled.</summary>
+        private static object CancelaAutorizacoesDeLancamentoForaDoPrazo(Pedido pedido)
+        {
+            var uids = pedido.Argumento<string[]>(0) ?? new string[0];
+            var cancelador = pedido.Usuario;
+            if (cancelador == null) throw new Exception("Sessão inválida! Entre no sistema novamente.");
+
+            var agora = DateTime.Now;
+            var canceladas = new List<IdentificadorDTO>();
+            foreach (var autorizacao in Dados.Autorizacoes.Where(a => uids.Contains(a.Uid) && !a.DataEHoraDoCancelamento.HasValue))
+            {
+                autorizacao.DataEHoraDoCancelamento = agora;
+                autorizacao.IdUsuarioCancelador = cancelador.Id;
+                autorizacao.TimeStamp = Dados.NovoTimeStamp();
+                canceladas.Add(new IdentificadorDTO { Id = autorizacao.Id, TimeStamp = autorizacao.TimeStamp, Uid = autorizacao.Uid });
+            }
+            return canceladas;
         }
 
         /// <summary>

@@ -19,6 +19,7 @@ namespace Stubs
             Servidor.Post("ContabilidadeGerencialAPI/Razao/Contabil", RazaoContabil);
             Servidor.Post("ContabilidadeGerencialAPI/Razao/RegimeDeCaixa", RazaoRegimeDeCaixa);
             Servidor.Post("ContabilidadeGerencialAPI/LivroRazao", LivroRazao);
+            Servidor.Post("ContabilidadeGerencialAPI/EncerramentosDeExercicio/GeraLancamento", GeraLancamentoDeEncerramento);
         }
 
         private static object CentroDeCustos(Pedido pedido)
@@ -235,6 +236,65 @@ namespace Stubs
                 });
             }
             return livro;
+        }
+
+        /// <summary>
+        /// A new, unsaved closing entry of the crop year for the company, dated the year's last day: per result account (groups 3, 4 and 5)
+        /// a line that zeroes its balance over the company's entries of the year, by classification, and the difference on the
+        /// profit account (CONTA_CONTABIL_LUCROS, its CodigoReduzido).
+        /// </summary>
+        private static object GeraLancamentoDeEncerramento(Pedido pedido)
+        {
+            var encerramento = pedido.Le<EncerramentoDeAnoExercicioDTO>();
+            if (encerramento == null) throw new Exception("Encerramento não informado!");
+            var ano = Dados.AnosAgricolas.FirstOrDefault(a => a.Id == encerramento.IdAnoAgricola);
+            if (ano == null) throw new Exception("Ano agrícola não encontrado!");
+            if (!Dados.Empresas.Any(e => e.Id == encerramento.IdEmpresa)) throw new Exception("Empresa não encontrada!");
+            if (Dados.LancamentoDeEncerramento(ano.Id, encerramento.IdEmpresa) != null) throw new Exception("Ano exercício já encerrado para a empresa!");
+
+            int codigoReduzido;
+            int.TryParse(Dados.Parametro("CONTA_CONTABIL_LUCROS")?.Valor, out codigoReduzido);
+            var contaDeLucros = Dados.ContasContabeis.FirstOrDefault(c => c.CodigoReduzido == codigoReduzido && codigoReduzido != 0);
+            if (contaDeLucros == null) throw new Exception("Conta de lucros e prejuízos não definida!");
+            Dados.ConsultaContaAnalitica(contaDeLucros.Id);
+
+            var saldos = (from l in Dados.Lancamentos
+                          where l.IdEmpresa == encerramento.IdEmpresa && l.IdAnoAgricola == ano.Id && l.Origem != "EncerramentoDeExercicio"
+                          from p in l.Partidas
+                          join c in Dados.ContasContabeis on p.IdContaContabil equals c.Id
+                          where new[] { "3", "4", "5" }.Contains(c.Classificacao.Split('.')[0])
+                          group p by c into daConta
+                          select new { Conta = daConta.Key, Saldo = daConta.Sum(p => (p.ValorDebito ?? 0) - (p.ValorCredito ?? 0)) })
+                         .Where(s => s.Saldo != 0)
+                         .OrderBy(s => s.Conta.Classificacao, StringComparer.Ordinal)
+                         .ToList();
+            if (saldos.Count == 0) throw new Exception("Nenhum saldo de resultado a encerrar!");
+
+            var lancamento = new LancamentoContabilDTO
+            {
+                IdEmpresa = encerramento.IdEmpresa,
+                IdAnoAgricola = ano.Id,
+                DataReferencia = ano.DataFinal.Date,
+                Origem = "EncerramentoDeExercicio",
+                IdOrigem = ano.Id,
+                Historico = "Encerramento do exercício " + ano.AnoFormatado,
+                Partidas = saldos.Select(s => Partida(s.Conta.Id, -s.Saldo)).ToList()
+            };
+            var resultado = saldos.Sum(s => s.Saldo);
+            if (resultado != 0) lancamento.Partidas.Add(Partida(contaDeLucros.Id, resultado));
+            Dados.Completa(lancamento);
+            return lancamento;
+        }
+
+        /// <summary>A new line on the account: a debit when the value is positive, a credit when negative.</summary>
+        private static LancamentoContabilDTO.Partida Partida(int idConta, decimal valor)
+        {
+            return new LancamentoContabilDTO.Partida
+            {
+                IdContaContabil = idConta,
+                ValorDebito = valor > 0 ? valor : (decimal?)null,
+                ValorCredito = valor < 0 ? -valor : (decimal?)null
+            };
         }
 
         /// <summary>An empty list (or none) takes every id; otherwise the id must be in it.</summary>

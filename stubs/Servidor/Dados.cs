@@ -31,6 +31,12 @@ namespace Stubs
         public List<Movimentacao> Movimentacoes { get; set; } = new List<Movimentacao>();
         public List<ModeloDeDocumentoDTO> ModelosDeDocumentos { get; set; } = new List<ModeloDeDocumentoDTO>();
 
+        /// <summary>The log of what was done to crop years and system parameters, by origin ("ANOS EXERCÍCIO", "PARÂMETROS DE SISTEMA") and record id.</summary>
+        public List<TransacoesRealizadasDTO.Transacao> TransacoesRealizadas { get; set; } = new List<TransacoesRealizadasDTO.Transacao>();
+
+        /// <summary>The authorisations to post entries on or before the close date (DATA_FECHAMENTO_CONTABIL).</summary>
+        public List<AutorizacaoRegistro> Autorizacoes { get; set; } = new List<AutorizacaoRegistro>();
+
         /// <summary>The accounting log: built at start from the seeded entries, then one item per line of each entry saved or deleted.</summary>
         [JsonIgnore]
         public List<RegistroDeLog> Log { get; } = new List<RegistroDeLog>();
@@ -56,6 +62,12 @@ namespace Stubs
             }
             foreach (var modelo in dados.ModelosDeDocumentos)
                 modelo.TimeStamp = dados.NovoTimeStamp();
+            foreach (var ano in dados.AnosAgricolas)
+                ano.TimeStamp = dados.NovoTimeStamp();
+            foreach (var parametro in dados.ParametrosDeSistema)
+                parametro.TimeStamp = dados.NovoTimeStamp();
+            foreach (var autorizacao in dados.Autorizacoes)
+                autorizacao.TimeStamp = dados.NovoTimeStamp();
             return dados;
         }
 
@@ -64,6 +76,98 @@ namespace Stubs
             var lancamento = Lancamentos.FirstOrDefault(l => l.Id == id);
             if (lancamento == null) throw new Exception("Lançamento não encontrado!");
             return lancamento;
+        }
+
+        /// <summary>Removes the entry and logs the reversal of its lines.</summary>
+        public void ExcluiLancamento(LancamentoContabilDTO lancamento, string usuario)
+        {
+            Lancamentos.Remove(lancamento);
+            RegistraLog(lancamento, "E", DateTime.Now, usuario);
+        }
+
+        /// <summary>The entry that closes the crop year for the company, or null when the year is not closed for it.</summary>
+        public LancamentoContabilDTO LancamentoDeEncerramento(int idAnoAgricola, int idEmpresa)
+        {
+            return Lancamentos.FirstOrDefault(l => l.Origem == "EncerramentoDeExercicio" && l.IdOrigem == idAnoAgricola && l.IdEmpresa == idEmpresa);
+        }
+
+        /// <summary>
+        /// Refuses an entry dated on or before the close date (DATA_FECHAMENTO_CONTABIL), unless the user holds an authorisation
+        /// not cancelled, in force today, whose reference period holds the entry's date.
+        /// </summary>
+        public void VerificaDataDeFechamento(DateTime? dataReferencia, Usuario usuario)
+        {
+            var fechamento = DataDeFechamentoContabil();
+            if (!fechamento.HasValue || !dataReferencia.HasValue || dataReferencia.Value.Date > fechamento.Value) return;
+            if (usuario != null && Autorizacoes.Any(a => a.Permite(usuario.Id, DateTime.Today, dataReferencia.Value.Date))) return;
+            throw new Exception("Lançamento com data anterior ou igual à data de fechamento contábil (" + Data(fechamento.Value) + ")!");
+        }
+
+        /// <summary>DATA_FECHAMENTO_CONTABIL, written dd/MM/yyyy (or yyyy-MM-dd); null when it is not set.</summary>
+        public DateTime? DataDeFechamentoContabil()
+        {
+            DateTime data;
+            var valor = Parametro("DATA_FECHAMENTO_CONTABIL")?.Valor?.Trim();
+            if (DateTime.TryParseExact(valor, new[] { "dd/MM/yyyy", "yyyy-MM-dd" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out data)) return data;
+            return null;
+        }
+
+        /// <summary>The system parameter of that name, or null.</summary>
+        public ParametroDeSistemaDTO Parametro(string nome)
+        {
+            return ParametrosDeSistema.FirstOrDefault(p => p.Nome == nome);
+        }
+
+        /// <summary>Sets the value of the parameter of that name (adding it when there is none), with a new row version, and logs it.</summary>
+        public ParametroDeSistemaDTO SalvaParametro(string nome, string valor, string usuario)
+        {
+            var parametro = Parametro(nome);
+            var operacao = "Alteração";
+            if (parametro == null)
+            {
+                parametro = new ParametroDeSistemaDTO { Id = ParametrosDeSistema.Select(p => p.Id).DefaultIfEmpty().Max() + 1, Nome = nome };
+                ParametrosDeSistema.Add(parametro);
+                operacao = "Inclusão";
+            }
+            parametro.Valor = valor;
+            parametro.TimeStamp = NovoTimeStamp();
+            RegistraTransacao(usuario, operacao, "PARÂMETROS DE SISTEMA", parametro.Id, parametro.Nome + " = " + parametro.Valor);
+            return parametro;
+        }
+
+        /// <summary>MES_INICIAL_DO_ANO_AGRICOLA; January when it is not set.</summary>
+        public int MesInicialDoAnoAgricola()
+        {
+            int mes;
+            return int.TryParse(Parametro("MES_INICIAL_DO_ANO_AGRICOLA")?.Valor, out mes) && mes >= 1 && mes <= 12 ? mes : 1;
+        }
+
+        /// <summary>The crop year's dates: from the first day of the initial month in AnoInicial to the day before it in AnoFinal (in AnoInicial + 1 when AnoFinal is not after AnoInicial).</summary>
+        public void CalculaDatas(AnoAgricolaDTO ano)
+        {
+            var mes = MesInicialDoAnoAgricola();
+            ano.DataInicial = new DateTime(ano.AnoInicial, mes, 1);
+            ano.DataFinal = new DateTime(Math.Max(ano.AnoFinal, ano.AnoInicial + 1), mes, 1).AddDays(-1);
+        }
+
+        /// <summary>A crop year as the transaction log describes it: "2025/2026: 01/07/2025 a 30/06/2026, ativo".</summary>
+        public static string Descricao(AnoAgricolaDTO ano)
+        {
+            return ano.AnoFormatado + ": " + Data(ano.DataInicial) + " a " + Data(ano.DataFinal) + ", " + (ano.Ativo ? "ativo" : "inativo");
+        }
+
+        /// <summary>Adds a record to the transaction log, at this moment.</summary>
+        public void RegistraTransacao(string usuario, string operacao, string origem, int idOrigem, string descricao)
+        {
+            TransacoesRealizadas.Add(new TransacoesRealizadasDTO.Transacao
+            {
+                DataHora = DateTime.Now,
+                NomeDoUsuario = usuario,
+                Operacao = operacao,
+                Origem = origem,
+                IdOrigem = idOrigem,
+                Descricao = descricao
+            });
         }
 
         /// <summary>An account that takes entries: it exists, is active and has no accounts under it.</summary>
@@ -199,6 +303,22 @@ namespace Stubs
         public static string Data(DateTime data)
         {
             return data.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>Whether the date is in the period; a bound not considered is open.</summary>
+        public static bool Contem(PeriodoDTO periodo, DateTime data)
+        {
+            return periodo != null
+                   && (!periodo.ConsiderarDataInicial || data.Date >= periodo.DataInicial.Date)
+                   && (!periodo.ConsiderarDataFinal || data.Date <= periodo.DataFinal.Date);
+        }
+
+        /// <summary>Whether the periods share a day; a bound not considered is open.</summary>
+        public static bool Sobrepoe(PeriodoDTO um, PeriodoDTO outro)
+        {
+            return um != null && outro != null
+                   && (!um.ConsiderarDataInicial || !outro.ConsiderarDataFinal || um.DataInicial.Date <= outro.DataFinal.Date)
+                   && (!outro.ConsiderarDataInicial || !um.ConsiderarDataFinal || outro.DataInicial.Date <= um.DataFinal.Date);
         }
 
         /// <summary>A new row version: 8 bytes of a counter, most significant first.</summary>

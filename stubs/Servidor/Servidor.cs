@@ -32,6 +32,8 @@ namespace Stubs
             ContabilidadeGerencialAPI.Registra();
             ContabilidadeGerencial2.Registra();
             Ferramentas.Registra();
+            Administracao.Registra();
+            AdministracaoAPI.Registra();
         }
 
         static void Main(string[] args)

@@ -35,7 +35,7 @@ namespace Stubs
             return new SessaoDTO
             {
                 SessionId = sessionId,
-                Usuario = new UsuarioDTO { Id = usuario.Id, Nome = usuario.Nome },
+                Usuario = usuario.ComoDTO(),
                 Permissoes = new List<int>(usuario.Permissoes),
                 Preferencias = new Dictionary<string, string>(usuario.Preferencias)
             };

@@ -11,21 +11,13 @@ namespace ValbeRex.Tests
     [Collection("Servidor")]
     public class CentroDeCustoViewModelTests
     {
-        private class Visao : IView
+        /// <summary>A real dialog that keeps the messages and the closing instead of showing them.</summary>
+        private class Visao : GenericFormModal, IView
         {
             public readonly List<string> Mensagens = new List<string>();
             public bool? Fechada;
-            public void showMessage(Exception exception) { Mensagens.Add(exception.Message); }
-            public void showWaitCursor() { }
-            public void showDefaultCursor() { }
-            public void Fecha(bool isOk) { Fechada = isOk; }
-            public void showInfo(string message) { Mensagens.Add(message); }
-            public bool Confirma(string mensagem) => true;
-            public bool SelecionaOpcoesDeAutoFiltro(Domain.selectable.SelectableList opcoes) => true;
-            public bool EditaPeriodo(DataTransfer.DTO.PeriodoDTO periodo, int maxDias = 0) => true;
-            public List<int> SelecionaMultiplosItens(string titulo, Domain.selectable.ExtendedSelectableList itens, List<int> ids, bool isToCheckAll) => ids;
-            public List<int> SelecionaContasContabeis(List<int> ids) => ids;
-            public void ApresentaDocumentoExcel(string caminho) { }
+            public new void showMessage(Exception exception) { Mensagens.Add(exception.Message); }
+            public new void Fecha(bool isOk) { Fechada = isOk; }
         }
 
         public CentroDeCustoViewModelTests()

@@ -68,41 +68,10 @@ namespace ValbeRex.Tests
             return mensagem;
         }
 
-        private static Partida debito(int conta, decimal valor) => new Partida { IdContaContabil = conta, ValorDebito = valor };
-
-        private static Partida credito(int conta, decimal valor) => new Partida { IdContaContabil = conta, ValorCredito = valor };
-
-        /// <summary>When the entry editor opens: the history (null keeps it) and the lines (none keeps them), then Salvar.
-        /// A refusal is answered and the editor cancelled; its message is handed back.</summary>
-        private static Func<string> salvaNoEditor(string historico, params Partida[] novasPartidas)
-        {
-            string recusa = null;
-            Tela.QuandoAbrir<LancamentoContabilView>(editor =>
-            {
-                if (historico != null) Tela.Campo<TextBox>(editor, "tbHistorico").Text = historico;
-                var linhas = Tela.Campo<BindingList<LancamentoContabilView.Linha>>(editor, "linhas");
-                if (novasPartidas.Any())
-                {
-                    linhas.Clear();
-                    foreach (var partida in novasPartidas)
-                    {
-                        Tela.Campo<Button>(editor, "btIncluirPartida").PerformClick();
-                        var linha = linhas.Last();
-                        (linha.Partida.IdContaContabil, linha.ValorDebito, linha.ValorCredito) = (partida.IdContaContabil, partida.ValorDebito, partida.ValorCredito);
-                    }
-                }
-                var mensagem = Tela.QuandoMensagem(DialogResult.OK, m => recusa = m);
-                Tela.Campo<Button>(editor, "btSalvar").PerformClick();
-                if (recusa == null) mensagem.Stop();
-                if (editor.Visible) editor.Close();
-            });
-            return () => recusa;
-        }
-
         [Fact]
         public void IncluiLancamentoComDuasPartidasQueFicaListadoEGuardado()
         {
-            var recusa = salvaNoEditor("Compra de diesel", debito(54, 150m), credito(5, 150m));
+            var recusa = Tela.QuandoEditarLancamento("Compra de diesel", null, Tela.Debito(54, 150m), Tela.Credito(5, 150m));
             clica("btIncluir");
 
             Assert.Null(recusa());
@@ -118,15 +87,16 @@ namespace ValbeRex.Tests
         [Fact]
         public void RecusaLancamentoDesbalanceadoOuComPartidaSemConta()
         {
-            var recusa = salvaNoEditor("Desbalanceado", debito(54, 100m), credito(5, 90m));
+            var quantos = Servidor.Dados.Lancamentos.Count;
+            var recusa = Tela.QuandoEditarLancamento("Desbalanceado", null, Tela.Debito(54, 100m), Tela.Credito(5, 90m));
             clica("btIncluir");
             Assert.Equal("Débitos e créditos não conferem!", recusa());
 
-            recusa = salvaNoEditor("Sem conta", debito(54, 100m), new Partida { ValorCredito = 100m });
+            recusa = Tela.QuandoEditarLancamento("Sem conta", null, Tela.Debito(54, 100m), new Partida { ValorCredito = 100m });
             clica("btIncluir");
             Assert.Equal("Conta contábil não informada!", recusa());
 
-            Assert.Equal(23, Servidor.Dados.Lancamentos.Count);
+            Assert.Equal(quantos, Servidor.Dados.Lancamentos.Count);
             Assert.DoesNotContain(linhas(tela), l => l.Historico == "Desbalanceado" || l.Historico == "Sem conta");
         }
 
@@ -182,7 +152,7 @@ namespace ValbeRex.Tests
         public void CopiaLancamentoComoNovoLancamentoManual()
         {
             seleciona(20);
-            var recusa = salvaNoEditor("Compra de sementes de soja - NF 4802");
+            var recusa = Tela.QuandoEditarLancamento("Compra de sementes de soja - NF 4802", null);
             clica("btCopiar");
             Assert.Null(recusa());
 
@@ -197,10 +167,11 @@ namespace ValbeRex.Tests
         [Fact]
         public void ImplantaSaldoNaDataDeImplantacao()
         {
-            salvaNoEditor(null, debito(5, 1000m), credito(26, 1000m));
+            Servidor.Dados.ParametrosDeSistema.Single(p => p.Nome == "DATA_FECHAMENTO_CONTABIL").Valor = "30/06/2024"; // opening balances come before the first close
+            Tela.QuandoEditarLancamento(null, null, Tela.Debito(5, 1000m), Tela.Credito(26, 1000m));
             clica("btImplantarSaldo");
 
-            var implantacao = Servidor.Dados.Lancamentos.Single(l => l.Id == 24);
+            var implantacao = Servidor.Dados.Lancamentos.Last();
             Assert.Equal(new object[] { "ImplantacaoDeSaldo", "IMPLANTAÇÃO DE SALDO", new DateTime(2024, 7, 1) },
                 new object[] { implantacao.Origem, implantacao.Historico, implantacao.DataReferencia.Value.Date });
         }
@@ -235,7 +206,7 @@ namespace ValbeRex.Tests
         [Fact]
         public void LogContabilMostraAsPartidasDoLancamentoIncluido()
         {
-            salvaNoEditor("Frete de adubo", debito(40, 80m), credito(7, 80m));
+            Tela.QuandoEditarLancamento("Frete de adubo", null, Tela.Debito(40, 80m), Tela.Credito(7, 80m));
             clica("btIncluir");
             var id = linhas(tela).Single(l => l.Historico == "Frete de adubo").Id;
 
@@ -281,7 +252,7 @@ namespace ValbeRex.Tests
                 },
                 Lancamento = ContabilidadeGerencial.ConsultaLancamentoContabil(Login.SessionId, 17)
             };
-            salvaNoEditor("Manutenção da colheitadeira e da plataforma", debito(55, 15000m), credito(20, 15000m));
+            Tela.QuandoEditarLancamento("Manutenção da colheitadeira e da plataforma", null, Tela.Debito(55, 15000m), Tela.Credito(20, 15000m));
             viewModel.Altera();
 
             Assert.Equal(new object[] { "Manutenção da colheitadeira e da plataforma", 15000m }, new object[] { viewModel.Lancamento.Historico, viewModel.Valor });

@@ -1,4 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using DataTransfer.DTO;
+using GRBase.contabil.Views;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -39,12 +43,56 @@ namespace ValbeRex.Tests
         /// <summary>Answers the next message box and hands back its text.</summary>
         public static System.Windows.Forms.Timer QuandoMensagem(DialogResult resposta, Action<string> recebe)
         {
-            return QuandoAbrir(f => f.GetType().Name == "MessageBoxForm", f =>
+            return QuandoAbrir(f => f.GetType().Name == "MessageBoxForm" && f.DialogResult == DialogResult.None, f =>
             {
                 recebe(Campo<string>(f, "msgbox_text"));
                 f.DialogResult = resposta;
             });
         }
+
+        /// <summary>Answers the next message boxes in turn, and hands back their texts.</summary>
+        public static List<string> QuandoMensagens(params DialogResult[] respostas)
+        {
+            var mensagens = new List<string>();
+            void proxima(int i)
+            {
+                if (i < respostas.Length) QuandoMensagem(respostas[i], m => { mensagens.Add(m); proxima(i + 1); });
+            }
+            proxima(0);
+            return mensagens;
+        }
+
+        /// <summary>When the entry editor opens: the date and history (null keeps them) and the lines (none keeps them), then Salvar.
+        /// A refusal is answered and the editor cancelled; its message is handed back.</summary>
+        public static Func<string> QuandoEditarLancamento(string historico, DateTime? data, params LancamentoContabilDTO.Partida[] partidas)
+        {
+            string recusa = null;
+            QuandoAbrir<LancamentoContabilView>(editor =>
+            {
+                if (historico != null) Campo<TextBox>(editor, "tbHistorico").Text = historico;
+                if (data.HasValue) Campo<DateTimePicker>(editor, "dtpDataReferencia").Value = data.Value;
+                var linhas = Campo<BindingList<LancamentoContabilView.Linha>>(editor, "linhas");
+                if (partidas.Any())
+                {
+                    linhas.Clear();
+                    foreach (var partida in partidas)
+                    {
+                        Campo<Button>(editor, "btIncluirPartida").PerformClick();
+                        var linha = linhas.Last();
+                        (linha.Partida.IdContaContabil, linha.ValorDebito, linha.ValorCredito) = (partida.IdContaContabil, partida.ValorDebito, partida.ValorCredito);
+                    }
+                }
+                var mensagem = QuandoMensagem(DialogResult.OK, m => recusa = m);
+                Campo<Button>(editor, "btSalvar").PerformClick();
+                if (recusa == null) mensagem.Stop();
+                if (editor.Visible) editor.Close();
+            });
+            return () => recusa;
+        }
+
+        public static LancamentoContabilDTO.Partida Debito(int conta, decimal valor) => new LancamentoContabilDTO.Partida { IdContaContabil = conta, ValorDebito = valor };
+
+        public static LancamentoContabilDTO.Partida Credito(int conta, decimal valor) => new LancamentoContabilDTO.Partida { IdContaContabil = conta, ValorCredito = valor };
 
         /// <summary>Shows a screen and lets it load.</summary>
         public static T Abre<T>(T form) where T : Form
@@ -57,7 +105,7 @@ namespace ValbeRex.Tests
         /// <summary>Runs one of the form's own event handlers, as a click on a control that has no PerformClick (a label).</summary>
         public static void Clique(Form form, string manipulador)
         {
-            form.GetType().GetMethod(manipulador, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+            form.GetType().GetMethod(manipulador, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
         }
 
         /// <summary>Once the period dialog opens, chooses the period and confirms it.</summary>

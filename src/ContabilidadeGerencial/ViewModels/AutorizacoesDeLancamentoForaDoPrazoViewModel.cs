@@ -8,7 +8,7 @@ using Facilities.classes;
 using GRBase.viewModel;
 using ValbeRex.Interfaces;
 using Infra.Type;
-using WebserviceClients;
+using Services = WebserviceClients.Services;
 
 namespace ValbeRex.ViewModels
 {

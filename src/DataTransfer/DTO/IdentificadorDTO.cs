@@ -4,5 +4,6 @@ namespace DataTransfer.DTO
     {
         public int Id { get; set; }
         public byte[] TimeStamp { get; set; }
+        public string Uid { get; set; }
     }
 }

@@ -6,5 +6,6 @@ namespace DataTransfer.DTO
         public int Id { get; set; }
         public string Nome { get; set; }
         public string Valor { get; set; }
+        public byte[] TimeStamp { get; set; }
     }
 }

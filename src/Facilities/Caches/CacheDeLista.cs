@@ -27,5 +27,17 @@ namespace Facilities.Caches
         {
             itens = null;
         }
+
+        /// <summary>Reloads the list now.</summary>
+        public void Carrega()
+        {
+            itens = RestClient.Get<List<T>>("Caches/" + GetType().Name);
+        }
+
+        /// <summary>The list was changed here: the next use reads the server's.</summary>
+        public void CalculaVersao()
+        {
+            Atualiza();
+        }
     }
 }

@@ -15,6 +15,7 @@ namespace Facilities.Caches
         private static List<ContratoDeServicosProxy> contratosDeServicosAtivos;
         private static List<GrauDeContaContabilDTO> grausDeContasContabeisDTO;
         private static List<ContaCorrenteDTO> contasCorrentesPermitidas;
+        private static List<UsuarioDTO> usuarios;
 
         public static List<CentroDeCusto> CentrosDeCustos
         {
@@ -51,6 +52,12 @@ namespace Facilities.Caches
         {
             get { return contasCorrentesPermitidas ?? (contasCorrentesPermitidas = carrega<ContaCorrenteDTO>("ContasCorrentesPermitidas")); }
             set { contasCorrentesPermitidas = value; }
+        }
+
+        public static List<UsuarioDTO> Usuarios
+        {
+            get { return usuarios ?? (usuarios = carrega<UsuarioDTO>("Usuarios")); }
+            set { usuarios = value; }
         }
 
         private static List<T> carrega<T>(string nome)

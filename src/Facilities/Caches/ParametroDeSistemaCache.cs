@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.Linq;
 using DataTransfer.DTO;
+using Infra.TypeExtension;
 
 namespace Facilities.Caches
 {
@@ -10,14 +11,26 @@ namespace Facilities.Caches
     {
         public ParametroDeSistemaCache() : base(p => p.Id) { }
 
-        public string ValorDeParametro(string nome)
+        public ParametroDeSistemaDTO Consulta(string nome)
         {
-            return Itens.FirstOrDefault(p => p.Nome == nome)?.Valor;
+            return Itens.FirstOrDefault(p => p.Nome == nome);
         }
 
+        public string ValorDeParametro(string nome)
+        {
+            return Consulta(nome)?.Valor;
+        }
+
+        public int ValorDeParametroAsInt(string nome)
+        {
+            return int.TryParse(ValorDeParametro(nome), out var valor) ? valor : 0;
+        }
+
+        /// <summary>A date parameter, written dd/MM/yyyy (as the screens save it) or yyyy-MM-dd; DateTime.MinValue when there is none.</summary>
         public DateTime ValorDeParametroAsDateTime(string nome)
         {
-            return DateTime.TryParse(ValorDeParametro(nome), CultureInfo.InvariantCulture, DateTimeStyles.None, out var data) ? data : DateTime.MinValue;
+            var valor = ValorDeParametro(nome);
+            return valor.ParseNull() ?? (DateTime.TryParse(valor, CultureInfo.InvariantCulture, DateTimeStyles.None, out var data) ? data : DateTime.MinValue);
         }
     }
 }

@@ -15,6 +15,7 @@ namespace Facilities.classes
 
         public static string SessionId { get; private set; }
         public static UsuarioDTO Usuario { get; private set; }
+        public static int IdUsuario { get { return Usuario?.Id ?? 0; } }
 
         public static void Entra(string usuario)
         {

@@ -8,6 +8,9 @@ using Domain.selectable;
 using Facilities.Caches;
 using Facilities.classes;
 using GRBase.cadastro.Views;
+using GRBase.contabil.Views;
+using GRBase.generico.Views;
+using WebserviceClients.Rest;
 using GRBase.selecao;
 using PdfUtility;
 
@@ -21,6 +24,7 @@ namespace GRBase.generico
         /// (Mono's bindings follow only "XChanged" events, .NET's also INotifyPropertyChanged), except the text box being typed in.</summary>
         protected override void OnLoad(EventArgs e)
         {
+            CentralizaNoDono(this);
             base.OnLoad(e);
             var bindings = controles(this).SelectMany(c => c.DataBindings.Cast<Binding>()).Where(b => b.DataSource is INotifyPropertyChanged).ToList();
             foreach (var fonte in bindings.Select(b => b.DataSource).Distinct().Cast<INotifyPropertyChanged>())
@@ -29,6 +33,15 @@ namespace GRBase.generico
                     foreach (var binding in bindings.Where(b => b.DataSource == s && b.BindingMemberInfo.BindingField == a.PropertyName && !(b.Control is TextBoxBase && b.Control.Focused)))
                         binding.ReadValue();
                 };
+        }
+
+        /// <summary>Centres a dialog over its owner. Mono places a dialog owned by an MDI child (StartPosition CenterParent) off the screen.</summary>
+        public static void CentralizaNoDono(Form dialogo)
+        {
+            if (dialogo.StartPosition != FormStartPosition.CenterParent || dialogo.Owner == null || !dialogo.Owner.IsMdiChild) return;
+            var dono = dialogo.Owner.RectangleToScreen(dialogo.Owner.ClientRectangle);
+            dialogo.StartPosition = FormStartPosition.Manual;
+            dialogo.Location = new System.Drawing.Point(Math.Max(dono.Left + (dono.Width - dialogo.Width) / 2, 0), Math.Max(dono.Top + (dono.Height - dialogo.Height) / 2, 0));
         }
 
         private static IEnumerable<Control> controles(Control pai)
@@ -58,6 +71,7 @@ namespace GRBase.generico
         public virtual void AtribuiDataSources() { }
         public virtual void AtribuiDataBindings() { }
         public virtual void AtribuiPermissoes() { }
+        public virtual void AplicaModoConsulta() { }
 
         protected void NotifyPropertyChanged(string propertyName)
         {
@@ -121,6 +135,56 @@ namespace GRBase.generico
         {
             var contas = new ExtendedSelectableListFactory().Create(Cache.ContaContabilCache.ContasAnaliticas, idsSelecionados);
             return SelecionaMultiplosItens("Selecione as contas", contas, idsSelecionados, true);
+        }
+
+        /// <summary>Chooses one item of a list; null when cancelled.</summary>
+        public SelectableItem SelecionaItem(string titulo, ExtendedSelectableList itens)
+        {
+            using (var form = new FSelecionaItem(titulo, itens) { Owner = this })
+                return form.ShowDialog() == DialogResult.OK ? form.ItemSelecionado : null;
+        }
+
+        /// <summary>Chooses a whole number from minimo to maximo; null when cancelled.</summary>
+        public int? EditaNumeroInteiro(string titulo, int atual, int minimo, int maximo)
+        {
+            var numeros = new ExtendedSelectableList();
+            for (var numero = minimo; numero <= maximo; numero++) numeros.Add(new SelectableItem { Id = numero, Caption = numero.ToString(), Selected = numero == atual });
+            return SelecionaItem(titulo, numeros)?.Id;
+        }
+
+        /// <summary>Chooses an analytic account of the chart of accounts (the active ones, or all).</summary>
+        public ContaContabilDTO SelecionaContaContabil(bool isSomenteAtivas)
+        {
+            var contas = Cache.ContaContabilCache.ContasAnaliticas;
+            var item = SelecionaItem("Selecione a conta", new ExtendedSelectableListFactory().Create(contas.Select(c => new { c.Id, Nome = c.Descricao }), null));
+            return item == null ? null : Cache.ContaContabilCache.ConsultaContaPorId(item.Id);
+        }
+
+        /// <summary>Shows an entry in the entry editor: a new one (not saved yet) to save, a saved one to consult.</summary>
+        public bool ApresentaLancamentoContabil(LancamentoContabilDTO lancamento)
+        {
+            using (var form = new LancamentoContabilView(lancamento, lancamento.Id != 0) { Owner = this })
+                return form.ShowDialog() == DialogResult.OK;
+        }
+
+        /// <summary>The log of what was done to a record (an origin such as "ANOS EXERCÍCIO" and its id).</summary>
+        public void ApresentaHistoricoDeTransacoes(string entidade, int id, string descricao)
+        {
+            try
+            {
+                var filtros = new List<FiltroDeOrigemDeTransacaoRealizadaDTO> { new FiltroDeOrigemDeTransacaoRealizadaDTO(entidade, new List<int> { id }) };
+                ConsultaLog(RestClient.Post<TransacoesRealizadasDTO>("AdministracaoAPI/TransacoesRealizadas/ListaPorOrigens", filtros), $"Histórico de transações - {descricao}");
+            }
+            catch (Exception exception)
+            {
+                showMessage(exception);
+            }
+        }
+
+        public bool ConsultaLog(TransacoesRealizadasDTO transacoes, string titulo)
+        {
+            using (var form = new TransacoesRealizadasView(transacoes, titulo) { Owner = this })
+                return form.ShowDialog() == DialogResult.OK;
         }
 
         public void ApresentaDocumentoExcel(string caminho)

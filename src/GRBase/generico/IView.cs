@@ -18,5 +18,12 @@ namespace GRBase.generico
         List<int> SelecionaMultiplosItens(string titulo, ExtendedSelectableList itens, List<int> idsSelecionados, bool isToCheckAll);
         List<int> SelecionaContasContabeis(List<int> idsSelecionados);
         void ApresentaDocumentoExcel(string caminho);
+        SelectableItem SelecionaItem(string titulo, ExtendedSelectableList itens);
+        int? EditaNumeroInteiro(string titulo, int atual, int minimo, int maximo);
+        ContaContabilDTO SelecionaContaContabil(bool isSomenteAtivas);
+        bool ApresentaLancamentoContabil(LancamentoContabilDTO lancamento);
+        void ApresentaHistoricoDeTransacoes(string entidade, int id, string descricao);
+        void AtribuiDataSources();
+        void AtribuiDataBindings();
     }
 }

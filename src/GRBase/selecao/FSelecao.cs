@@ -21,6 +21,12 @@ namespace GRBase.selecao
             CancelButton = btCancelar;
         }
 
+        protected override void OnLoad(System.EventArgs e)
+        {
+            generico.GenericForm.CentralizaNoDono(this);
+            base.OnLoad(e);
+        }
+
         /// <summary>Puts the dialog's list above the buttons.</summary>
         protected void Adiciona(Control lista)
         {

@@ -1,4 +1,6 @@
+using System;
 using System.ComponentModel;
+using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 using System.Dynamic;
 
@@ -27,9 +29,20 @@ namespace GRBase.viewModel
             notify(string.Empty);
         }
 
-        protected void NotifyPropertyChanged(string propertyName)
+        protected void NotifyPropertyChanged([CallerMemberName] string propertyName = null)
         {
             notify(propertyName);
+        }
+
+        protected void Notify(string propertyName)
+        {
+            notify(propertyName);
+        }
+
+        /// <summary>Raises PropertyChanged for the property the expression reads (<c>() => this.Ano</c>).</summary>
+        protected void NotifyOfPropertyChange<T>(Expression<Func<T>> propriedade)
+        {
+            notify(((MemberExpression)propriedade.Body).Member.Name);
         }
 
         private class NomesDePropriedades : DynamicObject

@@ -48,6 +48,11 @@ namespace Infra.Type
 
         public int LastIndex { get { return Count - 1; } }
 
+        public void Add(IEnumerable<T> itens)
+        {
+            foreach (var item in itens.ToList()) Add(item);
+        }
+
         public void AddItem(T item)
         {
             Add(item);
@@ -69,6 +74,14 @@ namespace Infra.Type
         }
 
         public void Sort(string propriedade) => Sort(propriedade, 0);
+
+        /// <summary>Sorts by the property, in the direction asked.</summary>
+        public void Sort(string propriedade, ListSortDirection direcao)
+        {
+            isDecrescente = direcao == ListSortDirection.Ascending;
+            propriedadeDeOrdenacao = propriedade;
+            Sort(propriedade, 0);
+        }
 
         /// <summary>Sorts by the property; sorting again by the same property reverses the order. The last <paramref name="linhasFixas"/> items (totals) stay at the end.</summary>
         public void Sort(string propriedade, int linhasFixas)

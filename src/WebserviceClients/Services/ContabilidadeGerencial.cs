@@ -19,5 +19,11 @@ namespace WebserviceClients.Services
         public static LogContabilDTO ConsultaLogContabil(string sessionId, DateTime dataInicial, DateTime dataFinal) => RestClient.Post<LogContabilDTO>("ContabilidadeGerencial/ConsultaLogContabil", new object[] { dataInicial, dataFinal });
         public static DiarioContabilDTO ConsultaDiario(string sessionId, DateTime dataInicial, DateTime dataFinal, bool incluirRateios) => RestClient.Post<DiarioContabilDTO>("ContabilidadeGerencial/ConsultaDiario", new object[] { dataInicial, dataFinal, incluirRateios });
         public static BalancetePorAnoAgricolaDTO ConsultaBalancetePorAnoAgricola(string sessionId, FiltroDoBalancetePorAnoAgricolaDTO filtro) => RestClient.Post<BalancetePorAnoAgricolaDTO>("ContabilidadeGerencial/ConsultaBalancetePorAnoAgricola", new object[] { filtro });
+        public static IdentificadorDTO SalvaAnoAgricola(string sessionId, AnoAgricolaDTO anoAgricola) => RestClient.Post<IdentificadorDTO>("ContabilidadeGerencial/SalvaAnoAgricola", new object[] { anoAgricola });
+        public static void ExcluiAnoAgricola(string sessionId, int id) => RestClient.Post("ContabilidadeGerencial/ExcluiAnoAgricola", new object[] { id });
+        public static void AlteraMesInicialDosAnosAgricolas(string sessionId, int mes) => RestClient.Post("ContabilidadeGerencial/AlteraMesInicialDosAnosAgricolas", new object[] { mes });
+        public static List<EncerramentoDeAnoExercicioDTO> ListaEncerramentosDeAno(string sessionId, int idAno) => RestClient.Post<List<EncerramentoDeAnoExercicioDTO>>("ContabilidadeGerencial/ListaEncerramentosDeAno", new object[] { idAno });
+        public static void ReverteEncerramentoDeAno(string sessionId, int idAno, int idEmpresa) => RestClient.Post("ContabilidadeGerencial/ReverteEncerramentoDeAno", new object[] { idAno, idEmpresa });
+        public static LancamentoContabilDTO ConsultaLancamentoDeEncerramentoDeExercicio(string sessionId, int idAno, int idEmpresa) => RestClient.Post<LancamentoContabilDTO>("ContabilidadeGerencial/ConsultaLancamentoDeEncerramentoDeExercicio", new object[] { idAno, idEmpresa });
     }
 }

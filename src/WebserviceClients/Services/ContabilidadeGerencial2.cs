@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using DataTransfer.DTO;
 using WebserviceClients.Rest;
 
@@ -10,5 +11,9 @@ namespace WebserviceClients.Services
         public static ConciliacaoFinanceiroContabilDTO ConsultaConciliacaoFinanceiroContabil(string sessionId, int[] idsContasCorrentes, DateTime? dataInicial, DateTime? dataFinal) => RestClient.Post<ConciliacaoFinanceiroContabilDTO>("ContabilidadeGerencial2/ConsultaConciliacaoFinanceiroContabil", new object[] { idsContasCorrentes, dataInicial, dataFinal });
         public static LivroDiarioDTO ConsultaLivroDiario(string sessionId, FiltroDoLivroDiarioDTO filtro) => RestClient.Post<LivroDiarioDTO>("ContabilidadeGerencial2/ConsultaLivroDiario", new object[] { filtro });
         public static LivroCaixaDTO MontaLivroCaixa(string sessionId, LivroCaixaDTO.Filtro filtro) => RestClient.Post<LivroCaixaDTO>("ContabilidadeGerencial2/MontaLivroCaixa", new object[] { filtro });
+        public static AutorizacoesDeLancamentoForaDoPrazoDTO ListaAutorizacoesDeLancamentoForaDoPrazo(string sessionId, FiltroDeAutorizacoesDeLancamentoForaDoPrazoDTO filtro) => RestClient.Post<AutorizacoesDeLancamentoForaDoPrazoDTO>("ContabilidadeGerencial2/ListaAutorizacoesDeLancamentoForaDoPrazo", new object[] { filtro });
+        public static AutorizacaoDeLancamentoForaDoPrazoDTO ConsultaAutorizacaoDeLancamentoForaDoPrazo(string sessionId, int id) => RestClient.Post<AutorizacaoDeLancamentoForaDoPrazoDTO>("ContabilidadeGerencial2/ConsultaAutorizacaoDeLancamentoForaDoPrazo", new object[] { id });
+        public static IdentificadorDTO AutorizaLancamentoForaDoPrazo(string sessionId, AutorizacaoDeLancamentoForaDoPrazoDTO autorizacao) => RestClient.Post<IdentificadorDTO>("ContabilidadeGerencial2/AutorizaLancamentoForaDoPrazo", new object[] { autorizacao });
+        public static List<IdentificadorDTO> CancelaAutorizacoesDeLancamentoForaDoPrazo(string sessionId, string[] uids) => RestClient.Post<List<IdentificadorDTO>>("ContabilidadeGerencial2/CancelaAutorizacoesDeLancamentoForaDoPrazo", new object[] { uids });
     }
 }
