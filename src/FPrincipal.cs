@@ -1,6 +1,12 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
+using DataTransfer.DTO;
+using Domain.selectable;
+using Facilities.Caches;
 using Facilities.classes;
+using GRBase.selecao;
 using Presentation.Infra.Context;
 
 namespace ValbeRex
@@ -19,6 +25,11 @@ namespace ValbeRex
             MainMenuStrip = menu;
             var cadastros = new ToolStripMenuItem("Cadastros");
             cadastros.DropDownItems.Add(item("Centros de custos", () => abre(new FCentrosDeCustos())));
+            cadastros.DropDownItems.Add(item("Plano de contas", () => abre(new Views.PlanoDeContasView())));
+            cadastros.DropDownItems.Add(item("Unidades de negócio", () => abre(new Views.UnidadesDeNegocioView())));
+            cadastros.DropDownItems.Add(item("Centros de investimento", () => abre(new Views.CentrosDeInvestimentoView())));
+            cadastros.DropDownItems.Add(item("Empresas", () => comEmpresa(empresa => new Views.EmpresaView(empresa, false))));
+            cadastros.DropDownItems.Add(item("Permissões de acesso à empresa", () => comEmpresa(empresa => new Views.PermissoesDeAcessoDeUsuariosAEmpresaView(empresa.Id))));
             cadastros.DropDownItems.Add(item("Anos agrícolas", () => abre(new Views.AnosAgricolasView())));
             cadastros.DropDownItems.Add(item("Data de fechamento contábil", () => dialogo(new Views.DataDeFechamentoContabilView())));
             menu.Items.Add(cadastros);
@@ -54,6 +65,19 @@ namespace ValbeRex
         private void dialogo(Form tela)
         {
             using (tela) tela.ShowDialog(this);
+        }
+
+        /// <summary>Picks one of the companies and opens the dialog of it; the companies are read again afterwards, so what was not saved is dropped.</summary>
+        private void comEmpresa(Func<EmpresaDTO, Form> tela)
+        {
+            Cache.Atualiza(new List<CacheBase> { Cache.EmpresaCache });
+            var empresas = new ExtendedSelectableListFactory().Create(Cache.EmpresaCache.Empresas.Select(e => new { e.Id, e.Nome }), null);
+            using (var selecao = new FSelecionaItem("Selecione a empresa", empresas))
+            {
+                if (selecao.ShowDialog(this) != DialogResult.OK) return;
+                dialogo(tela(Cache.EmpresaCache.Consulta(selecao.ItemSelecionado.Id)));
+            }
+            Cache.EmpresaCache.Carrega();
         }
     }
 }

@@ -42,8 +42,8 @@ namespace ValbeRex.Views {
       rbFisica.DataBindings.Add("Checked", viewModel, "IsFisica", true, DataSourceUpdateMode.OnPropertyChanged);
       rbJuridica.DataBindings.Add("Checked", viewModel, "IsJuridica", true, DataSourceUpdateMode.OnPropertyChanged);
       lbCnpjCpf.DataBindings.Add("Text", viewModel, "RotuloCnpjCpf");
-      tbCnpjCpf.DataBindings.Add("Text", viewModel, "CnpjCpf", true, DataSourceUpdateMode.OnPropertyChanged);
       tbCnpjCpf.DataBindings.Add("Mask", viewModel, "CnpjCpfMask", true, DataSourceUpdateMode.OnPropertyChanged);
+      tbCnpjCpf.DataBindings.Add("Text", viewModel, "CnpjCpf", true, DataSourceUpdateMode.OnPropertyChanged);
       tbCpfProdutorRural.DataBindings.Add("Text", viewModel, "CpfProdutorRural", true, DataSourceUpdateMode.OnValidation);
 
       cbAtividadePrincipal.DataBindings.Add("SelectedItem", viewModel, "AtividadePrincipal", true, DataSourceUpdateMode.OnPropertyChanged);

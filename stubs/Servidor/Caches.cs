@@ -23,6 +23,7 @@ namespace Stubs
             Servidor.Get("Caches/CentrosDeCustosDTO", p => Dados.CentrosDeCustos.Select(c => c.ComoDTO()).ToList());
             Servidor.Get("Caches/CentrosDeCustosAtivos", p => Dados.CentrosDeCustos.Where(c => c.Ativo).Select(c => c.ComoDTO()).ToList());
             Servidor.Get("Caches/GrausDeContasContabeisDTO", p => Dados.GrausDeContasContabeis());
+            Servidor.Get("Caches/GrausDoPlanoDeContas", p => Dados.GrausDeContasContabeis());
             Servidor.Get("Caches/ContasCorrentesPermitidas", p => Dados.ContasCorrentes);
             Servidor.Get("Caches/Usuarios", p => Dados.Usuarios.Select(u => u.ComoDTO()).ToList());
         }

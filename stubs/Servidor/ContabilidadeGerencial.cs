@@ -29,6 +29,10 @@ namespace Stubs
             Servidor.Post("ContabilidadeGerencial/ListaEncerramentosDeAno", ListaEncerramentosDeAno);
             Servidor.Post("ContabilidadeGerencial/ReverteEncerramentoDeAno", ReverteEncerramentoDeAno);
             Servidor.Post("ContabilidadeGerencial/ConsultaLancamentoDeEncerramentoDeExercicio", ConsultaLancamentoDeEncerramentoDeExercicio);
+            Servidor.Post("ContabilidadeGerencial/SalvaUnidadeDeNegocio", SalvaUnidadeDeNegocio);
+            Servidor.Post("ContabilidadeGerencial/ExcluiUnidadeDeNegocio", ExcluiUnidadeDeNegocio);
+            Servidor.Post("ContabilidadeGerencial/ListaPermissoesDeAcessoDeUsuariosAEmpresa", ListaPermissoesDeAcessoDeUsuariosAEmpresa);
+            Servidor.Post("ContabilidadeGerencial/SalvaPermissoesDeAcessoDeUsuariosAEmpresa", SalvaPermissoesDeAcessoDeUsuariosAEmpresa);
         }
 
         private static object ListaCentrosDeCustosPorSituacao(Pedido pedido)
@@ -242,6 +246,95 @@ namespace Stubs
             var lancamento = Dados.LancamentoDeEncerramento(pedido.Argumento<int>(0), pedido.Argumento<int>(1))?.Clona();
             if (lancamento != null) Dados.Completa(lancamento);
             return lancamento;
+        }
+
+        /// <summary>Id 0 adds the business unit (the next id), any other replaces that one; its name is unique under its parent. Logged.</summary>
+        private static object SalvaUnidadeDeNegocio(Pedido pedido)
+        {
+            var unidade = pedido.Argumento<UnidadeDeNegocioDTO>(0);
+            if (unidade == null) throw new Exception("Unidade de negócio não informada!");
+
+            var nome = unidade.Nome?.Trim();
+            if (string.IsNullOrEmpty(nome)) throw new Exception("Nome não informado!");
+            if (Dados.UnidadesDeNegocio.Any(u => u.Id != unidade.Id && u.IdUnidadeMae == unidade.IdUnidadeMae && string.Equals(u.Nome?.Trim(), nome, StringComparison.OrdinalIgnoreCase)))
+                throw new Exception("Nome já utilizado!");
+
+            var antiga = unidade.Id == 0 ? null : Dados.UnidadesDeNegocio.FirstOrDefault(u => u.Id == unidade.Id);
+            if (unidade.Id != 0 && antiga == null) throw new Exception("Unidade de negócio não encontrada!");
+            if (unidade.IdUnidadeMae.HasValue && !Dados.UnidadesDeNegocio.Any(u => u.Id == unidade.IdUnidadeMae)) throw new Exception("Unidade mãe não encontrada!");
+            for (var mae = Dados.UnidadesDeNegocio.FirstOrDefault(u => u.Id == unidade.IdUnidadeMae); mae != null; mae = Dados.UnidadesDeNegocio.FirstOrDefault(u => u.Id == mae.IdUnidadeMae))
+                if (mae.Id == unidade.Id) throw new Exception("A unidade de negócio não pode ficar vinculada a ela mesma!");
+
+            unidade.Nome = nome;
+            unidade.TimeStamp = Dados.NovoTimeStamp();
+            if (antiga == null)
+            {
+                unidade.Id = Dados.UnidadesDeNegocio.Select(u => u.Id).DefaultIfEmpty().Max() + 1;
+                Dados.UnidadesDeNegocio.Add(unidade);
+            }
+            else
+            {
+                Dados.UnidadesDeNegocio[Dados.UnidadesDeNegocio.IndexOf(antiga)] = unidade;
+            }
+            Dados.AtualizaNomes();
+            Dados.RegistraTransacao(pedido.Usuario?.Nome, antiga == null ? "Inclusão" : "Alteração", "UNIDADES DE NEGÓCIO", unidade.Id, unidade.Nome);
+
+            return new IdentificadorDTO { Id = unidade.Id, TimeStamp = unidade.TimeStamp };
+        }
+
+        /// <summary>Removes the business unit when no cost centre, entry line or other unit uses it. Logged.</summary>
+        private static object ExcluiUnidadeDeNegocio(Pedido pedido)
+        {
+            var id = pedido.Argumento<int>(0);
+            var unidade = Dados.UnidadesDeNegocio.FirstOrDefault(u => u.Id == id);
+            if (unidade == null) throw new Exception("Unidade de negócio não encontrada!");
+            if (Dados.CentrosDeCustos.Any(c => c.IdUnidade == id)) throw new Exception("Unidade de negócio utilizada por centros de custos!");
+            if (Dados.Lancamentos.Any(l => l.Partidas.Any(p => p.IdUnidadeDeNegocio == id))) throw new Exception("Unidade de negócio utilizada em lançamentos contábeis!");
+            if (Dados.UnidadesDeNegocio.Any(u => u.IdUnidadeMae == id)) throw new Exception("Unidade de negócio possui unidades vinculadas!");
+
+            Dados.UnidadesDeNegocio.Remove(unidade);
+            Dados.RegistraTransacao(pedido.Usuario?.Nome, "Exclusão", "UNIDADES DE NEGÓCIO", unidade.Id, unidade.Nome);
+            return null;
+        }
+
+        /// <summary>Every user, by name, ticked when allowed to work with the company.</summary>
+        private static object ListaPermissoesDeAcessoDeUsuariosAEmpresa(Pedido pedido)
+        {
+            var empresa = Dados.ConsultaEmpresa(pedido.Argumento<int>(0));
+            var permitidos = Dados.IdsUsuariosComAcesso(empresa.Id);
+            return new PermissoesDeAcessoDeUsuariosAEmpresaDTO
+            {
+                IdEmpresa = empresa.Id,
+                Usuarios = Dados.Usuarios.OrderBy(u => u.Nome).Select(u => new PermissoesDeAcessoDeUsuariosAEmpresaDTO.Usuario
+                {
+                    IdUsuario = u.Id,
+                    Nome = u.Nome,
+                    IsAcessoPermitido = permitidos.Contains(u.Id)
+                }).ToList()
+            };
+        }
+
+        /// <summary>Replaces the company's allowed users with the ticked ones; at least one. Logged.</summary>
+        private static object SalvaPermissoesDeAcessoDeUsuariosAEmpresa(Pedido pedido)
+        {
+            var permissoes = pedido.Argumento<PermissoesDeAcessoDeUsuariosAEmpresaDTO>(0);
+            if (permissoes == null) throw new Exception("Permissões não informadas!");
+            var empresa = Dados.ConsultaEmpresa(permissoes.IdEmpresa);
+
+            var permitidos = Dados.Usuarios
+                .Where(u => (permissoes.Usuarios ?? new List<PermissoesDeAcessoDeUsuariosAEmpresaDTO.Usuario>()).Any(p => p.IdUsuario == u.Id && p.IsAcessoPermitido))
+                .ToList();
+            if (permitidos.Count == 0) throw new Exception("Não é permitido remover a permissão de todos os usuários!");
+
+            var registro = Dados.PermissoesDeAcessoAEmpresas.FirstOrDefault(p => p.IdEmpresa == empresa.Id);
+            if (registro == null)
+            {
+                registro = new PermissaoDeAcessoAEmpresa { IdEmpresa = empresa.Id };
+                Dados.PermissoesDeAcessoAEmpresas.Add(registro);
+            }
+            registro.IdsUsuarios = permitidos.Select(u => u.Id).ToList();
+            Dados.RegistraTransacao(pedido.Usuario?.Nome, "Alteração", "EMPRESAS", empresa.Id, "Usuários com acesso: " + string.Join(", ", permitidos.Select(u => u.Nome)));
+            return null;
         }
 
         private static object ConsultaLogContabil(Pedido pedido)

@@ -15,6 +15,10 @@ namespace Stubs
             Servidor.Get("ContabilidadeGerencialAPI/CentrosDeCustos/CentroDeCustos", CentroDeCustos);
             Servidor.Get("ContabilidadeGerencialAPI/CentrosDeCustos/CentrosDeCustosDeNome", CentrosDeCustosDeNome);
             Servidor.Post("ContabilidadeGerencialAPI/CentrosDeCustos/Exclui", ExcluiCentroDeCustos);
+            Servidor.Get("ContabilidadeGerencialAPI/ContasContabeis", ContaContabil);
+            Servidor.Post("ContabilidadeGerencialAPI/ContasContabeis/Salva", SalvaContaContabil);
+            Servidor.Post("ContabilidadeGerencialAPI/ContasContabeis/Exclui", ExcluiContaContabil);
+            Servidor.Post("ContabilidadeGerencialAPI/Empresas/Salva", SalvaEmpresa);
             Servidor.Post("ContabilidadeGerencialAPI/Lancamentos/Lista", ListaLancamentos);
             Servidor.Post("ContabilidadeGerencialAPI/Razao/Contabil", RazaoContabil);
             Servidor.Post("ContabilidadeGerencialAPI/Razao/RegimeDeCaixa", RazaoRegimeDeCaixa);
@@ -45,6 +49,105 @@ namespace Stubs
 
             Dados.CentrosDeCustos.Remove(centroDeCusto);
             return null;
+        }
+
+        /// <summary>A copy of the account of the id (the path segment), or null when there is none.</summary>
+        private static object ContaContabil(Pedido pedido)
+        {
+            int id;
+            if (!int.TryParse(pedido.Segmento(0), out id)) throw new Exception("Conta contábil não informada!");
+            var conta = Dados.ContasContabeis.FirstOrDefault(c => c.Id == id);
+            if (conta == null) return null;
+
+            var copia = new ContaContabilDTO();
+            ContaContabilDTO.Copia(conta, copia);
+            return copia;
+        }
+
+        /// <summary>
+        /// Id 0 adds the account (the next id and the next reduced code), any other replaces that one (keeping its reduced code).
+        /// Its grade, digits, sequence and parent's names come from its classification and parent. Logged.
+        /// </summary>
+        private static object SalvaContaContabil(Pedido pedido)
+        {
+            var conta = pedido.Le<ContaContabilDTO>();
+            if (conta == null) throw new Exception("Conta contábil não informada!");
+
+            var nome = conta.Nome?.Trim();
+            if (string.IsNullOrEmpty(nome)) throw new Exception("Nome não informado!");
+            var classificacao = conta.Classificacao?.Trim();
+            if (string.IsNullOrEmpty(classificacao)) throw new Exception("Classificação não informada!");
+            if (Dados.ContasContabeis.Any(c => c.Id != conta.Id && c.Classificacao == classificacao)) throw new Exception("Classificação já utilizada!");
+
+            var antiga = conta.Id == 0 ? null : Dados.ContasContabeis.FirstOrDefault(c => c.Id == conta.Id);
+            if (conta.Id != 0 && antiga == null) throw new Exception("Conta contábil não encontrada!");
+            if (conta.IdContaMae.HasValue && !Dados.ContasContabeis.Any(c => c.Id == conta.IdContaMae)) throw new Exception("Conta superior não encontrada!");
+            for (var mae = Dados.ContasContabeis.FirstOrDefault(c => c.Id == conta.IdContaMae); mae != null; mae = Dados.ContasContabeis.FirstOrDefault(c => c.Id == mae.IdContaMae))
+                if (mae.Id == conta.Id) throw new Exception("A conta não pode ficar subordinada a ela mesma!");
+
+            conta.Nome = nome;
+            conta.Classificacao = classificacao;
+            conta.TimeStamp = Dados.NovoTimeStamp();
+            if (antiga == null)
+            {
+                conta.Id = Dados.ContasContabeis.Select(c => c.Id).DefaultIfEmpty().Max() + 1;
+                conta.CodigoReduzido = Dados.ContasContabeis.Select(c => c.CodigoReduzido).DefaultIfEmpty().Max() + 1;
+                Dados.ContasContabeis.Add(conta);
+            }
+            else
+            {
+                conta.CodigoReduzido = antiga.CodigoReduzido;
+                Dados.ContasContabeis[Dados.ContasContabeis.IndexOf(antiga)] = conta;
+            }
+            Dados.AtualizaNomes();
+            Dados.RegistraTransacao(pedido.Usuario?.Nome, antiga == null ? "Inclusão" : "Alteração", "PLANO DE CONTAS", conta.Id, conta.Descricao);
+
+            return new IdentificadorDTO { Id = conta.Id, TimeStamp = conta.TimeStamp };
+        }
+
+        /// <summary>Removes the account (the body is its id) when no account is under it and no entry uses it. Logged.</summary>
+        private static object ExcluiContaContabil(Pedido pedido)
+        {
+            var id = pedido.Le<int>();
+            var conta = Dados.ContasContabeis.FirstOrDefault(c => c.Id == id);
+            if (conta == null) throw new Exception("Conta contábil não encontrada!");
+            if (Dados.ContasContabeis.Any(c => c.IdContaMae == id)) throw new Exception("Conta possui contas subordinadas!");
+            if (Dados.Lancamentos.Any(l => l.Partidas.Any(p => p.IdContaContabil == id))) throw new Exception("Conta utilizada em lançamentos contábeis!");
+
+            Dados.ContasContabeis.Remove(conta);
+            Dados.RegistraTransacao(pedido.Usuario?.Nome, "Exclusão", "PLANO DE CONTAS", conta.Id, conta.Descricao);
+            return null;
+        }
+
+        /// <summary>Id 0 adds the company (the next id), any other replaces that one. Its new addresses (id 0) get the next free ids. Logged.</summary>
+        private static object SalvaEmpresa(Pedido pedido)
+        {
+            var empresa = pedido.Le<EmpresaDTO>();
+            if (empresa == null) throw new Exception("Empresa não informada!");
+
+            var razaoSocial = empresa.RazaoSocial?.Trim();
+            if (string.IsNullOrEmpty(razaoSocial)) throw new Exception("Razão social não informada!");
+            var antiga = empresa.Id == 0 ? null : Dados.ConsultaEmpresa(empresa.Id);
+
+            empresa.RazaoSocial = razaoSocial;
+            empresa.Enderecos = empresa.Enderecos ?? new List<EmpresaDTO.Endereco>();
+            var ultimoEndereco = Dados.Empresas.SelectMany(e => e.Enderecos).Select(e => e.Id).DefaultIfEmpty().Max();
+            foreach (var endereco in empresa.Enderecos.Where(e => e.Id == 0))
+                endereco.Id = ++ultimoEndereco;
+            empresa.TimeStamp = Dados.NovoTimeStamp();
+            if (antiga == null)
+            {
+                empresa.Id = Dados.Empresas.Select(e => e.Id).DefaultIfEmpty().Max() + 1;
+                Dados.Empresas.Add(empresa);
+            }
+            else
+            {
+                Dados.Empresas[Dados.Empresas.IndexOf(antiga)] = empresa;
+            }
+            Dados.AtualizaNomes();
+            Dados.RegistraTransacao(pedido.Usuario?.Nome, antiga == null ? "Inclusão" : "Alteração", "EMPRESAS", empresa.Id, empresa.RazaoSocial + " - " + empresa.CnpjCpf);
+
+            return new IdentificadorDTO { Id = empresa.Id, TimeStamp = empresa.TimeStamp };
         }
 
         private static object ListaLancamentos(Pedido pedido)

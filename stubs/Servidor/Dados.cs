@@ -30,8 +30,15 @@ namespace Stubs
         public List<ContaCorrenteDTO> ContasCorrentes { get; set; } = new List<ContaCorrenteDTO>();
         public List<Movimentacao> Movimentacoes { get; set; } = new List<Movimentacao>();
         public List<ModeloDeDocumentoDTO> ModelosDeDocumentos { get; set; } = new List<ModeloDeDocumentoDTO>();
+        public List<RegimeTributacaoMunicipal> RegimesDeTributacaoMunicipal { get; set; } = new List<RegimeTributacaoMunicipal>();
 
-        /// <summary>The log of what was done to crop years and system parameters, by origin ("ANOS EXERCÍCIO", "PARÂMETROS DE SISTEMA") and record id.</summary>
+        /// <summary>Per company, the users allowed to work with it.</summary>
+        public List<PermissaoDeAcessoAEmpresa> PermissoesDeAcessoAEmpresas { get; set; } = new List<PermissaoDeAcessoAEmpresa>();
+
+        /// <summary>
+        /// The log of what was done to crop years, system parameters, accounts, business units and companies, by origin
+        /// ("ANOS EXERCÍCIO", "PARÂMETROS DE SISTEMA", "PLANO DE CONTAS", "UNIDADES DE NEGÓCIO", "EMPRESAS") and record id.
+        /// </summary>
         public List<TransacoesRealizadasDTO.Transacao> TransacoesRealizadas { get; set; } = new List<TransacoesRealizadasDTO.Transacao>();
 
         /// <summary>The authorisations to post entries on or before the close date (DATA_FECHAMENTO_CONTABIL).</summary>
@@ -47,13 +54,23 @@ namespace Stubs
         {
             var arquivo = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dados.json");
             var dados = JsonConvert.DeserializeObject<Dados>(File.ReadAllText(arquivo, Encoding.UTF8));
+            foreach (var empresa in dados.Empresas)
+                empresa.TimeStamp = dados.NovoTimeStamp();
+            foreach (var unidade in dados.UnidadesDeNegocio)
+            {
+                dados.Completa(unidade);
+                unidade.TimeStamp = dados.NovoTimeStamp();
+            }
+            foreach (var conta in dados.ContasContabeis)
+            {
+                dados.Completa(conta);
+                conta.TimeStamp = dados.NovoTimeStamp();
+            }
             foreach (var centroDeCusto in dados.CentrosDeCustos)
             {
                 dados.Completa(centroDeCusto);
                 centroDeCusto.TimeStamp = dados.NovoTimeStamp();
             }
-            foreach (var conta in dados.ContasContabeis)
-                conta.Grau = conta.Classificacao.Split('.').Length;
             foreach (var lancamento in dados.Lancamentos)
             {
                 dados.Completa(lancamento);
@@ -181,6 +198,39 @@ namespace Stubs
             return conta;
         }
 
+        /// <summary>
+        /// Fills what an account shows from its classification and its parent: the grade (the number of parts), the digits and the number
+        /// of its last part, the parent's classification and name.
+        /// </summary>
+        public void Completa(ContaContabilDTO conta)
+        {
+            var partes = conta.Classificacao.Split('.');
+            var ultimaParte = partes[partes.Length - 1];
+            int sequencia;
+            conta.Grau = partes.Length;
+            conta.DigitosDoGrau = ultimaParte.Length;
+            conta.SequenciaClassificacao = int.TryParse(ultimaParte, out sequencia) ? sequencia : 0;
+
+            var mae = ContasContabeis.FirstOrDefault(c => c.Id == conta.IdContaMae);
+            conta.ClassificacaoDaContaMae = mae?.Classificacao;
+            conta.NomeDaContaMae = mae?.Nome;
+        }
+
+        /// <summary>Fills the name of the unit's parent.</summary>
+        public void Completa(UnidadeDeNegocioDTO unidade)
+        {
+            unidade.NomeDaUnidadeMae = UnidadesDeNegocio.FirstOrDefault(u => u.Id == unidade.IdUnidadeMae)?.Nome;
+        }
+
+        /// <summary>Fills again what every account, unit, cost centre and entry shows of the records it points to, after one of them changed.</summary>
+        public void AtualizaNomes()
+        {
+            foreach (var conta in ContasContabeis) Completa(conta);
+            foreach (var unidade in UnidadesDeNegocio) Completa(unidade);
+            foreach (var centroDeCusto in CentrosDeCustos) Completa(centroDeCusto);
+            foreach (var lancamento in Lancamentos) Completa(lancamento);
+        }
+
         /// <summary>Fills the names an entry and its lines show from the records their ids point to, and its value (the sum of the debits).</summary>
         public void Completa(LancamentoContabilDTO lancamento)
         {
@@ -225,10 +275,12 @@ namespace Stubs
             }
         }
 
-        /// <summary>One item per distinct grade of the chart of accounts, its id the grade, in order.</summary>
+        /// <summary>One item per distinct grade of the chart of accounts, its id the grade, in order, with the digits of its part of the classification.</summary>
         public List<GrauDeContaContabilDTO> GrausDeContasContabeis()
         {
-            return ContasContabeis.Select(c => c.Grau).Distinct().OrderBy(g => g).Select(g => new GrauDeContaContabilDTO { Id = g, Grau = g }).ToList();
+            return ContasContabeis.GroupBy(c => c.Grau).OrderBy(g => g.Key)
+                                  .Select(g => new GrauDeContaContabilDTO { Id = g.Key, Grau = g.Key, Digitos = g.Max(c => c.DigitosDoGrau) })
+                                  .ToList();
         }
 
         /// <summary>A line of an entry as the journal and the ledger show it.</summary>
@@ -273,6 +325,19 @@ namespace Stubs
             centroDeCusto.AbreviaturaDaUnidadeDeMedidaDoProduto = item?.Unidade?.Abreviatura;
 
             centroDeCusto.NomeDaUnidadeDeMedida = UnidadesDeMedida.FirstOrDefault(u => u.Id == centroDeCusto.IdUnidadeDeMedida)?.Abreviatura;
+        }
+
+        public EmpresaDTO ConsultaEmpresa(int id)
+        {
+            var empresa = Empresas.FirstOrDefault(e => e.Id == id);
+            if (empresa == null) throw new Exception("Empresa não encontrada!");
+            return empresa;
+        }
+
+        /// <summary>The ids of the users allowed to work with the company (none when it has no list).</summary>
+        public List<int> IdsUsuariosComAcesso(int idEmpresa)
+        {
+            return PermissoesDeAcessoAEmpresas.FirstOrDefault(p => p.IdEmpresa == idEmpresa)?.IdsUsuarios ?? new List<int>();
         }
 
         /// <summary>The companies of those ids, in the order of the data.</summary>

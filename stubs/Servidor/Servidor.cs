@@ -34,6 +34,7 @@ namespace Stubs
             Ferramentas.Registra();
             Administracao.Registra();
             AdministracaoAPI.Registra();
+            Servicos.Registra();
         }
 
         static void Main(string[] args)

@@ -12,7 +12,25 @@ namespace DataTransfer.DTO
         public bool Ativa { get; set; }
         public string Natureza { get; set; }
         public string GrupoDoDRE { get; set; }
+        public string GrupoDeOrcamentoAgricola { get; set; }
+        public string NivelDeAcesso { get; set; }
+        public string TipoDeCustoVariavel { get; set; }
+        public bool IsEbitda { get; set; }
+        public int DigitosDoGrau { get; set; }
+        public int SequenciaClassificacao { get; set; }
+        public string ClassificacaoDaContaMae { get; set; }
+        public string NomeDaContaMae { get; set; }
+        public string ClassificacaoDestino { get; set; }
+        public string NomeDaContaIRPF { get; set; }
+        public string NomeDaContaDaDfc { get; set; }
+        public byte[] TimeStamp { get; set; }
 
         public string Descricao { get { return $"{Classificacao} - {Nome}"; } }
+
+        public static void Copia(ContaContabilDTO origem, ContaContabilDTO destino)
+        {
+            foreach (var propriedade in typeof(ContaContabilDTO).GetProperties())
+                if (propriedade.CanWrite) propriedade.SetValue(destino, propriedade.GetValue(origem));
+        }
     }
 }

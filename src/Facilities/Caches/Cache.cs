@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Facilities.Caches.Listas;
 
 namespace Facilities.Caches
 {

@@ -16,6 +16,7 @@ namespace Facilities.Caches
         private static List<GrauDeContaContabilDTO> grausDeContasContabeisDTO;
         private static List<ContaCorrenteDTO> contasCorrentesPermitidas;
         private static List<UsuarioDTO> usuarios;
+        private static List<GrauDeContaContabilDTO> grausDoPlanoDeContas;
 
         public static List<CentroDeCusto> CentrosDeCustos
         {
@@ -58,6 +59,12 @@ namespace Facilities.Caches
         {
             get { return usuarios ?? (usuarios = carrega<UsuarioDTO>("Usuarios")); }
             set { usuarios = value; }
+        }
+
+        public static List<GrauDeContaContabilDTO> GrausDoPlanoDeContas
+        {
+            get { return grausDoPlanoDeContas ?? (grausDoPlanoDeContas = carrega<GrauDeContaContabilDTO>("GrausDoPlanoDeContas")); }
+            set { grausDoPlanoDeContas = value; }
         }
 
         private static List<T> carrega<T>(string nome)

@@ -1,14 +1,39 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 using System.Dynamic;
 
 namespace GRBase.viewModel
 {
-    public abstract class VmBase : INotifyPropertyChanged
+    public abstract class VmBase : INotifyPropertyChanged, INotifyDataErrorInfo
     {
         public event PropertyChangedEventHandler PropertyChanged;
+        public event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged;
+
+        /// <summary>The validation messages of each property.</summary>
+        protected readonly Dictionary<string, List<string>> errors = new Dictionary<string, List<string>>();
+
+        public bool HasErrors { get { return errors.Any(e => e.Value.Any()); } }
+
+        public IEnumerable GetErrors(string propertyName)
+        {
+            return propertyName != null && errors.TryGetValue(propertyName, out var mensagens) ? mensagens : Enumerable.Empty<string>();
+        }
+
+        protected void AddError(string propertyName, string mensagem)
+        {
+            if (!errors.ContainsKey(propertyName)) errors[propertyName] = new List<string>();
+            errors[propertyName].Add(mensagem);
+        }
+
+        protected void RaiseErrorsChanged(string propertyName)
+        {
+            ErrorsChanged?.Invoke(this, new DataErrorsChangedEventArgs(propertyName));
+        }
 
         /// <summary>Names of the view model's properties: <c>ea.Nome</c> is "Nome".</summary>
         protected static readonly dynamic ea = new NomesDePropriedades();
@@ -24,12 +49,17 @@ namespace GRBase.viewModel
         }
 
         /// <summary>Every property may have changed.</summary>
-        protected void NotifyAll()
+        public void NotifyAll()
         {
             notify(string.Empty);
         }
 
         protected void NotifyPropertyChanged([CallerMemberName] string propertyName = null)
+        {
+            notify(propertyName);
+        }
+
+        protected void RaisePropertyChanged(string propertyName)
         {
             notify(propertyName);
         }

@@ -53,6 +53,11 @@ namespace Infra.Type
             foreach (var item in itens.ToList()) Add(item);
         }
 
+        public void RemoveItem(T item)
+        {
+            Remove(item);
+        }
+
         public void AddItem(T item)
         {
             Add(item);

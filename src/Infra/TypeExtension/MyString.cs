@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 
 namespace Infra.TypeExtension
 {
@@ -9,6 +10,18 @@ namespace Infra.TypeExtension
         public static string FromList(this IEnumerable<string> textos, string separador)
         {
             return string.Join(separador, textos);
+        }
+
+        /// <summary>The digits of a CNPJ or CPF, without its dots, slashes, dashes and spaces.</summary>
+        public static string DesformataCnpjCpf(this string texto)
+        {
+            return new string((texto ?? string.Empty).Where(char.IsDigit).ToArray());
+        }
+
+        /// <summary>Whether the text is a whole number greater than zero.</summary>
+        public static bool IsPositiveInt(this string texto)
+        {
+            return int.TryParse(texto, NumberStyles.None, CultureInfo.InvariantCulture, out var numero) && numero > 0;
         }
 
         /// <summary>A whole number written with or without group separators ("1.234" or "1,234"); 0 when there is none.</summary>

@@ -92,7 +92,6 @@ namespace ValbeRex.ViewModels
                 if (NomeDoCentroDeInvestimento == value)
                     return;
 
-                unidade.NomeDaUnidadeMae = value;
 
                 NotifyPropertyChanged(ea.NomeDoCentroDeInvestimento);
             }

@@ -25,5 +25,9 @@ namespace WebserviceClients.Services
         public static List<EncerramentoDeAnoExercicioDTO> ListaEncerramentosDeAno(string sessionId, int idAno) => RestClient.Post<List<EncerramentoDeAnoExercicioDTO>>("ContabilidadeGerencial/ListaEncerramentosDeAno", new object[] { idAno });
         public static void ReverteEncerramentoDeAno(string sessionId, int idAno, int idEmpresa) => RestClient.Post("ContabilidadeGerencial/ReverteEncerramentoDeAno", new object[] { idAno, idEmpresa });
         public static LancamentoContabilDTO ConsultaLancamentoDeEncerramentoDeExercicio(string sessionId, int idAno, int idEmpresa) => RestClient.Post<LancamentoContabilDTO>("ContabilidadeGerencial/ConsultaLancamentoDeEncerramentoDeExercicio", new object[] { idAno, idEmpresa });
+        public static IdentificadorDTO SalvaUnidadeDeNegocio(string sessionId, UnidadeDeNegocioDTO unidade) => RestClient.Post<IdentificadorDTO>("ContabilidadeGerencial/SalvaUnidadeDeNegocio", new object[] { unidade });
+        public static void ExcluiUnidadeDeNegocio(string sessionId, int id) => RestClient.Post("ContabilidadeGerencial/ExcluiUnidadeDeNegocio", new object[] { id });
+        public static PermissoesDeAcessoDeUsuariosAEmpresaDTO ListaPermissoesDeAcessoDeUsuariosAEmpresa(string sessionId, int idEmpresa) => RestClient.Post<PermissoesDeAcessoDeUsuariosAEmpresaDTO>("ContabilidadeGerencial/ListaPermissoesDeAcessoDeUsuariosAEmpresa", new object[] { idEmpresa });
+        public static void SalvaPermissoesDeAcessoDeUsuariosAEmpresa(string sessionId, PermissoesDeAcessoDeUsuariosAEmpresaDTO permissoes) => RestClient.Post("ContabilidadeGerencial/SalvaPermissoesDeAcessoDeUsuariosAEmpresa", new object[] { permissoes });
     }
 }

@@ -4,7 +4,7 @@ using System.Linq;
 using DataTransfer.DTO;
 using Infra.TypeExtension;
 
-namespace Facilities.Caches
+namespace Facilities.Caches.Listas
 {
     /// <summary>The system parameters, by name.</summary>
     public class ParametroDeSistemaCache : CacheDeLista<ParametroDeSistemaDTO>
@@ -19,6 +19,12 @@ namespace Facilities.Caches
         public string ValorDeParametro(string nome)
         {
             return Consulta(nome)?.Valor;
+        }
+
+        public bool ValorDeParametroAsBool(string nome)
+        {
+            var valor = ValorDeParametro(nome);
+            return valor == "S" || valor == "Sim" || bool.TryParse(valor, out var booleano) && booleano;
         }
 
         public int ValorDeParametroAsInt(string nome)

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using DataTransfer.DTO;
 
-namespace Facilities.Caches
+namespace Facilities.Caches.Listas
 {
     public class AnoAgricolaCache : CacheDeLista<AnoAgricolaDTO>
     {

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using DataTransfer.DTO;
 
-namespace Facilities.Caches
+namespace Facilities.Caches.Listas
 {
     public class EmpresaCache : CacheDeLista<EmpresaDTO>
     {

@@ -1,6 +1,6 @@
 using DataTransfer.DTO;
 
-namespace Facilities.Caches
+namespace Facilities.Caches.Listas
 {
     public class ClienteFornecedorCache : CacheDeLista<ClienteFornecedorDTO>
     {

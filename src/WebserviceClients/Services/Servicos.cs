@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+using DataTransfer.DTO;
+using WebserviceClients.Rest;
+
+namespace WebserviceClients.Services
+{
+    /// <summary>The server's Servicos service: each method posts its arguments after the session id, as a JSON array, to Servicos/{method}.</summary>
+    public static class Servicos
+    {
+        public static List<RegimeTributacaoMunicipal> ListaRegimesDeTributacaoMunicipal(string sessionId) => RestClient.Post<List<RegimeTributacaoMunicipal>>("Servicos/ListaRegimesDeTributacaoMunicipal", new object[0]);
+    }
+}
