@@ -47,6 +47,10 @@ namespace ValbeRex
             menu.Items.Add(livros);
             var relatorios = new ToolStripMenuItem("Relatórios");
             relatorios.DropDownItems.Add(item("Balancete por ano agrícola", () => abre(new Views.BalancetePorAnoAgricolaView())));
+            relatorios.DropDownItems.Add(item("Demonstrativo de resultado mensal", () => abre(new Views.DemonstrativoDeResultadoMensalView())));
+            relatorios.DropDownItems.Add(item("Demonstrativo de resultado anual", () => abre(new Views.DemonstrativoDeResultadoAnualView())));
+            relatorios.DropDownItems.Add(item("Demonstrativo de resultado por unidade", () => abre(new Views.DemonstrativoDeResultadoPorUnidadeView())));
+            relatorios.DropDownItems.Add(item("Demonstrativo de resultado de contratos", () => abre(new Views.DemonstrativoDeResultadoDeContratosView())));
             menu.Items.Add(relatorios);
             Controls.Add(menu);
         }

@@ -16,5 +16,7 @@ namespace ValbeRex.Properties
         internal static Bitmap page_white_find { get { return new Bitmap(16, 16); } }
         internal static Bitmap ic_clear_black_18dp_1x { get { return new Bitmap(16, 16); } }
         internal static Bitmap filtro { get { return new Bitmap(16, 16); } }
+        internal static Bitmap bullet_arrow_down { get { return new Bitmap(16, 16); } }
+        internal static Bitmap table_edit { get { return new Bitmap(16, 16); } }
     }
 }

@@ -18,7 +18,8 @@ namespace Stubs
             Servidor.Get("Caches/AnoAgricolaCache", p => Dados.AnosAgricolas);
             Servidor.Get("Caches/ContaContabilCache", p => Dados.ContasContabeis);
             Servidor.Get("Caches/ClienteFornecedorCache", p => Dados.ClientesFornecedores);
-            Servidor.Get("Caches/ContratosDeServicosAtivos", p => Dados.ContratosDeServicos);
+            Servidor.Get("Caches/ContratosDeServicosAtivos", p => Dados.ContratosDeServicos.Where(c => c.Ativo).Select(c => c.ComoProxy()).ToList());
+            Servidor.Get("Caches/MoedaCache", p => Dados.Moedas);
             Servidor.Get("Caches/CentrosDeCustos", p => Dados.CentrosDeCustos.Select(c => c.ComoEntidade()).ToList());
             Servidor.Get("Caches/CentrosDeCustosDTO", p => Dados.CentrosDeCustos.Select(c => c.ComoDTO()).ToList());
             Servidor.Get("Caches/CentrosDeCustosAtivos", p => Dados.CentrosDeCustos.Where(c => c.Ativo).Select(c => c.ComoDTO()).ToList());

@@ -180,20 +180,23 @@ namespace Stubs
 
         /// <summary>
         /// The lines on the account of the entries that pass the filter, by date. The opening balance is that of the account's lines
-        /// (same companies, cost centres and units) before the first of the crop years asked, or before the initial date.
+        /// (same companies, cost centres, units and links) before the first of the crop years asked, or before the initial date.
+        /// With a link type and ids (TipoDeVinculo, IdsVinculos), only the lines linked (IdVinculo) to one of those ids.
         /// </summary>
         private static object RazaoContabil(Pedido pedido)
         {
             var filtro = pedido.Le<FiltroDoRazaoContabilDTO>() ?? new FiltroDoRazaoContabilDTO();
             if (!Dados.ContasContabeis.Any(c => c.Id == filtro.IdContaContabil)) throw new Exception("Conta contábil não encontrada!");
             var idsAnosAgricolas = filtro.IdsAnosAgricolas ?? new List<int>();
+            var idsVinculos = string.IsNullOrEmpty(filtro.TipoDeVinculo) ? null : filtro.IdsVinculos;
 
             var daConta = (from l in Dados.Lancamentos
                            where Contem(filtro.IdsEmpresas, l.IdEmpresa)
                            from p in l.Partidas
                            where p.IdContaContabil == filtro.IdContaContabil
                                  && Contem(filtro.IdsCentrosDeCustos, p.IdCentroDeCusto)
-                                 && Contem(filtro.IdsUnidadesDeNegocios, p.IdUnidadeDeNegocio)
+                                 && (Contem(filtro.IdsUnidadesDeNegocios, Dados.UnidadeDaPartida(p)) || (Dados.UnidadeDaPartida(p) == null && filtro.IncluirLancamentosSemUnidadeDefinida))
+                                 && Contem(idsVinculos, p.IdVinculo)
                            select new { Lancamento = l, Partida = p, Data = l.DataReferencia.Value.Date }).ToList();
 
             var razao = new RazaoContabilDTO

@@ -25,12 +25,21 @@ namespace Stubs
         public List<ContaContabilDTO> ContasContabeis { get; set; } = new List<ContaContabilDTO>();
         public List<AnoAgricolaDTO> AnosAgricolas { get; set; } = new List<AnoAgricolaDTO>();
         public List<ClienteFornecedorDTO> ClientesFornecedores { get; set; } = new List<ClienteFornecedorDTO>();
-        public List<ContratoDeServicosProxy> ContratosDeServicos { get; set; } = new List<ContratoDeServicosProxy>();
+        public List<ContratoDeServicosRegistro> ContratosDeServicos { get; set; } = new List<ContratoDeServicosRegistro>();
         public List<LancamentoContabilDTO> Lancamentos { get; set; } = new List<LancamentoContabilDTO>();
         public List<ContaCorrenteDTO> ContasCorrentes { get; set; } = new List<ContaCorrenteDTO>();
         public List<Movimentacao> Movimentacoes { get; set; } = new List<Movimentacao>();
         public List<ModeloDeDocumentoDTO> ModelosDeDocumentos { get; set; } = new List<ModeloDeDocumentoDTO>();
         public List<RegimeTributacaoMunicipal> RegimesDeTributacaoMunicipal { get; set; } = new List<RegimeTributacaoMunicipal>();
+
+        /// <summary>The currencies the reports' filters offer. The reports ignore the currency chosen: no conversion, every value is in reais.</summary>
+        public List<MoedaDTO> Moedas { get; set; } = new List<MoedaDTO>();
+
+        /// <summary>The scenarios of agricultural projections, with their projected results, that the P&L reports may add.</summary>
+        public List<CenarioDeProjecaoRegistro> CenariosDeProjecao { get; set; } = new List<CenarioDeProjecaoRegistro>();
+
+        /// <summary>The adjustments of the cash-basis monthly P&L: amounts moved from one month to another.</summary>
+        public List<AjusteDeCompetenciaDTO> AjustesDeCompetencia { get; set; } = new List<AjusteDeCompetenciaDTO>();
 
         /// <summary>Per company, the users allowed to work with it.</summary>
         public List<PermissaoDeAcessoAEmpresa> PermissoesDeAcessoAEmpresas { get; set; } = new List<PermissaoDeAcessoAEmpresa>();
@@ -70,6 +79,13 @@ namespace Stubs
             {
                 dados.Completa(centroDeCusto);
                 centroDeCusto.TimeStamp = dados.NovoTimeStamp();
+            }
+            foreach (var contrato in dados.ContratosDeServicos)
+                dados.Completa(contrato);
+            foreach (var ajuste in dados.AjustesDeCompetencia)
+            {
+                dados.Completa(ajuste);
+                ajuste.TimeStamp = dados.NovoTimeStamp();
             }
             foreach (var lancamento in dados.Lancamentos)
             {
@@ -222,13 +238,36 @@ namespace Stubs
             unidade.NomeDaUnidadeMae = UnidadesDeNegocio.FirstOrDefault(u => u.Id == unidade.IdUnidadeMae)?.Nome;
         }
 
-        /// <summary>Fills again what every account, unit, cost centre and entry shows of the records it points to, after one of them changed.</summary>
+        /// <summary>Fills again what every account, unit, cost centre, contract, adjustment and entry shows of the records it points to, after one of them changed.</summary>
         public void AtualizaNomes()
         {
             foreach (var conta in ContasContabeis) Completa(conta);
             foreach (var unidade in UnidadesDeNegocio) Completa(unidade);
             foreach (var centroDeCusto in CentrosDeCustos) Completa(centroDeCusto);
+            foreach (var contrato in ContratosDeServicos) Completa(contrato);
+            foreach (var ajuste in AjustesDeCompetencia) Completa(ajuste);
             foreach (var lancamento in Lancamentos) Completa(lancamento);
+        }
+
+        /// <summary>Fills the names of the contract's client and business unit.</summary>
+        public void Completa(ContratoDeServicosRegistro contrato)
+        {
+            contrato.NomeDoCliente = ClientesFornecedores.FirstOrDefault(c => c.Id == contrato.IdCliente)?.Nome;
+            contrato.NomeDaUnidadeDeNegocio = UnidadesDeNegocio.FirstOrDefault(u => u.Id == contrato.IdUnidadeDeNegocio)?.Nome;
+        }
+
+        /// <summary>Fills the names of the adjustment's company, account and business unit.</summary>
+        public void Completa(AjusteDeCompetenciaDTO ajuste)
+        {
+            ajuste.NomeDaEmpresa = Empresas.FirstOrDefault(e => e.Id == ajuste.IdEmpresa)?.Nome;
+            ajuste.NomeDaContaContabil = ContasContabeis.FirstOrDefault(c => c.Id == ajuste.IdContaContabil)?.Nome;
+            ajuste.NomeDaUnidadeDeNegocio = UnidadesDeNegocio.FirstOrDefault(u => u.Id == ajuste.IdUnidadeDeNegocio)?.Nome;
+        }
+
+        /// <summary>The business unit of an entry's line: its own, or that of its cost centre; null when it has neither.</summary>
+        public int? UnidadeDaPartida(LancamentoContabilDTO.Partida partida)
+        {
+            return partida.IdUnidadeDeNegocio ?? CentrosDeCustos.FirstOrDefault(c => c.Id == partida.IdCentroDeCusto)?.IdUnidade;
         }
 
         /// <summary>Fills the names an entry and its lines show from the records their ids point to, and its value (the sum of the debits).</summary>
@@ -244,6 +283,7 @@ namespace Stubs
                 partida.NomeDaContaContabil = conta?.Descricao;
                 partida.CodigoReduzidoDaContaContabil = conta?.CodigoReduzido;
 
+                partida.NumeroDoContratoDeServicos = ContratosDeServicos.FirstOrDefault(c => c.Id == partida.IdVinculo)?.NumeroContrato;
                 partida.NomeDaUnidadeOuCentro = partida.IdCentroDeCusto.HasValue
                     ? CentrosDeCustos.FirstOrDefault(c => c.Id == partida.IdCentroDeCusto)?.Nome
                     : UnidadesDeNegocio.FirstOrDefault(u => u.Id == partida.IdUnidadeDeNegocio)?.Nome;

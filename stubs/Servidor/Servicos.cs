@@ -10,6 +10,13 @@ namespace Stubs
         public static void Registra()
         {
             Servidor.Post("Servicos/ListaRegimesDeTributacaoMunicipal", ListaRegimesDeTributacaoMunicipal);
+            Servidor.Post("Servicos/ListaContratosAtivos", ListaContratosAtivos);
+        }
+
+        /// <summary>The active service contracts, by id, with their clients' and units' names.</summary>
+        private static object ListaContratosAtivos(Pedido pedido)
+        {
+            return Dados.ContratosDeServicos.Where(c => c.Ativo).OrderBy(c => c.Id).Select(c => c.ComoProxy()).ToList();
         }
 
         private static object ListaRegimesDeTributacaoMunicipal(Pedido pedido)

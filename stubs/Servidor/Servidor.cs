@@ -35,6 +35,9 @@ namespace Stubs
             Administracao.Registra();
             AdministracaoAPI.Registra();
             Servicos.Registra();
+            AjustesDeCompetencia.Registra();
+            DemonstrativosDeResultado.Registra();
+            IndicadoresDeBalanco.Registra();
         }
 
         static void Main(string[] args)

@@ -11,6 +11,9 @@ namespace DataTransfer.DTO
         public List<int> IdsAnosAgricolas { get; set; } = new List<int>();
         public List<int> IdsCentrosDeCustos { get; set; } = new List<int>();
         public List<int> IdsUnidadesDeNegocios { get; set; } = new List<int>();
+        public bool IncluirLancamentosSemUnidadeDefinida { get; set; }
+        public string TipoDeVinculo { get; set; }
+        public List<int> IdsVinculos { get; set; } = new List<int>();
         public DateTime DataInicial { get; set; }
         public DateTime DataFinal { get; set; }
         public bool ConsiderarDataInicial { get; set; }

@@ -7,6 +7,7 @@ namespace DataTransfer.DTO
     public class FiltroDoRazaoRegimeDeCaixaDTO
     {
         public int IdContaContabil { get; set; }
+        public string ContaDoDRE { get; set; }
         public List<int> IdsEmpresas { get; set; } = new List<int>();
         public List<int> IdsAnosAgricolas { get; set; } = new List<int>();
         public List<int> IdsCentrosDeCustos { get; set; } = new List<int>();

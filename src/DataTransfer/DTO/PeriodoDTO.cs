@@ -2,20 +2,14 @@ using System;
 
 namespace DataTransfer.DTO
 {
-    public class PeriodoDTO
+    public class PeriodoDTO : BasicPeriodoDTO
     {
-        public DateTime DataInicial { get; set; }
-        public DateTime DataFinal { get; set; }
         public bool ConsiderarDataInicial { get; set; } = true;
         public bool ConsiderarDataFinal { get; set; } = true;
 
         public PeriodoDTO() { }
 
-        public PeriodoDTO(DateTime dataInicial, DateTime dataFinal)
-        {
-            DataInicial = dataInicial;
-            DataFinal = dataFinal;
-        }
+        public PeriodoDTO(DateTime dataInicial, DateTime dataFinal) : base(dataInicial, dataFinal) { }
 
         public string Descricao
         {

@@ -14,6 +14,7 @@ namespace Facilities.Caches
         public static ContaContabilCache ContaContabilCache { get; } = new ContaContabilCache();
         public static ClienteFornecedorCache ClienteFornecedorCache { get; } = new ClienteFornecedorCache();
         public static ParametroDeSistemaCache ParametroDeSistemaCache { get; } = new ParametroDeSistemaCache();
+        public static MoedaCache MoedaCache { get; } = new MoedaCache();
 
         /// <summary>Drops the given caches, so that each reloads from the server on its next use.</summary>
         public static void Atualiza(List<CacheBase> caches)

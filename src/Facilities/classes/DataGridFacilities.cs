@@ -42,6 +42,13 @@ namespace Facilities.classes
             return grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(i => i).ToList();
         }
 
+        /// <summary>Selects the rows of the indexes that the grid still has.</summary>
+        public static void SelectRows(this DataGridView grid, List<int> indices)
+        {
+            grid.ClearSelection();
+            foreach (var indice in indices.Where(i => i >= 0 && i < grid.RowCount)) grid.Rows[indice].Selected = true;
+        }
+
         public static void SelectRow(this DataGridView grid, int indice)
         {
             if (indice < 0 || indice >= grid.RowCount) return;

@@ -59,6 +59,18 @@ namespace GRBase.generico
             };
         }
 
+        /// <summary>A grid of items to tick: the box bound to the marking property, then the columns; a click on a box runs comuta with the row's index.</summary>
+        protected static DataGridView gradeDeMarcacao(string nome, string marca, Action<int> comuta, params DataGridViewColumn[] colunas)
+        {
+            var grade = gradeDeLista();
+            grade.Name = nome;
+            grade.Dock = DockStyle.None;
+            grade.Columns.Add(new DataGridViewCheckBoxColumn { Name = marca, DataPropertyName = marca, HeaderText = "", Width = 30 });
+            grade.Columns.AddRange(colunas);
+            grade.CellContentClick += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex == 0) { comuta(e.RowIndex); grade.InvalidateRow(e.RowIndex); } };
+            return grade;
+        }
+
         /// <summary>A grid column of the property, sorted by the screen; values formatted "#,##0.00" are aligned right.</summary>
         protected static DataGridViewTextBoxColumn coluna(string propriedade, string titulo, int largura, string formato = null)
         {
@@ -158,6 +170,13 @@ namespace GRBase.generico
             var contas = Cache.ContaContabilCache.ContasAnaliticas;
             var item = SelecionaItem("Selecione a conta", new ExtendedSelectableListFactory().Create(contas.Select(c => new { c.Id, Nome = c.Descricao }), null));
             return item == null ? null : Cache.ContaContabilCache.ConsultaContaPorId(item.Id);
+        }
+
+        /// <summary>Chooses the scenario of the agricultural projections (the current one comes chosen); null when cancelled.</summary>
+        public int? SelecionaCenarioDeProjecao(int idCenarioAtual)
+        {
+            using (var form = new FProjecaoDeResultadosAgricolas { IdCenario = idCenarioAtual, Owner = this })
+                return form.ShowDialog() == DialogResult.OK ? form.IdCenario : (int?)null;
         }
 
         /// <summary>Shows an entry in the entry editor: a new one (not saved yet) to save, a saved one to consult.</summary>

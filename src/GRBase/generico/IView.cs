@@ -25,5 +25,6 @@ namespace GRBase.generico
         void ApresentaHistoricoDeTransacoes(string entidade, int id, string descricao);
         void AtribuiDataSources();
         void AtribuiDataBindings();
+        void AtribuiPermissoes();
     }
 }

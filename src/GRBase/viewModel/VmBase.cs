@@ -30,6 +30,11 @@ namespace GRBase.viewModel
             errors[propertyName].Add(mensagem);
         }
 
+        protected void RemoveErrors(string propertyName)
+        {
+            if (errors.Remove(propertyName)) RaiseErrorsChanged(propertyName);
+        }
+
         protected void RaiseErrorsChanged(string propertyName)
         {
             ErrorsChanged?.Invoke(this, new DataErrorsChangedEventArgs(propertyName));
@@ -46,6 +51,11 @@ namespace GRBase.viewModel
         protected void notify(PropertyChangedEventArgs args)
         {
             PropertyChanged?.Invoke(this, args);
+        }
+
+        protected void OnPropertyChanged(PropertyChangedEventArgs args)
+        {
+            notify(args);
         }
 
         /// <summary>Every property may have changed.</summary>
@@ -73,6 +83,11 @@ namespace GRBase.viewModel
         protected void NotifyOfPropertyChange<T>(Expression<Func<T>> propriedade)
         {
             notify(((MemberExpression)propriedade.Body).Member.Name);
+        }
+
+        protected void __notify<T>(Expression<Func<T>> propriedade)
+        {
+            NotifyOfPropertyChange(propriedade);
         }
 
         private class NomesDePropriedades : DynamicObject

@@ -13,6 +13,12 @@ namespace Infra.TypeExtension
             return new DateTime(ano, mes, DateTime.DaysInMonth(ano, mes));
         }
 
+        /// <summary>How many months the period spans, the first and the last month both counted (January to December: 12).</summary>
+        public static int DiferencaEmMeses(DateTime dataInicial, DateTime dataFinal)
+        {
+            return (dataFinal.Year - dataInicial.Year) * 12 + dataFinal.Month - dataInicial.Month + 1;
+        }
+
         /// <summary>A date typed as dd/MM/yyyy (or dd/MM/yy, or its digits only); DateTime.MinValue when it is not a date.</summary>
         public static DateTime FormatAndParse(this string texto)
         {

@@ -29,5 +29,17 @@ namespace Infra.TypeExtension
         {
             return int.TryParse(texto?.Replace(".", "").Replace(",", ""), NumberStyles.Integer, CultureInfo.InvariantCulture, out var numero) ? numero : 0;
         }
+    
+        /// <summary>The last characters of the text (all of it when it is shorter).</summary>
+        public static string Right(this string texto, int tamanho)
+        {
+            return texto.Length <= tamanho ? texto : texto.Substring(texto.Length - tamanho);
+        }
+
+        /// <summary>The first characters of the text (all of it when it is shorter).</summary>
+        public static string Left(this string texto, int tamanho)
+        {
+            return texto.Length <= tamanho ? texto : texto.Substring(0, tamanho);
+        }
     }
 }

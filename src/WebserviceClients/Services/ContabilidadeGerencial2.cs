@@ -9,6 +9,7 @@ namespace WebserviceClients.Services
     public static class ContabilidadeGerencial2
     {
         public static ConciliacaoFinanceiroContabilDTO ConsultaConciliacaoFinanceiroContabil(string sessionId, int[] idsContasCorrentes, DateTime? dataInicial, DateTime? dataFinal) => RestClient.Post<ConciliacaoFinanceiroContabilDTO>("ContabilidadeGerencial2/ConsultaConciliacaoFinanceiroContabil", new object[] { idsContasCorrentes, dataInicial, dataFinal });
+        public static DemonstrativoDeResultadoDeContratosDTO ConsultaDemonstrativoDeResultadoDeContratos(string sessionId, FiltroDoDemonstrativoDeResultadoDeContratosDTO filtro) => RestClient.Post<DemonstrativoDeResultadoDeContratosDTO>("ContabilidadeGerencial2/ConsultaDemonstrativoDeResultadoDeContratos", new object[] { filtro });
         public static LivroDiarioDTO ConsultaLivroDiario(string sessionId, FiltroDoLivroDiarioDTO filtro) => RestClient.Post<LivroDiarioDTO>("ContabilidadeGerencial2/ConsultaLivroDiario", new object[] { filtro });
         public static LivroCaixaDTO MontaLivroCaixa(string sessionId, LivroCaixaDTO.Filtro filtro) => RestClient.Post<LivroCaixaDTO>("ContabilidadeGerencial2/MontaLivroCaixa", new object[] { filtro });
         public static AutorizacoesDeLancamentoForaDoPrazoDTO ListaAutorizacoesDeLancamentoForaDoPrazo(string sessionId, FiltroDeAutorizacoesDeLancamentoForaDoPrazoDTO filtro) => RestClient.Post<AutorizacoesDeLancamentoForaDoPrazoDTO>("ContabilidadeGerencial2/ListaAutorizacoesDeLancamentoForaDoPrazo", new object[] { filtro });

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using DataTransfer.DTO;
+using DataTransfer.Proxy;
 using WebserviceClients.Rest;
 
 namespace WebserviceClients.Services
@@ -7,6 +8,7 @@ namespace WebserviceClients.Services
     /// <summary>The server's Servicos service: each method posts its arguments after the session id, as a JSON array, to Servicos/{method}.</summary>
     public static class Servicos
     {
+        public static List<ContratoDeServicosProxy> ListaContratosAtivos(string sessionId) => RestClient.Post<List<ContratoDeServicosProxy>>("Servicos/ListaContratosAtivos", new object[0]);
         public static List<RegimeTributacaoMunicipal> ListaRegimesDeTributacaoMunicipal(string sessionId) => RestClient.Post<List<RegimeTributacaoMunicipal>>("Servicos/ListaRegimesDeTributacaoMunicipal", new object[0]);
     }
 }

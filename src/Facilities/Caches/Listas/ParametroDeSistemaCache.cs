@@ -21,6 +21,8 @@ namespace Facilities.Caches.Listas
             return Consulta(nome)?.Valor;
         }
 
+        public bool IsVerticalAgricola { get { return ValorDeParametro("VERTICAL") == "Agrícola"; } }
+
         public bool ValorDeParametroAsBool(string nome)
         {
             var valor = ValorDeParametro(nome);

@@ -18,6 +18,9 @@ namespace Facilities.Caches.Listas
             Itens.Add(unidade);
         }
 
+        /// <summary>The units that belong to a parent unit.</summary>
+        public List<UnidadeDeNegocioDTO> UnidadesFilhas { get { return Itens.Where(u => u.IdUnidadeMae.HasValue).ToList(); } }
+
         /// <summary>The active units that belong to a parent unit.</summary>
         public List<UnidadeDeNegocioDTO> UnidadesFilhasAtivas { get { return Itens.Where(u => u.IdUnidadeMae.HasValue && u.Ativa).ToList(); } }
     }

@@ -1,4 +1,4 @@
-using GR.Presentation.Infra;
+using Presentation.Infra;
 using System;
 using System.Windows.Forms;
 using GRBase.generico;

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using DataTransfer.DTO;
-using DataTransfer.Enums;
 using Facilities.classes;
 using Facilities.Caches;
 using GRBase.contabil.Views;
@@ -179,6 +178,8 @@ namespace ValbeRex.Views
             AtribuiPermissoes();
 
             DataGridFacilities.WrapColumnHeaders(grid);
+            panelProjecaoDeResultadosAgricolas.SendToBack();
+            panelProjecaoDeResultadosAgricolas.BringToFront();
         }
 
         private void DemonstrativoDeResultadoMensalView_Shown(object sender, EventArgs e)

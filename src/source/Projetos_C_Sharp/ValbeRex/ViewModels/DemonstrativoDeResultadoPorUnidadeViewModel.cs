@@ -204,7 +204,7 @@ namespace ValbeRex.ViewModels
                     IdsUnidadesDeNegocio = Login.GetPreferenciaAsIntList(@"DemonstrativoDeResultadoPorUnidadeIdsUnidadesDeNegocio",
                         UnidadeDeNegocioCache.UnidadesFilhas.Select(e => e.Id).ToList())
                 };
-                var filtroAsString = JsonConvert.SerializeObject(filtro);
+                filtroAsString = JsonConvert.SerializeObject(filtro);
                 Login.SetPreferencia(@"DemonstrativoDeResultadoPorUnidadeFiltro", filtroAsString);
             }
         }
