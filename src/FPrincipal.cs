@@ -52,6 +52,12 @@ namespace ValbeRex
             relatorios.DropDownItems.Add(item("Demonstrativo de resultado por unidade", () => abre(new Views.DemonstrativoDeResultadoPorUnidadeView())));
             relatorios.DropDownItems.Add(item("Demonstrativo de resultado de contratos", () => abre(new Views.DemonstrativoDeResultadoDeContratosView())));
             menu.Items.Add(relatorios);
+            var custos = new ToolStripMenuItem("Custos agrícolas");
+            custos.DropDownItems.Add(item("Custos por safra", () => abre(new Views.CustosPorSafraView())));
+            custos.DropDownItems.Add(item("Custos agrícolas", () => abre(new Views.CustosAgricolasView())));
+            custos.DropDownItems.Add(item("Resultado por talhão", () => abre(new Views.ResultadoPorTalhaoView())));
+            custos.DropDownItems.Add(item("Ativações de custos", () => abre(new Views.AtivacoesDeCustosView())));
+            menu.Items.Add(custos);
             Controls.Add(menu);
         }
 

@@ -18,5 +18,7 @@ namespace ValbeRex.Properties
         internal static Bitmap filtro { get { return new Bitmap(16, 16); } }
         internal static Bitmap bullet_arrow_down { get { return new Bitmap(16, 16); } }
         internal static Bitmap table_edit { get { return new Bitmap(16, 16); } }
+        internal static Bitmap application_view_list { get { return new Bitmap(16, 16); } }
+        internal static Bitmap text_columns { get { return new Bitmap(16, 16); } }
     }
 }

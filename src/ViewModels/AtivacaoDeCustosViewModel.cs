@@ -9,8 +9,6 @@ using Infra.Type;
 using DataTransfer.DTO;
 using Facilities.Caches;
 using Domain.entity;
-using GRBase.regras.planejamento.plano;
-using GRBase.regras.custos.mov;
 using WebserviceClients.Services;
 
 namespace ValbeRex.ViewModels

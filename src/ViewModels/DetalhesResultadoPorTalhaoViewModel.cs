@@ -11,10 +11,6 @@ using Facilities.classes;
 using WebserviceClients.Rest;
 using WebserviceClients.Services;
 using Facilities.Caches;
-using GRBase.util;
-using Facilities.cntSearch.utils;
-using GRBase.regras.planejamento.plano;
-using GRBase.regras.custos.mov;
 using DataTransfer.Proxy;
 
 namespace ValbeRex.ViewModels

@@ -27,6 +27,9 @@ namespace Stubs
             Servidor.Get("Caches/GrausDoPlanoDeContas", p => Dados.GrausDeContasContabeis());
             Servidor.Get("Caches/ContasCorrentesPermitidas", p => Dados.ContasCorrentes);
             Servidor.Get("Caches/Usuarios", p => Dados.Usuarios.Select(u => u.ComoDTO()).ToList());
+            Servidor.Get("Caches/Culturas", p => Dados.Culturas.Select(c => c.ComoDTO()).ToList());
+            Servidor.Get("Caches/Fazendas", p => Dados.Fazendas.Select(f => f.ComoEntidade()).ToList());
+            Servidor.Get("Caches/Talhoes", p => Dados.Talhoes);
         }
     }
 }

@@ -1,4 +1,5 @@
 // Stand-in for the ERP application server: a stored cost centre, with the crop field it belongs to.
+using System.Linq;
 using DataTransfer.DTO;
 using Domain.entity;
 
@@ -15,9 +16,12 @@ namespace Stubs
             return centroDeCusto.Clona();
         }
 
+        /// <summary>The DTO, with the farm of its crop field's plot (0 when it is not a crop field's).</summary>
         public CentroDeCustoDTO ComoDTO()
         {
-            return new CentroDeCustoDTO { Id = Id, Nome = Nome, IdLavoura = IdLavoura };
+            var lavoura = Servidor.Dados.Lavouras.FirstOrDefault(l => l.Id == IdLavoura);
+            var talhao = Servidor.Dados.Talhoes.FirstOrDefault(t => t.Id == lavoura?.IdTalhao);
+            return new CentroDeCustoDTO { Id = Id, Nome = Nome, IdLavoura = IdLavoura, IdFazenda = talhao?.IdFazenda ?? 0 };
         }
     }
 }

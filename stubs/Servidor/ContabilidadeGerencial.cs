@@ -33,6 +33,20 @@ namespace Stubs
             Servidor.Post("ContabilidadeGerencial/ExcluiUnidadeDeNegocio", ExcluiUnidadeDeNegocio);
             Servidor.Post("ContabilidadeGerencial/ListaPermissoesDeAcessoDeUsuariosAEmpresa", ListaPermissoesDeAcessoDeUsuariosAEmpresa);
             Servidor.Post("ContabilidadeGerencial/SalvaPermissoesDeAcessoDeUsuariosAEmpresa", SalvaPermissoesDeAcessoDeUsuariosAEmpresa);
+            Servidor.Post("ContabilidadeGerencial/ListaAnosAgricolas", ListaAnosAgricolas);
+            Servidor.Post("ContabilidadeGerencial/ListaCentrosDeCustosPorCulturaEAno", ListaCentrosDeCustosPorCulturaEAno);
+        }
+
+        /// <summary>Every crop year, by its initial date.</summary>
+        private static object ListaAnosAgricolas(Pedido pedido)
+        {
+            return Dados.AnosAgricolas.OrderBy(a => a.DataInicial).ToList();
+        }
+
+        /// <summary>The cost centres of the fields of the crop (the first argument) in the crop year (the second), by name.</summary>
+        private static object ListaCentrosDeCustosPorCulturaEAno(Pedido pedido)
+        {
+            return CustosAgricolas.CentrosDeCustos(pedido.Argumento<int>(0), pedido.Argumento<int>(1)).Select(c => c.ComoEntidade()).ToList();
         }
 
         private static object ListaCentrosDeCustosPorSituacao(Pedido pedido)

@@ -14,6 +14,7 @@ namespace Stubs
         {
             Servidor.Get("ContabilidadeGerencialAPI/CentrosDeCustos/CentroDeCustos", CentroDeCustos);
             Servidor.Get("ContabilidadeGerencialAPI/CentrosDeCustos/CentrosDeCustosDeNome", CentrosDeCustosDeNome);
+            Servidor.Get("ContabilidadeGerencialAPI/CentrosDeCustos/CentrosDeCustosPorCulturaEAno", CentrosDeCustosPorCulturaEAno);
             Servidor.Post("ContabilidadeGerencialAPI/CentrosDeCustos/Exclui", ExcluiCentroDeCustos);
             Servidor.Get("ContabilidadeGerencialAPI/ContasContabeis", ContaContabil);
             Servidor.Post("ContabilidadeGerencialAPI/ContasContabeis/Salva", SalvaContaContabil);
@@ -37,6 +38,15 @@ namespace Stubs
         {
             var nome = pedido.Segmento(0)?.Trim();
             return Dados.CentrosDeCustos.Where(c => string.Equals(c.Nome?.Trim(), nome, StringComparison.OrdinalIgnoreCase)).Select(c => c.ComoDTO()).ToList();
+        }
+
+        /// <summary>GET …/CentrosDeCustosPorCulturaEAno/{idCultura}/{idAnoAgricola}: the cost centres of the crop's fields in the crop year, by name.</summary>
+        private static object CentrosDeCustosPorCulturaEAno(Pedido pedido)
+        {
+            int idCultura, idAno;
+            int.TryParse(pedido.Segmento(0), out idCultura);
+            int.TryParse(pedido.Segmento(1), out idAno);
+            return CustosAgricolas.CentrosDeCustos(idCultura, idAno).Select(c => c.ComoDTO()).ToList();
         }
 
         private static object ExcluiCentroDeCustos(Pedido pedido)
@@ -404,7 +414,7 @@ namespace Stubs
         }
 
         /// <summary>An empty list (or none) takes every id; otherwise the id must be in it.</summary>
-        private static bool Contem(List<int> ids, int? id)
+        public static bool Contem(List<int> ids, int? id)
         {
             return ids == null || ids.Count == 0 || (id.HasValue && ids.Contains(id.Value));
         }

@@ -46,12 +46,26 @@ namespace Stubs
 
         /// <summary>
         /// The log of what was done to crop years, system parameters, accounts, business units and companies, by origin
-        /// ("ANOS EXERCÍCIO", "PARÂMETROS DE SISTEMA", "PLANO DE CONTAS", "UNIDADES DE NEGÓCIO", "EMPRESAS") and record id.
+        /// ("ANOS EXERCÍCIO", "PARÂMETROS DE SISTEMA", "PLANO DE CONTAS", "UNIDADES DE NEGÓCIO", "EMPRESAS", "ATIVAÇÕES DE CUSTOS AGRÍCOLAS") and record id.
         /// </summary>
         public List<TransacoesRealizadasDTO.Transacao> TransacoesRealizadas { get; set; } = new List<TransacoesRealizadasDTO.Transacao>();
 
         /// <summary>The authorisations to post entries on or before the close date (DATA_FECHAMENTO_CONTABIL).</summary>
         public List<AutorizacaoRegistro> Autorizacoes { get; set; } = new List<AutorizacaoRegistro>();
+
+        /// <summary>The crops, each with the stock account its activated costs go to.</summary>
+        public List<CulturaRegistro> Culturas { get; set; } = new List<CulturaRegistro>();
+
+        public List<FazendaRegistro> Fazendas { get; set; } = new List<FazendaRegistro>();
+
+        /// <summary>The farms' field plots, their areas in hectares.</summary>
+        public List<TalhaoDTO> Talhoes { get; set; } = new List<TalhaoDTO>();
+
+        /// <summary>The crop fields: a crop on a plot in a crop year, each with its productive cost centre (the one whose IdLavoura is its id).</summary>
+        public List<LavouraRegistro> Lavouras { get; set; } = new List<LavouraRegistro>();
+
+        /// <summary>The activations of the crop fields' costs, month by month, each with the journal entry it made.</summary>
+        public List<AtivacaoDeCustosRegistro> AtivacoesDeCustosAgricolas { get; set; } = new List<AtivacaoDeCustosRegistro>();
 
         /// <summary>The accounting log: built at start from the seeded entries, then one item per line of each entry saved or deleted.</summary>
         [JsonIgnore]
@@ -101,6 +115,8 @@ namespace Stubs
                 parametro.TimeStamp = dados.NovoTimeStamp();
             foreach (var autorizacao in dados.Autorizacoes)
                 autorizacao.TimeStamp = dados.NovoTimeStamp();
+            foreach (var talhao in dados.Talhoes)
+                talhao.NomeDaFazenda = dados.Fazendas.FirstOrDefault(f => f.Id == talhao.IdFazenda)?.Nome;
             return dados;
         }
 
@@ -109,6 +125,22 @@ namespace Stubs
             var lancamento = Lancamentos.FirstOrDefault(l => l.Id == id);
             if (lancamento == null) throw new Exception("Lançamento não encontrado!");
             return lancamento;
+        }
+
+        /// <summary>Adds a new entry made by the server (the next ids for it and its lines), with its names and a row version, and logs its lines.</summary>
+        public void IncluiLancamento(LancamentoContabilDTO lancamento, string usuario)
+        {
+            var ultimaPartida = Lancamentos.SelectMany(l => l.Partidas).Select(p => p.Id).DefaultIfEmpty().Max();
+            lancamento.Id = Lancamentos.Select(l => l.Id).DefaultIfEmpty().Max() + 1;
+            foreach (var partida in lancamento.Partidas)
+            {
+                partida.Id = ++ultimaPartida;
+                partida.IdLancamento = lancamento.Id;
+            }
+            Completa(lancamento);
+            lancamento.TimeStamp = NovoTimeStamp();
+            Lancamentos.Add(lancamento);
+            RegistraLog(lancamento, "I", DateTime.Now, usuario);
         }
 
         /// <summary>Removes the entry and logs the reversal of its lines.</summary>

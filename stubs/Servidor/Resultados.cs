@@ -256,7 +256,7 @@ namespace Stubs
         }
 
         /// <summary>By classification (any order containing "Classificação", and when none is given), by the absolute total descending ("Valor") or by name ("Alfabética").</summary>
-        private static List<Linha> Ordena(IEnumerable<Linha> linhas, string ordem, Func<decimal[], decimal> chave)
+        public static List<Linha> Ordena(IEnumerable<Linha> linhas, string ordem, Func<decimal[], decimal> chave)
         {
             if (ordem == "Valor")
                 return linhas.OrderByDescending(l => Math.Abs(chave(l.Valores))).ThenBy(l => l.Classificacao, StringComparer.Ordinal).ToList();
@@ -265,7 +265,8 @@ namespace Stubs
             return linhas.OrderBy(l => l.Classificacao, StringComparer.Ordinal).ToList();
         }
 
-        private static Linha DaConta(ContaContabilDTO conta, int grau, int colunas)
+        /// <summary>The row of an account, with that grade and a zero per column.</summary>
+        public static Linha DaConta(ContaContabilDTO conta, int grau, int colunas)
         {
             return new Linha
             {
@@ -278,7 +279,8 @@ namespace Stubs
             };
         }
 
-        private static decimal[] Soma(IEnumerable<Linha> linhas, int colunas)
+        /// <summary>Column by column, the sum of the rows.</summary>
+        public static decimal[] Soma(IEnumerable<Linha> linhas, int colunas)
         {
             var soma = new decimal[colunas];
             foreach (var linha in linhas)

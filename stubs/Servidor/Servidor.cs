@@ -38,6 +38,9 @@ namespace Stubs
             AjustesDeCompetencia.Registra();
             DemonstrativosDeResultado.Registra();
             IndicadoresDeBalanco.Registra();
+            PlanejamentoAgricola.Registra();
+            CustosAgricolas.Registra();
+            AtivacoesDeCustosAgricolas.Registra();
         }
 
         static void Main(string[] args)

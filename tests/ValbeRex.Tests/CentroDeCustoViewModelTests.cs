@@ -35,6 +35,7 @@ namespace ValbeRex.Tests
         [Fact]
         public void RecusaNomeRepetidoOuVazioEProdutivoIncompleto()
         {
+            var centros = Servidor.Dados.CentrosDeCustos.Count;
             var repetido = salva(new CentroDeCusto { Nome = "administração", Tipo = "Não Produtivo", Ativo = true });
             Assert.Equal("Nome já utilizado!", repetido.Mensagens[0].Trim());
             Assert.Null(repetido.Fechada);
@@ -43,7 +44,7 @@ namespace ValbeRex.Tests
             Assert.Equal(new[] { "Nome não informado!", "Unidade de negócio não informada!", "Produto não informado!", "Período não informado!",
                 "Capacidade não informada!", "Produção não informada!", "Unidade de medida não informada!" },
                 produtivo.Mensagens[0].Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries));
-            Assert.Equal(8, Servidor.Dados.CentrosDeCustos.Count);
+            Assert.Equal(centros, Servidor.Dados.CentrosDeCustos.Count);
         }
 
         [Fact]

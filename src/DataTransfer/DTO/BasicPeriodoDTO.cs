@@ -8,6 +8,8 @@ namespace DataTransfer.DTO
         public DateTime DataInicial { get; set; }
         public DateTime DataFinal { get; set; }
 
+        public virtual string Descricao => $"{DataInicial:dd/MM/yyyy} a {DataFinal:dd/MM/yyyy}";
+
         public BasicPeriodoDTO() { }
 
         public BasicPeriodoDTO(DateTime dataInicial, DateTime dataFinal)

@@ -5,5 +5,6 @@ namespace DataTransfer.DTO
         public int Id { get; set; }
         public string Nome { get; set; }
         public int? IdLavoura { get; set; }
+        public int IdFazenda { get; set; }
     }
 }

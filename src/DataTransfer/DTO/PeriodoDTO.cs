@@ -11,7 +11,7 @@ namespace DataTransfer.DTO
 
         public PeriodoDTO(DateTime dataInicial, DateTime dataFinal) : base(dataInicial, dataFinal) { }
 
-        public string Descricao
+        public override string Descricao
         {
             get
             {

@@ -19,6 +19,13 @@ namespace Domain.selectable
             foreach (var item in this) item.Selected = selecionar;
         }
 
+        /// <summary>Ticks every item, or clears them all.</summary>
+        public void ApplySelection(bool selecionado)
+        {
+            foreach (var item in this) item.Selected = selecionado;
+            ResetBindings();
+        }
+
         public void ApplySelectedIds(IEnumerable<int> ids)
         {
             var selecionados = new HashSet<int>(ids ?? Enumerable.Empty<int>());

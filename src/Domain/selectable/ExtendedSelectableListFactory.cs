@@ -1,20 +1,19 @@
-using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 
 namespace Domain.selectable
 {
-    /// <summary>Makes a list to tick from records that have an Id and a Nome.</summary>
+    /// <summary>Makes a list to tick from records that have an Id and a Nome (a crop year its AnoFormatado); from plain texts, numbered in order.</summary>
     public class ExtendedSelectableListFactory
     {
         public ExtendedSelectableList Create<T>(IEnumerable<T> itens, List<int> selecionados)
         {
-            var propriedades = TypeDescriptor.GetProperties(typeof(T));
+            var fabrica = new SelectableItemFactory();
             var lista = new ExtendedSelectableList();
             foreach (var item in itens)
             {
-                var id = Convert.ToInt32(propriedades["Id"].GetValue(item));
-                lista.Add(new SelectableItem { Id = id, Caption = Convert.ToString(propriedades["Nome"].GetValue(item)), Selected = selecionados?.Contains(id) ?? false });
+                var novo = fabrica.Cria(item, lista.Count);
+                novo.Selected = selecionados?.Contains(novo.Id) ?? false;
+                lista.Add(novo);
             }
             return lista;
         }

@@ -17,6 +17,28 @@ namespace Facilities.Caches
         private static List<ContaCorrenteDTO> contasCorrentesPermitidas;
         private static List<UsuarioDTO> usuarios;
         private static List<GrauDeContaContabilDTO> grausDoPlanoDeContas;
+        private static List<CulturaDTO> culturas;
+        private static List<Fazenda> fazendas;
+        private static List<TalhaoDTO> talhoes;
+
+        public static List<CulturaDTO> Culturas
+        {
+            get { return culturas ?? (culturas = carrega<CulturaDTO>("Culturas")); }
+            set { culturas = value; }
+        }
+
+        public static List<Fazenda> Fazendas
+        {
+            get { return fazendas ?? (fazendas = carrega<Fazenda>("Fazendas")); }
+            set { fazendas = value; }
+        }
+
+        /// <summary>The field plots of the farms.</summary>
+        public static List<TalhaoDTO> Talhoes
+        {
+            get { return talhoes ?? (talhoes = carrega<TalhaoDTO>("Talhoes")); }
+            set { talhoes = value; }
+        }
 
         public static List<CentroDeCusto> CentrosDeCustos
         {

@@ -38,6 +38,8 @@ namespace Facilities.classes
             return preferencias.TryGetValue(chave, out var valor) && valor != null ? valor : padrao;
         }
 
+        public static int GetPreferenciaAsInt(string chave) => GetPreferenciaAsInt(chave, 0);
+
         public static int GetPreferenciaAsInt(string chave, int padrao)
         {
             return int.TryParse(GetPreferencia(chave), NumberStyles.Integer, CultureInfo.InvariantCulture, out var valor) ? valor : padrao;

@@ -59,6 +59,28 @@ namespace GRBase.generico
             };
         }
 
+        /// <summary>Lays out a dialog's rows from the top: each row its label at the left, then its fields side by side. Returns the top below the last row.</summary>
+        protected int dispoeLinhas(int topo, params (Control rotulo, Control[] campos)[] linhas)
+        {
+            foreach (var (rotulo, campos) in linhas)
+            {
+                rotulo.SetBounds(12, topo + 3, 120, 21);
+                Controls.Add(rotulo);
+                var esquerda = 135;
+                foreach (var campo in campos)
+                {
+                    campo.SetBounds(esquerda, topo, campo.Width, 23);
+                    esquerda += campo.Width + 6;
+                    Controls.Add(campo);
+                }
+                topo += 28;
+            }
+            return topo;
+        }
+
+        /// <summary>A label of a dialog's row.</summary>
+        protected static Label rotulo(string texto) => new Label { Text = texto };
+
         /// <summary>A grid of items to tick: the box bound to the marking property, then the columns; a click on a box runs comuta with the row's index.</summary>
         protected static DataGridView gradeDeMarcacao(string nome, string marca, Action<int> comuta, params DataGridViewColumn[] colunas)
         {
@@ -92,7 +114,12 @@ namespace GRBase.generico
 
         public void showMessage(Exception exception)
         {
-            MessageBox.Show(this, exception.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            showMessage(exception.Message);
+        }
+
+        public void showMessage(string message)
+        {
+            MessageBox.Show(this, message, Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
 
         public void showInfo(string message)
@@ -128,6 +155,15 @@ namespace GRBase.generico
         }
 
         /// <summary>Edits the period in place; maxDias limits its length (0: no limit).</summary>
+        /// <summary>Edits the dates of the period in place.</summary>
+        public bool EditaPeriodo(BasicPeriodoDTO periodo)
+        {
+            var edicao = new PeriodoDTO(periodo.DataInicial, periodo.DataFinal);
+            if (!EditaPeriodo(edicao)) return false;
+            (periodo.DataInicial, periodo.DataFinal) = (edicao.DataInicial, edicao.DataFinal);
+            return true;
+        }
+
         public bool EditaPeriodo(PeriodoDTO periodo, int maxDias = 0)
         {
             using (var form = new PeriodoView(periodo, maxDias) { Owner = this })

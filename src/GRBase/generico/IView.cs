@@ -8,6 +8,7 @@ namespace GRBase.generico
     public interface IView
     {
         void showMessage(Exception exception);
+        void showMessage(string message);
         void showInfo(string message);
         void showWaitCursor();
         void showDefaultCursor();
@@ -15,6 +16,7 @@ namespace GRBase.generico
         void Fecha(bool isOk);
         bool SelecionaOpcoesDeAutoFiltro(SelectableList opcoes);
         bool EditaPeriodo(PeriodoDTO periodo, int maxDias = 0);
+        bool EditaPeriodo(BasicPeriodoDTO periodo);
         List<int> SelecionaMultiplosItens(string titulo, ExtendedSelectableList itens, List<int> idsSelecionados, bool isToCheckAll);
         List<int> SelecionaContasContabeis(List<int> idsSelecionados);
         void ApresentaDocumentoExcel(string caminho);

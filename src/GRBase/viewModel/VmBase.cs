@@ -58,6 +58,11 @@ namespace GRBase.viewModel
             notify(args);
         }
 
+        protected void OnPropertyChanged(string propertyName)
+        {
+            notify(propertyName);
+        }
+
         /// <summary>Every property may have changed.</summary>
         public void NotifyAll()
         {

@@ -30,6 +30,12 @@ namespace Infra.TypeExtension
             return int.TryParse(texto?.Replace(".", "").Replace(",", ""), NumberStyles.Integer, CultureInfo.InvariantCulture, out var numero) ? numero : 0;
         }
     
+        /// <summary>Each word of the text with a capital initial ("SOJA SAFRA" → "Soja Safra").</summary>
+        public static string CapitalizeAll(this string texto)
+        {
+            return CultureInfo.CurrentCulture.TextInfo.ToTitleCase((texto ?? string.Empty).ToLower());
+        }
+
         /// <summary>The last characters of the text (all of it when it is shorter).</summary>
         public static string Right(this string texto, int tamanho)
         {

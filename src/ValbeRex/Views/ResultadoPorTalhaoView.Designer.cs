@@ -459,7 +459,7 @@ namespace ValbeRex.Views
             this.grid.RowTemplate.Height = 18;
             this.grid.RowTemplate.ReadOnly = true;
             this.grid.RowTemplate.Resizable = System.Windows.Forms.DataGridViewTriState.False;
-            this.grid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.ColumnHeaderSelect;
+            this.grid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.RowHeaderSelect;
             this.grid.ShowCellErrors = false;
             this.grid.ShowCellToolTips = false;
             this.grid.ShowEditingIcon = false;

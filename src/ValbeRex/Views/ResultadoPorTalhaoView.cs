@@ -94,6 +94,7 @@ namespace ValbeRex.Views
             novaColuna.Visible = true;
             novaColuna.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
             novaColuna.Width = 100;
+            grid.Columns.Add(novaColuna);
             novaColuna.TrackVisitedState = false;
             novaColuna.ActiveLinkColor = Color.Blue;
             novaColuna.LinkBehavior = LinkBehavior.HoverUnderline;
@@ -107,8 +108,6 @@ namespace ValbeRex.Views
                 SelectionForeColor = Color.Black,
                 ForeColor = Color.Black
             };
-
-            grid.Columns.Add(novaColuna);
         }
 
         private void criaColunaDeSumario()

@@ -10,6 +10,8 @@ namespace WebserviceClients.Services
     public static class ContabilidadeGerencial
     {
         public static List<CentroDeCusto> ListaCentrosDeCustosPorSituacao(string sessionId, bool ativos, bool inativos) => RestClient.Post<List<CentroDeCusto>>("ContabilidadeGerencial/ListaCentrosDeCustosPorSituacao", new object[] { ativos, inativos });
+        public static List<AnoAgricolaDTO> ListaAnosAgricolas(string sessionId) => RestClient.Post<List<AnoAgricolaDTO>>("ContabilidadeGerencial/ListaAnosAgricolas", new object[0]);
+        public static List<CentroDeCusto> ListaCentrosDeCustosPorCulturaEAno(string sessionId, int idCultura, int idAnoAgricola) => RestClient.Post<List<CentroDeCusto>>("ContabilidadeGerencial/ListaCentrosDeCustosPorCulturaEAno", new object[] { idCultura, idAnoAgricola });
         public static CentroDeCusto ConsultaCentroDeCusto(string sessionId, int id) => RestClient.Post<CentroDeCusto>("ContabilidadeGerencial/ConsultaCentroDeCusto", new object[] { id });
         public static IdentificadorDTO SalvaCentroDeCusto(string sessionId, CentroDeCusto centroDeCusto) => RestClient.Post<IdentificadorDTO>("ContabilidadeGerencial/SalvaCentroDeCusto", new object[] { centroDeCusto });
         public static void AlteraSituacaoDeCentrosDeCustos(string sessionId, int[] ids, bool ativo) => RestClient.Post("ContabilidadeGerencial/AlteraSituacaoDeCentrosDeCustos", new object[] { ids, ativo });

@@ -59,29 +59,15 @@ namespace ValbeRex.Views
             btOk = new Button { Name = "btOk", Text = "OK" };
             btOk.Click += (s, e) => viewModel.Aceita();
             btCancelar = new Button { Name = "btCancelar", Text = "Cancelar", DialogResult = DialogResult.Cancel };
-            lbCriterioDeApuracao = new Label { Text = "Critério de apuração:", Width = 120 };
-            var linhas = new (Control, Control[])[]
-            {
-                (new Label { Text = "Meses:", Width = 120 }, new Control[] { dtpDataInicial, new Label { Text = "a", Width = 15, TextAlign = System.Drawing.ContentAlignment.MiddleCenter }, dtpDataFinal }),
-                (new Label { Text = "Ano agrícola:", Width = 120 }, new Control[] { cbAnoAgricola, btLimparAnoAgricola }),
-                (new Label { Text = "Regimes:", Width = 120 }, new Control[] { ckCompetencia, ckCaixa }),
-                (new Label { Text = "Grau:", Width = 120 }, new Control[] { cbGrau }),
-                (new Label { Text = "Ordem:", Width = 120 }, new Control[] { cbOrdem }),
+            lbCriterioDeApuracao = rotulo("Critério de apuração:");
+            dispoeLinhas(12,
+                (rotulo("Meses:"), new Control[] { dtpDataInicial, new Label { Text = "a", Width = 15, TextAlign = System.Drawing.ContentAlignment.MiddleCenter }, dtpDataFinal }),
+                (rotulo("Ano agrícola:"), new Control[] { cbAnoAgricola, btLimparAnoAgricola }),
+                (rotulo("Regimes:"), new Control[] { ckCompetencia, ckCaixa }),
+                (rotulo("Grau:"), new Control[] { cbGrau }),
+                (rotulo("Ordem:"), new Control[] { cbOrdem }),
                 (lbCriterioDeApuracao, new Control[] { cbCriterioDeApuracao }),
-                (new Label { Text = "Moeda:", Width = 120 }, new Control[] { cbMoeda })
-            };
-            for (var i = 0; i < linhas.Length; i++)
-            {
-                linhas[i].Item1.SetBounds(12, 15 + 28 * i, linhas[i].Item1.Width, 21);
-                Controls.Add(linhas[i].Item1);
-                var esquerda = 135;
-                foreach (var controle in linhas[i].Item2)
-                {
-                    controle.SetBounds(esquerda, 12 + 28 * i, controle.Width, 23);
-                    esquerda += controle.Width + 6;
-                    Controls.Add(controle);
-                }
-            }
+                (rotulo("Moeda:"), new Control[] { cbMoeda }));
             gridEmpresas.SetBounds(12, 215, 300, 180);
             gridUnidades.SetBounds(324, 215, 300, 180);
             btMarcarEmpresas.SetBounds(12, 400, 150, 23);

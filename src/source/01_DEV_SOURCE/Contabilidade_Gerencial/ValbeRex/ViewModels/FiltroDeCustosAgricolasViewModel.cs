@@ -1,6 +1,5 @@
 using DataTransfer.DTO;
 using Domain.entity;
-using Domain.report;
 using Domain.selectable;
 using Facilities.Caches;
 using Facilities.classes;
