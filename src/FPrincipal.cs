@@ -51,6 +51,9 @@ namespace ValbeRex
             relatorios.DropDownItems.Add(item("Demonstrativo de resultado anual", () => abre(new Views.DemonstrativoDeResultadoAnualView())));
             relatorios.DropDownItems.Add(item("Demonstrativo de resultado por unidade", () => abre(new Views.DemonstrativoDeResultadoPorUnidadeView())));
             relatorios.DropDownItems.Add(item("Demonstrativo de resultado de contratos", () => abre(new Views.DemonstrativoDeResultadoDeContratosView())));
+            relatorios.DropDownItems.Add(item("Despesas por centro de custos", () => abre(new Views.DespesasPorCentroDeCustosView())));
+            relatorios.DropDownItems.Add(item("Despesas por ano e centro de custos", () => abre(new Views.DespesasPorAnoECentroDeCustosView())));
+            relatorios.DropDownItems.Add(item("Comparativo de despesas por centro de custos", () => abre(new Views.ComparativoDeDespesasPorCentroDeCustosView())));
             menu.Items.Add(relatorios);
             var custos = new ToolStripMenuItem("Custos agrícolas");
             custos.DropDownItems.Add(item("Custos por safra", () => abre(new Views.CustosPorSafraView())));

@@ -372,7 +372,7 @@ namespace Stubs
             {
                 Partidas = Dados.Lancamentos
                     .Where(l => l.DataReferencia.Value.Date >= dataInicial && l.DataReferencia.Value.Date <= dataFinal
-                                && (incluirRateios || (l.Origem != "Rateio" && l.Origem != "RateioPorCapacidade")))
+                                && (incluirRateios || !(l.Origem ?? "").StartsWith("Rateio")))
                     .OrderBy(l => l.DataReferencia.Value.Date).ThenBy(l => l.Id)
                     .SelectMany(l => l.Partidas.OrderBy(p => p.Id).Select(p => Dados.PartidaDoDiario(l, p)))
                     .ToList()

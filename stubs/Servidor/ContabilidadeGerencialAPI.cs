@@ -192,6 +192,7 @@ namespace Stubs
         /// The lines on the account of the entries that pass the filter, by date. The opening balance is that of the account's lines
         /// (same companies, cost centres, units and links) before the first of the crop years asked, or before the initial date.
         /// With a link type and ids (TipoDeVinculo, IdsVinculos), only the lines linked (IdVinculo) to one of those ids.
+        /// The allocation entries (Origem starting "Rateio") only when IncluirRateios.
         /// </summary>
         private static object RazaoContabil(Pedido pedido)
         {
@@ -201,7 +202,7 @@ namespace Stubs
             var idsVinculos = string.IsNullOrEmpty(filtro.TipoDeVinculo) ? null : filtro.IdsVinculos;
 
             var daConta = (from l in Dados.Lancamentos
-                           where Contem(filtro.IdsEmpresas, l.IdEmpresa)
+                           where Contem(filtro.IdsEmpresas, l.IdEmpresa) && (filtro.IncluirRateios || !DespesasPorCentroDeCustos.Rateio(l))
                            from p in l.Partidas
                            where p.IdContaContabil == filtro.IdContaContabil
                                  && Contem(filtro.IdsCentrosDeCustos, p.IdCentroDeCusto)

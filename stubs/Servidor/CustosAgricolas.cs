@@ -196,7 +196,8 @@ namespace Stubs
             return Dados.ContasContabeis.First(c => c.Id == id);
         }
 
-        private static bool Analitica(ContaContabilDTO conta)
+        /// <summary>Whether no account is under it.</summary>
+        public static bool Analitica(ContaContabilDTO conta)
         {
             return !Dados.ContasContabeis.Any(c => c.IdContaMae == conta.Id);
         }

@@ -41,6 +41,7 @@ namespace Stubs
             PlanejamentoAgricola.Registra();
             CustosAgricolas.Registra();
             AtivacoesDeCustosAgricolas.Registra();
+            DespesasPorCentroDeCustos.Registra();
         }
 
         static void Main(string[] args)

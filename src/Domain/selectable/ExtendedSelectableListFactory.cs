@@ -5,6 +5,8 @@ namespace Domain.selectable
     /// <summary>Makes a list to tick from records that have an Id and a Nome (a crop year its AnoFormatado); from plain texts, numbered in order.</summary>
     public class ExtendedSelectableListFactory
     {
+        public ExtendedSelectableList Create<T>(IEnumerable<T> itens) => Create(itens, null);
+
         public ExtendedSelectableList Create<T>(IEnumerable<T> itens, List<int> selecionados)
         {
             var fabrica = new SelectableItemFactory();

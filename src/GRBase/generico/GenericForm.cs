@@ -185,6 +185,26 @@ namespace GRBase.generico
             return SelecionaMultiplosItens("Selecione as contas", contas, idsSelecionados, true);
         }
 
+        /// <summary>Chooses a month (its first day); null when cancelled.</summary>
+        public DateTime? EditaMes(DateTime mes)
+        {
+            using (var form = new FSelecionaMes(mes) { Owner = this })
+                return form.ShowDialog() == DialogResult.OK ? form.Mes : (DateTime?)null;
+        }
+
+        /// <summary>Ticks companies of the list; the companies ticked, or null when cancelled.</summary>
+        public IEnumerable<EmpresaDTO> SelecionaEmpresas(List<EmpresaDTO> empresas, List<int> idsSelecionados)
+        {
+            var ids = SelecionaMultiplosItens("Selecione as empresas", new ExtendedSelectableListFactory().Create(empresas, idsSelecionados), idsSelecionados, true);
+            return ids?.Select(id => empresas.First(e => e.Id == id)).ToList();
+        }
+
+        /// <summary>Ticks active cost centres; the ids ticked, or null when cancelled.</summary>
+        public List<int> SelecionaCentrosDeCustos(List<int> idsSelecionados)
+        {
+            return SelecionaMultiplosItens("Selecione os centros de custos", new ExtendedSelectableListFactory().Create(CacheLocal.CentrosDeCustosAtivos, idsSelecionados), idsSelecionados, true);
+        }
+
         /// <summary>Chooses one item of a list; null when cancelled.</summary>
         public SelectableItem SelecionaItem(string titulo, ExtendedSelectableList itens)
         {

@@ -17,6 +17,9 @@ namespace GRBase.generico
         bool SelecionaOpcoesDeAutoFiltro(SelectableList opcoes);
         bool EditaPeriodo(PeriodoDTO periodo, int maxDias = 0);
         bool EditaPeriodo(BasicPeriodoDTO periodo);
+        DateTime? EditaMes(DateTime mes);
+        IEnumerable<EmpresaDTO> SelecionaEmpresas(List<EmpresaDTO> empresas, List<int> idsSelecionados);
+        List<int> SelecionaCentrosDeCustos(List<int> idsSelecionados);
         List<int> SelecionaMultiplosItens(string titulo, ExtendedSelectableList itens, List<int> idsSelecionados, bool isToCheckAll);
         List<int> SelecionaContasContabeis(List<int> idsSelecionados);
         void ApresentaDocumentoExcel(string caminho);

@@ -90,6 +90,15 @@ namespace GRBase.viewModel
             notify(((MemberExpression)propriedade.Body).Member.Name);
         }
 
+        /// <summary>Sets the field to the value and, when it changed, raises PropertyChanged for the property and runs what follows the change.</summary>
+        protected void mySetValue<T>(ref T campo, T valor, Action depois, [CallerMemberName] string propriedade = null)
+        {
+            if (EqualityComparer<T>.Default.Equals(campo, valor)) return;
+            campo = valor;
+            notify(propriedade);
+            depois?.Invoke();
+        }
+
         protected void __notify<T>(Expression<Func<T>> propriedade)
         {
             NotifyOfPropertyChange(propriedade);

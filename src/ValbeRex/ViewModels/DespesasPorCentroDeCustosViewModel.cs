@@ -217,7 +217,7 @@ namespace ValbeRex.ViewModels
             public virtual int IdConta => Item.IdConta;
             public virtual string Classificacao => Item.Classificacao;
             public virtual int? CodigoReduzido => Item.CodigoReduzido;
-            public virtual string NomeConta => new(' ', 8) + Item.Nome;
+            public virtual string NomeConta => new string(' ', 8) + Item.Nome;
             public virtual decimal Valor01 => Item.Valores[0];
             public virtual decimal Valor02 => Item.Valores[1];
             public virtual decimal Valor03 => Item.Valores[2];

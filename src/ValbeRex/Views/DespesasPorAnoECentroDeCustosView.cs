@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using static DataTransfer.DTO.DespesasPorAnoECentroDeCustosDTO;
+using AnoAgricolaDTO = DataTransfer.DTO.DespesasPorAnoECentroDeCustosDTO.AnoAgricolaDTO;
 using static ValbeRex.ViewModels.DespesasPorAnoECentroDeCustosViewModel;
 
 namespace ValbeRex.Views
@@ -81,14 +82,14 @@ namespace ValbeRex.Views
                     ForeColor = Color.Black,
                 },
                 AutoSizeMode = DataGridViewAutoSizeColumnMode.None,
-                Width = 90,
-                TrackVisitedState = false,
-                ActiveLinkColor = Color.Blue,
-                LinkBehavior = LinkBehavior.HoverUnderline,
-                LinkColor = Color.Black
+                Width = 90
             };
 
             grid.Columns.Add(nova);
+            nova.TrackVisitedState = false;
+            nova.ActiveLinkColor = Color.Blue;
+            nova.LinkBehavior = LinkBehavior.HoverUnderline;
+            nova.LinkColor = Color.Black;
         }
 
         private void view_Load(object sender, EventArgs e)

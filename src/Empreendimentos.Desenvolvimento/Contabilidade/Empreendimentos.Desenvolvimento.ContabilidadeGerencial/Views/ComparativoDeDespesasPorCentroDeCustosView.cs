@@ -10,6 +10,7 @@ using ValbeRex.Interfaces;
 using ValbeRex.ViewModels;
 using Presentation.Infra.Context;
 using static DataTransfer.DTO.ComparativoDeDespesasPorCentroDeCustosDTO;
+using CentroDeCustoDTO = DataTransfer.DTO.ComparativoDeDespesasPorCentroDeCustosDTO.CentroDeCustoDTO;
 using GRBase.generico;
 using System.Collections.Generic;
 using System.Drawing;
@@ -119,13 +120,13 @@ namespace ValbeRex.Views
                     ForeColor = Color.Black
                 },
                 AutoSizeMode = DataGridViewAutoSizeColumnMode.None,
-                Width = 90,
-                TrackVisitedState = false,
-                ActiveLinkColor = Color.Blue,
-                LinkBehavior = LinkBehavior.HoverUnderline,
-                LinkColor = Color.Black
+                Width = 90
             };
             grid.Columns.Add(coluna);
+            coluna.TrackVisitedState = false;
+            coluna.ActiveLinkColor = Color.Blue;
+            coluna.LinkBehavior = LinkBehavior.HoverUnderline;
+            coluna.LinkColor = Color.Black;
         }
 
         private void view_Load(object sender, EventArgs e)
@@ -379,7 +380,7 @@ namespace ValbeRex.Views
             this.grid.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.DisableResizing;
             this.grid.RowTemplate.Height = 18;
             this.grid.RowTemplate.ReadOnly = true;
-            this.grid.SelectionMode = DataGridViewSelectionMode.ColumnHeaderSelect;
+            this.grid.SelectionMode = DataGridViewSelectionMode.RowHeaderSelect;
             this.grid.ShowCellToolTips = false;
             this.grid.ShowEditingIcon = false;
             this.grid.Size = new Size(992, 326);

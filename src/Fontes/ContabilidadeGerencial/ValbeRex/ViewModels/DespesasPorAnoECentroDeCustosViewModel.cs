@@ -12,6 +12,7 @@ using System.Collections.Generic;
 using System.Linq;
 using WebserviceClients;
 using WebserviceClients.Rest;
+using Services = WebserviceClients.Services;
 
 namespace ValbeRex.ViewModels
 {
