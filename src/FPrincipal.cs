@@ -61,6 +61,9 @@ namespace ValbeRex
             custos.DropDownItems.Add(item("Resultado por talhão", () => abre(new Views.ResultadoPorTalhaoView())));
             custos.DropDownItems.Add(item("Ativações de custos", () => abre(new Views.AtivacoesDeCustosView())));
             menu.Items.Add(custos);
+            var rateios = new ToolStripMenuItem("Rateios");
+            rateios.DropDownItems.Add(item("Rateios", () => abre(new Views.RelatorioDeRateioView())));
+            menu.Items.Add(rateios);
             Controls.Add(menu);
         }
 

@@ -20,5 +20,6 @@ namespace ValbeRex.Properties
         internal static Bitmap table_edit { get { return new Bitmap(16, 16); } }
         internal static Bitmap application_view_list { get { return new Bitmap(16, 16); } }
         internal static Bitmap text_columns { get { return new Bitmap(16, 16); } }
+        internal static Bitmap edit_clear { get { return new Bitmap(16, 16); } }
     }
 }

@@ -30,6 +30,7 @@ namespace Stubs
             Servidor.Get("Caches/Culturas", p => Dados.Culturas.Select(c => c.ComoDTO()).ToList());
             Servidor.Get("Caches/Fazendas", p => Dados.Fazendas.Select(f => f.ComoEntidade()).ToList());
             Servidor.Get("Caches/Talhoes", p => Dados.Talhoes);
+            Servidor.Get("Caches/EtapasDeProducao", p => Dados.EtapasDeProducao);
         }
     }
 }

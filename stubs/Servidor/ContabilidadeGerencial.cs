@@ -35,6 +35,7 @@ namespace Stubs
             Servidor.Post("ContabilidadeGerencial/SalvaPermissoesDeAcessoDeUsuariosAEmpresa", SalvaPermissoesDeAcessoDeUsuariosAEmpresa);
             Servidor.Post("ContabilidadeGerencial/ListaAnosAgricolas", ListaAnosAgricolas);
             Servidor.Post("ContabilidadeGerencial/ListaCentrosDeCustosPorCulturaEAno", ListaCentrosDeCustosPorCulturaEAno);
+            Servidor.Post("ContabilidadeGerencial/ListaCentrosDeCustosParaRateio", ListaCentrosDeCustosParaRateio);
         }
 
         /// <summary>Every crop year, by its initial date.</summary>
@@ -47,6 +48,26 @@ namespace Stubs
         private static object ListaCentrosDeCustosPorCulturaEAno(Pedido pedido)
         {
             return CustosAgricolas.CentrosDeCustos(pedido.Argumento<int>(0), pedido.Argumento<int>(1)).Select(c => c.ComoEntidade()).ToList();
+        }
+
+        /// <summary>The active cost centres an allocation may reach, by name, with their unit, stock item, period, capacity and production.</summary>
+        private static object ListaCentrosDeCustosParaRateio(Pedido pedido)
+        {
+            return new CentrosDeCustosParaRateioDTO
+            {
+                Itens = Dados.CentrosDeCustos.Where(c => c.Ativo).OrderBy(c => c.Nome).Select(c => new CentrosDeCustosParaRateioDTO.Item
+                {
+                    IdCentroDeCusto = c.Id,
+                    Nome = c.Nome,
+                    IdUnidadeDeNegocio = c.IdUnidade ?? 0,
+                    NomeDoItemDeEstoque = c.NomeDoItemDeEstoque,
+                    Periodo = c.Periodo,
+                    Capacidade = c.Capacidade,
+                    QuantidadeProduzida = c.QuantidadeProduzida,
+                    AbreviaturaDaUnidadeDeMedida = c.NomeDaUnidadeDeMedida,
+                    AbreviaturaDaUnidadeDeMedidaDoProduto = c.AbreviaturaDaUnidadeDeMedidaDoProduto
+                }).ToList()
+            };
         }
 
         private static object ListaCentrosDeCustosPorSituacao(Pedido pedido)

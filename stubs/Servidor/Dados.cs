@@ -67,6 +67,18 @@ namespace Stubs
         /// <summary>The activations of the crop fields' costs, month by month, each with the journal entry it made.</summary>
         public List<AtivacaoDeCustosRegistro> AtivacoesDeCustosAgricolas { get; set; } = new List<AtivacaoDeCustosRegistro>();
 
+        /// <summary>The stages of a crop's production an agricultural allocation may name.</summary>
+        public List<EtapaDeProducaoDTO> EtapasDeProducao { get; set; } = new List<EtapaDeProducaoDTO>();
+
+        /// <summary>The livestock locations (corrals, pastures), each on a productive cost centre.</summary>
+        public List<LocalDePecuariaRegistro> LocaisDePecuaria { get; set; } = new List<LocalDePecuariaRegistro>();
+
+        /// <summary>The lots of animals, each in a livestock location from its entry to its exit.</summary>
+        public List<LoteDePecuariaRegistro> LotesDePecuaria { get; set; } = new List<LoteDePecuariaRegistro>();
+
+        /// <summary>What the service contracts billed, one record per invoice.</summary>
+        public List<FaturamentoDeContratoRegistro> FaturamentosDeContratos { get; set; } = new List<FaturamentoDeContratoRegistro>();
+
         /// <summary>The accounting log: built at start from the seeded entries, then one item per line of each entry saved or deleted.</summary>
         [JsonIgnore]
         public List<RegistroDeLog> Log { get; } = new List<RegistroDeLog>();
@@ -181,6 +193,14 @@ namespace Stubs
         public ParametroDeSistemaDTO Parametro(string nome)
         {
             return ParametrosDeSistema.FirstOrDefault(p => p.Nome == nome);
+        }
+
+        /// <summary>A yes/no parameter as the client's cache reads it: "S", "Sim" or a bool true; false when it is not set.</summary>
+        public bool ParametroBooleano(string nome)
+        {
+            bool valor;
+            var texto = Parametro(nome)?.Valor?.Trim();
+            return texto == "S" || texto == "Sim" || (bool.TryParse(texto, out valor) && valor);
         }
 
         /// <summary>Sets the value of the parameter of that name (adding it when there is none), with a new row version, and logs it.</summary>

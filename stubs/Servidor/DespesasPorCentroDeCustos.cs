@@ -25,10 +25,11 @@ namespace Stubs
             Servidor.Post("ContabilidadeGerencialAPI/ComparativoDeDespesasPorCentroDeCustos/Consulta", ConsultaComparativo);
         }
 
-        /// <summary>An expense line: its entry, analytic account, cost centre, date and value (debit − credit).</summary>
+        /// <summary>An expense line: its entry, the line itself, analytic account, cost centre, date and value (debit − credit).</summary>
         public class Despesa
         {
             public LancamentoContabilDTO Lancamento { get; set; }
+            public LancamentoContabilDTO.Partida Linha { get; set; }
             public ContaContabilDTO Conta { get; set; }
             public int IdCentroDeCusto { get; set; }
             public DateTime Data { get; set; }
@@ -53,6 +54,7 @@ namespace Stubs
                     select new Despesa
                     {
                         Lancamento = l,
+                        Linha = p,
                         Conta = conta,
                         IdCentroDeCusto = p.IdCentroDeCusto.Value,
                         Data = l.DataReferencia.Value.Date,

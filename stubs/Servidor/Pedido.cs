@@ -1,5 +1,6 @@
 // Stand-in for the ERP application server: one request as a route's handler sees it.
 using System;
+using System.Globalization;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -19,6 +20,16 @@ namespace Stubs
         public string Segmento(int indice)
         {
             return indice < Segmentos.Length && Segmentos[indice] != "-" ? Segmentos[indice] : null;
+        }
+
+        /// <summary>A path segment that is a date, as RestClient.Get sends it (yyyy-MM-dd); "-" (and a missing one) is null.</summary>
+        public DateTime? Data(int indice)
+        {
+            DateTime data;
+            var texto = Segmento(indice);
+            if (texto == null) return null;
+            if (!DateTime.TryParseExact(texto, "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out data)) throw new Exception("Data inválida: " + texto + "!");
+            return data;
         }
 
         /// <summary>The whole body.</summary>

@@ -42,6 +42,7 @@ namespace Stubs
             CustosAgricolas.Registra();
             AtivacoesDeCustosAgricolas.Registra();
             DespesasPorCentroDeCustos.Registra();
+            Rateios.Registra();
         }
 
         static void Main(string[] args)

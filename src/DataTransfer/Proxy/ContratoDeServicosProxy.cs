@@ -5,6 +5,7 @@ namespace DataTransfer.Proxy
     {
         public int Id { get; set; }
         public string NumeroContrato { get; set; }
+        public string CodigoOuNumeroDoContrato => string.IsNullOrEmpty(NumeroContrato) ? Id.ToString() : NumeroContrato;
         public int IdCliente { get; set; }
         public string NomeDoCliente { get; set; }
         public int IdUnidadeDeNegocio { get; set; }

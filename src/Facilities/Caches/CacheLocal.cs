@@ -20,6 +20,14 @@ namespace Facilities.Caches
         private static List<CulturaDTO> culturas;
         private static List<Fazenda> fazendas;
         private static List<TalhaoDTO> talhoes;
+        private static List<EtapaDeProducaoDTO> etapasDeProducao;
+
+        /// <summary>The stages of the crops' production.</summary>
+        public static List<EtapaDeProducaoDTO> EtapasDeProducao
+        {
+            get { return etapasDeProducao ?? (etapasDeProducao = carrega<EtapaDeProducaoDTO>("EtapasDeProducao")); }
+            set { etapasDeProducao = value; }
+        }
 
         public static List<CulturaDTO> Culturas
         {

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -18,11 +19,14 @@ namespace Facilities.classes
             return grid.RowCount - 1;
         }
 
-        /// <summary>Lets the column titles take more than one line.</summary>
+        /// <summary>Lets the column titles take more than one line, breaking them where the designer put an underscore.</summary>
         public static void WrapColumnHeaders(this DataGridView grid)
         {
             grid.ColumnHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.True;
             grid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            foreach (DataGridViewColumn coluna in grid.Columns) coluna.HeaderText = coluna.HeaderText.Replace("_", "\n");
+            var linhas = grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText.Split('\n').Length).DefaultIfEmpty(1).Max();
+            grid.ColumnHeadersHeight = Math.Max(grid.ColumnHeadersHeight, linhas * grid.Font.Height + 8);
         }
 
         /// <summary>Stops the grid from drawing while its rows change, until EndUpdate.</summary>
@@ -47,6 +51,13 @@ namespace Facilities.classes
         {
             grid.ClearSelection();
             foreach (var indice in indices.Where(i => i >= 0 && i < grid.RowCount)) grid.Rows[indice].Selected = true;
+        }
+
+        /// <summary>Makes the cell the current one.</summary>
+        public static void SelectCell(this DataGridView grid, int coluna, int linha)
+        {
+            if (linha < 0 || linha >= grid.RowCount || coluna < 0 || coluna >= grid.ColumnCount) return;
+            grid.CurrentCell = grid.Rows[linha].Cells[coluna];
         }
 
         public static void SelectRow(this DataGridView grid, int indice)

@@ -15,6 +15,8 @@ namespace Facilities.classes
         /// <summary>…and when a row after the last one that takes the operation (a totals row) is selected.</summary>
         public static void Valida(IEnumerable<int> indices, int ultimoIndice) => valida(indices, ultimoIndice, false);
 
+        public static void Valida(IEnumerable<int> indices, int ultimoIndice, bool isSomenteUm) => valida(indices, ultimoIndice, isSomenteUm);
+
         private static void valida(IEnumerable<int> indices, int ultimoIndice, bool isSomenteUm)
         {
             if (indices == null || !indices.Any())

@@ -107,7 +107,7 @@ namespace GRBase.generico
         public virtual void AtribuiPermissoes() { }
         public virtual void AplicaModoConsulta() { }
 
-        protected void NotifyPropertyChanged(string propertyName)
+        protected void NotifyPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = null)
         {
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }

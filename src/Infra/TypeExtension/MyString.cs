@@ -30,6 +30,12 @@ namespace Infra.TypeExtension
             return int.TryParse(texto?.Replace(".", "").Replace(",", ""), NumberStyles.Integer, CultureInfo.InvariantCulture, out var numero) ? numero : 0;
         }
     
+        /// <summary>The text, or an impossible date when it is empty (so that parsing it gives no date).</summary>
+        public static string PreencheComDataInvalida(this string texto)
+        {
+            return string.IsNullOrWhiteSpace(texto) ? "00/00/0000" : texto;
+        }
+
         /// <summary>Each word of the text with a capital initial ("SOJA SAFRA" → "Soja Safra").</summary>
         public static string CapitalizeAll(this string texto)
         {

@@ -9,6 +9,7 @@ namespace WebserviceClients.Services
     public static class PlanejamentoAgricola
     {
         public static List<FazendaProxy> ListaFazendasAtivas(string sessionId) => RestClient.Post<List<FazendaProxy>>("PlanejamentoAgricola/ListaFazendasAtivas", new object[0]);
+        public static Tree[] ConsultaArvoresDeLavouras(string sessionId, int idAnoAgricola) => RestClient.Post<Tree[]>("PlanejamentoAgricola/ConsultaArvoresDeLavouras", new object[] { idAnoAgricola });
         public static List<CulturaDTO> ListaCulturasDoAnoAgricola(string sessionId, int idAnoAgricola) => RestClient.Post<List<CulturaDTO>>("PlanejamentoAgricola/ListaCulturasDoAnoAgricola", new object[] { idAnoAgricola });
     }
 }

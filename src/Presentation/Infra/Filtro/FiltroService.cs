@@ -13,10 +13,38 @@ namespace Presentation.Infra.Filtro
         protected List<T> originalData;
         protected readonly Dictionary<string, SelectableList> opcoes = new Dictionary<string, SelectableList>();
 
+        public FiltroService() : this(Enumerable.Empty<T>()) { }
+
         public FiltroService(IEnumerable<T> dados)
         {
             originalData = dados.ToList();
             FilteredData = originalData;
+        }
+
+        /// <summary>The column's filter: the options of its values, those not selected hidden.</summary>
+        public class Filtro
+        {
+            public string Coluna { get; set; }
+            public SelectableList Opcoes { get; set; }
+        }
+
+        /// <summary>The columns' filters; set them back after OriginalData changes to keep them.</summary>
+        public List<Filtro> Filtros
+        {
+            get { return opcoes.Select(o => new Filtro { Coluna = o.Key, Opcoes = o.Value }).ToList(); }
+            set
+            {
+                opcoes.Clear();
+                foreach (var filtro in value) opcoes[filtro.Coluna] = filtro.Opcoes;
+                ApplyFilters();
+            }
+        }
+
+        /// <summary>The rows filtered; setting it filters them again.</summary>
+        public IEnumerable<T> OriginalData
+        {
+            get { return originalData; }
+            set { ReplaceOriginalData(value.ToList()); }
         }
 
         public IEnumerable<T> FilteredData { get; private set; }
