@@ -55,6 +55,10 @@ namespace ValbeRex
             relatorios.DropDownItems.Add(item("Despesas por ano e centro de custos", () => abre(new Views.DespesasPorAnoECentroDeCustosView())));
             relatorios.DropDownItems.Add(item("Comparativo de despesas por centro de custos", () => abre(new Views.ComparativoDeDespesasPorCentroDeCustosView())));
             menu.Items.Add(relatorios);
+            var orcamento = new ToolStripMenuItem("Orçamento e budget");
+            orcamento.DropDownItems.Add(item("Orçamentos", () => abre(new Views.OrcamentosView())));
+            orcamento.DropDownItems.Add(item("Orçado x realizado", () => abre(new Views.OrcadoRealizadoView())));
+            menu.Items.Add(orcamento);
             var custos = new ToolStripMenuItem("Custos agrícolas");
             custos.DropDownItems.Add(item("Custos por safra", () => abre(new Views.CustosPorSafraView())));
             custos.DropDownItems.Add(item("Custos agrícolas", () => abre(new Views.CustosAgricolasView())));

@@ -21,7 +21,8 @@ namespace Stubs
         {
             var lavoura = Servidor.Dados.Lavouras.FirstOrDefault(l => l.Id == IdLavoura);
             var talhao = Servidor.Dados.Talhoes.FirstOrDefault(t => t.Id == lavoura?.IdTalhao);
-            return new CentroDeCustoDTO { Id = Id, Nome = Nome, IdLavoura = IdLavoura, IdFazenda = talhao?.IdFazenda ?? 0 };
+            return new CentroDeCustoDTO { Id = Id, Nome = Nome, IdLavoura = IdLavoura, IdFazenda = talhao?.IdFazenda ?? 0,
+                                       NomeDaUnidade = Servidor.Dados.UnidadesDeNegocio.FirstOrDefault(u => u.Id == IdUnidade)?.Nome };
         }
     }
 }

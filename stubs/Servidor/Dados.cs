@@ -79,6 +79,9 @@ namespace Stubs
         /// <summary>What the service contracts billed, one record per invoice.</summary>
         public List<FaturamentoDeContratoRegistro> FaturamentosDeContratos { get; set; } = new List<FaturamentoDeContratoRegistro>();
 
+        /// <summary>The budgets, each version a record, with the monthly values of their analytic P&L accounts.</summary>
+        public List<OrcamentoRegistro> Orcamentos { get; set; } = new List<OrcamentoRegistro>();
+
         /// <summary>The accounting log: built at start from the seeded entries, then one item per line of each entry saved or deleted.</summary>
         [JsonIgnore]
         public List<RegistroDeLog> Log { get; } = new List<RegistroDeLog>();
@@ -127,6 +130,8 @@ namespace Stubs
                 parametro.TimeStamp = dados.NovoTimeStamp();
             foreach (var autorizacao in dados.Autorizacoes)
                 autorizacao.TimeStamp = dados.NovoTimeStamp();
+            foreach (var orcamento in dados.Orcamentos)
+                orcamento.TimeStamp = dados.NovoTimeStamp();
             foreach (var talhao in dados.Talhoes)
                 talhao.NomeDaFazenda = dados.Fazendas.FirstOrDefault(f => f.Id == talhao.IdFazenda)?.Nome;
             return dados;

@@ -19,12 +19,13 @@ namespace Stubs
 
         private static readonly CultureInfo portugues = new CultureInfo("pt-BR");
 
-        /// <summary>One value of a P&L account: of a journal line (its company, unit, date and link) or of a projection (no company, the month's first day).</summary>
+        /// <summary>One value of a P&L account: of a journal line (its company, unit, cost centre, date and link) or of a projection (no company, the month's first day).</summary>
         public class Movimento
         {
             public ContaContabilDTO Conta { get; set; }
             public int? IdEmpresa { get; set; }
             public int? IdUnidade { get; set; }
+            public int? IdCentroDeCusto { get; set; }
             public DateTime Data { get; set; }
             public int? IdVinculo { get; set; }
             public decimal Valor { get; set; }
@@ -79,6 +80,7 @@ namespace Stubs
                         Conta = conta,
                         IdEmpresa = l.IdEmpresa,
                         IdUnidade = Dados.UnidadeDaPartida(p),
+                        IdCentroDeCusto = p.IdCentroDeCusto,
                         Data = (regimeDeCaixa ? p.DataDePagamento.Value : l.DataReferencia.Value).Date,
                         IdVinculo = p.IdVinculo,
                         Valor = (p.ValorCredito ?? 0) - (p.ValorDebito ?? 0)

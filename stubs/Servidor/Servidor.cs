@@ -43,6 +43,7 @@ namespace Stubs
             AtivacoesDeCustosAgricolas.Registra();
             DespesasPorCentroDeCustos.Registra();
             Rateios.Registra();
+            Orcamentos.Registra();
         }
 
         static void Main(string[] args)

@@ -16,7 +16,9 @@ namespace ValbeRex.Tests
     {
         public static T Campo<T>(object form, string nome)
         {
-            return (T)form.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+            var tipo = form.GetType();
+            while (tipo.GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) == null) tipo = tipo.BaseType;
+            return (T)tipo.GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
         }
 
         /// <summary>Once a form that matches opens (a dialog shown with ShowDialog), runs the action on it.</summary>

@@ -6,5 +6,6 @@ namespace DataTransfer.DTO
         public string Nome { get; set; }
         public int? IdLavoura { get; set; }
         public int IdFazenda { get; set; }
+        public string NomeDaUnidade { get; set; }
     }
 }

@@ -67,5 +67,30 @@ namespace Facilities.classes
             grid.Rows[indice].Selected = true;
             grid.CurrentCell = grid.Rows[indice].Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible);
         }
+
+        /// <summary>Puts the selected cells on the clipboard, a line a row and a tab between cells.</summary>
+        public static void Copy(this DataGridView grid)
+        {
+            var conteudo = grid.GetClipboardContent();
+            if (conteudo != null) Clipboard.SetDataObject(conteudo);
+        }
+
+        /// <summary>Writes the clipboard's text (a line a row, a tab between cells) into the cells from the current one on, leaving out read-only cells.</summary>
+        public static void Paste(this DataGridView grid)
+        {
+            if (grid.CurrentCell == null) return;
+            var colunas = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+            var primeiraColuna = colunas.IndexOf(grid.CurrentCell.OwningColumn);
+            var linhas = Clipboard.GetText().TrimEnd('\r', '\n').Split('\n');
+            for (var i = 0; i < linhas.Length && grid.CurrentCell.RowIndex + i < grid.RowCount; i++)
+            {
+                var textos = linhas[i].TrimEnd('\r').Split('\t');
+                for (var j = 0; j < textos.Length && primeiraColuna + j < colunas.Count; j++)
+                {
+                    var celula = grid.Rows[grid.CurrentCell.RowIndex + i].Cells[colunas[primeiraColuna + j].Index];
+                    if (!celula.ReadOnly) celula.Value = Convert.ChangeType(textos[j].Trim(), celula.ValueType ?? typeof(string));
+                }
+            }
+        }
     }
 }

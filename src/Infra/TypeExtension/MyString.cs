@@ -12,6 +12,12 @@ namespace Infra.TypeExtension
             return string.Join(separador, textos);
         }
 
+        /// <summary>The texts joined by a comma and a space.</summary>
+        public static string ToSeparatedString(this IEnumerable<string> textos)
+        {
+            return string.Join(", ", textos);
+        }
+
         /// <summary>The digits of a CNPJ or CPF, without its dots, slashes, dashes and spaces.</summary>
         public static string DesformataCnpjCpf(this string texto)
         {

@@ -19,5 +19,9 @@ namespace WebserviceClients.Services
         public static AutorizacaoDeLancamentoForaDoPrazoDTO ConsultaAutorizacaoDeLancamentoForaDoPrazo(string sessionId, int id) => RestClient.Post<AutorizacaoDeLancamentoForaDoPrazoDTO>("ContabilidadeGerencial2/ConsultaAutorizacaoDeLancamentoForaDoPrazo", new object[] { id });
         public static IdentificadorDTO AutorizaLancamentoForaDoPrazo(string sessionId, AutorizacaoDeLancamentoForaDoPrazoDTO autorizacao) => RestClient.Post<IdentificadorDTO>("ContabilidadeGerencial2/AutorizaLancamentoForaDoPrazo", new object[] { autorizacao });
         public static List<IdentificadorDTO> CancelaAutorizacoesDeLancamentoForaDoPrazo(string sessionId, string[] uids) => RestClient.Post<List<IdentificadorDTO>>("ContabilidadeGerencial2/CancelaAutorizacoesDeLancamentoForaDoPrazo", new object[] { uids });
+        public static void ExcluiOrcamento(string sessionId, int id) => RestClient.Post("ContabilidadeGerencial2/ExcluiOrcamento", new object[] { id });
+        public static OrcamentoDTO SalvaOrcamento(string sessionId, OrcamentoDTO orcamento) => RestClient.Post<OrcamentoDTO>("ContabilidadeGerencial2/SalvaOrcamento", new object[] { orcamento });
+        public static List<MovimentoContabilPorContaEMesDTO> ListaMovimentoContabilPorContaEMes(string sessionId, int[] idsEmpresas, int[] idsUnidadesDeNegocio, int[] idsCentrosDeCustos, DateTime dataInicial, DateTime dataFinal) => RestClient.Post<List<MovimentoContabilPorContaEMesDTO>>("ContabilidadeGerencial2/ListaMovimentoContabilPorContaEMes", new object[] { idsEmpresas, idsUnidadesDeNegocio, idsCentrosDeCustos, dataInicial, dataFinal });
+        public static OrcadoRealizadoDTO ConsultaOrcadoRealizadoConsolidado(string sessionId, int[] idsOrcamentos, string regime) => RestClient.Post<OrcadoRealizadoDTO>("ContabilidadeGerencial2/ConsultaOrcadoRealizadoConsolidado", new object[] { idsOrcamentos, regime });
     }
 }

@@ -21,6 +21,16 @@ namespace Facilities.Caches.Listas
         /// <summary>The accounts that group others: those above the analytic grade.</summary>
         public List<ContaContabilDTO> ContasSinteticas { get { return Contas.Where(c => c.Grau < MaiorGrau).ToList(); } }
 
+        /// <summary>The P&amp;L accounts: those with a group of the P&amp;L and none under them, and the accounts above them, by classification.</summary>
+        public List<ContaContabilDTO> ContasDoDRE
+        {
+            get
+            {
+                var analiticas = Contas.Where(c => !string.IsNullOrEmpty(c.GrupoDoDRE) && c.GrupoDoDRE != "NÃO SE APLICA" && !Itens.Any(f => f.IdContaMae == c.Id)).ToList();
+                return Contas.Where(c => analiticas.Any(a => a == c || a.Classificacao.StartsWith(c.Classificacao + "."))).ToList();
+            }
+        }
+
         /// <summary>The highest sequence of the accounts right under the account (0 when it has none).</summary>
         public int MaiorSequenciaClassificacao(ContaContabilDTO conta)
         {

@@ -1,6 +1,5 @@
 using Domain.selectable;
 using DataTransfer.DTO;
-using DataTransfer.Infra.Messaging;
 using DataTransfer.Proxy;
 using Facilities.Caches;
 using Facilities.classes;
