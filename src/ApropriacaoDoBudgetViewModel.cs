@@ -190,10 +190,10 @@ namespace ValbeRex.ViewModels
             readonly ApropriacaoDoBudgetViewModel viewModel;
             readonly ApropriacaoDoBudgetDTO.Item item;
 
-            public virtual int? IdConta => item.IdConta;
+            public virtual int? IdConta { get => item.IdConta; set => item.IdConta = value; }
             public virtual string NomeDaConta => item.NomeDaConta;
-            public virtual decimal? Percentagem => item.Percentagem;
-            public virtual decimal? Valor => item.Valor;
+            public virtual decimal? Percentagem { get => item.Percentagem; set { item.Percentagem = value ?? 0; item.Valor = Math.Round(viewModel.Valor * item.Percentagem / 100, 2); } }
+            public virtual decimal? Valor { get => item.Valor; set { item.Valor = value ?? 0; item.Percentagem = viewModel.Valor == 0 ? 0 : Math.Round(item.Valor / viewModel.Valor * 100, 2); } }
 
             public ItemVM() { }
             public ItemVM(ApropriacaoDoBudgetViewModel viewModel, ApropriacaoDoBudgetDTO.Item item)

@@ -58,6 +58,10 @@ namespace ValbeRex
             var orcamento = new ToolStripMenuItem("Orçamento e budget");
             orcamento.DropDownItems.Add(item("Orçamentos", () => abre(new Views.OrcamentosView())));
             orcamento.DropDownItems.Add(item("Orçado x realizado", () => abre(new Views.OrcadoRealizadoView())));
+            orcamento.DropDownItems.Add(item("Contas do budget", () => abre(new Views.ContasDoBudgetView())));
+            orcamento.DropDownItems.Add(item("Budgets", () => abre(new Views.BudgetsView())));
+            orcamento.DropDownItems.Add(item("Apropriações do budget", () => abre(new Views.ApropriacoesDoBudgetView())));
+            orcamento.DropDownItems.Add(item("Budget orçado x realizado", () => dialogo(new Views.BudgetOrcadoRealizadoView())));
             menu.Items.Add(orcamento);
             var custos = new ToolStripMenuItem("Custos agrícolas");
             custos.DropDownItems.Add(item("Custos por safra", () => abre(new Views.CustosPorSafraView())));
@@ -73,7 +77,11 @@ namespace ValbeRex
 
         private static ToolStripMenuItem item(string texto, Action acao)
         {
-            return new ToolStripMenuItem(texto, null, (s, e) => acao());
+            return new ToolStripMenuItem(texto, null, (s, e) =>
+            {
+                try { acao(); }
+                catch (Exception exception) { MessageBox.Show(exception.Message, Context.NomeDoAplicativo, MessageBoxButtons.OK, MessageBoxIcon.Error); }
+            });
         }
 
         private void abre(Form tela)

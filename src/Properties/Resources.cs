@@ -21,5 +21,10 @@ namespace ValbeRex.Properties
         internal static Bitmap application_view_list { get { return new Bitmap(16, 16); } }
         internal static Bitmap text_columns { get { return new Bitmap(16, 16); } }
         internal static Bitmap edit_clear { get { return new Bitmap(16, 16); } }
+        internal static Bitmap coins { get { return new Bitmap(16, 16); } }
+        internal static Bitmap coins_add { get { return new Bitmap(16, 16); } }
+        internal static Bitmap coins_delete { get { return new Bitmap(16, 16); } }
+        internal static Bitmap script { get { return new Bitmap(16, 16); } }
+        internal static Bitmap ui_menu_blue { get { return new Bitmap(16, 16); } }
     }
 }

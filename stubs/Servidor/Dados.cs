@@ -82,6 +82,15 @@ namespace Stubs
         /// <summary>The budgets, each version a record, with the monthly values of their analytic P&L accounts.</summary>
         public List<OrcamentoRegistro> Orcamentos { get; set; } = new List<OrcamentoRegistro>();
 
+        /// <summary>The budget accounts: a tree of 4 grades, the analytic ones of grade 4.</summary>
+        public List<ContaDoBudgetDTO> ContasDoBudget { get; set; } = new List<ContaDoBudgetDTO>();
+
+        /// <summary>The budgets of the crop years, each version a record, with the values of their analytic budget accounts.</summary>
+        public List<BudgetRegistro> Budgets { get; set; } = new List<BudgetRegistro>();
+
+        /// <summary>The appropriations of the bank movements to the budget accounts, one per movement.</summary>
+        public List<ApropriacaoDoBudgetRegistro> ApropriacoesDoBudget { get; set; } = new List<ApropriacaoDoBudgetRegistro>();
+
         /// <summary>The accounting log: built at start from the seeded entries, then one item per line of each entry saved or deleted.</summary>
         [JsonIgnore]
         public List<RegistroDeLog> Log { get; } = new List<RegistroDeLog>();
@@ -132,6 +141,10 @@ namespace Stubs
                 autorizacao.TimeStamp = dados.NovoTimeStamp();
             foreach (var orcamento in dados.Orcamentos)
                 orcamento.TimeStamp = dados.NovoTimeStamp();
+            foreach (var conta in dados.ContasDoBudget)
+                conta.TimeStamp = dados.NovoTimeStamp();
+            foreach (var budget in dados.Budgets)
+                budget.TimeStamp = dados.NovoTimeStamp();
             foreach (var talhao in dados.Talhoes)
                 talhao.NomeDaFazenda = dados.Fazendas.FirstOrDefault(f => f.Id == talhao.IdFazenda)?.Nome;
             return dados;

@@ -15,5 +15,8 @@ namespace Stubs
 
         /// <summary>The journal entry that records it, or null when none does.</summary>
         public int? IdLancamento { get; set; }
+
+        /// <summary>The transfer between bank accounts it is a side of, or null when it is none.</summary>
+        public int? IdTransferencia { get; set; }
     }
 }

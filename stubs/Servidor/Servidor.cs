@@ -44,6 +44,10 @@ namespace Stubs
             DespesasPorCentroDeCustos.Registra();
             Rateios.Registra();
             Orcamentos.Registra();
+            ContasDoBudget.Registra();
+            Budgets.Registra();
+            ApropriacoesDoBudget.Registra();
+            Financeiro.Registra();
         }
 
         static void Main(string[] args)

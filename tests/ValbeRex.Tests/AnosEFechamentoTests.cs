@@ -150,9 +150,10 @@ namespace ValbeRex.Tests
             Assert.Equal("15/11/2026", Servidor.Dados.ParametrosDeSistema.Single(p => p.Nome == "DATA_FECHAMENTO_CONTABIL").Valor);
 
             List<TransacoesRealizadasDTO.Transacao> historico = null;
+            string naTela = null;
             Tela.QuandoAbrir<DataDeFechamentoContabilView>(f =>
             {
-                Assert.Equal("15/11/2026", Tela.Campo<GRBase.components.DateTextBox>(f, "tbDataDoFechamento").TextBox.Text);
+                naTela = Tela.Campo<GRBase.components.DateTextBox>(f, "tbDataDoFechamento").TextBox.Text;
                 Tela.QuandoAbrir<TransacoesRealizadasView>(log =>
                 {
                     historico = linhas<TransacoesRealizadasDTO.Transacao>(log);
@@ -162,6 +163,7 @@ namespace ValbeRex.Tests
                 f.Close();
             });
             using (var dialogo = new DataDeFechamentoContabilView()) dialogo.ShowDialog();
+            Assert.Equal("15/11/2026", naTela);
             Assert.Contains("15/11/2026", historico.First().Descricao);
             Assert.Equal("admin", historico.First().NomeDoUsuario);
         }

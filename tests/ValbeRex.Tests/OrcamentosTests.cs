@@ -62,6 +62,7 @@ namespace ValbeRex.Tests
         [Fact]
         public void OrcamentoIncluidoComValoresEListadoEGuardado()
         {
+            decimal? despesas = null;
             using (var lista = Tela.Abre(new OrcamentosView()))
             {
                 Tela.QuandoAbrir<OrcamentoView>(f =>
@@ -72,11 +73,12 @@ namespace ValbeRex.Tests
                     var salarios = linhas<OrcamentoViewModel.VerbaVM>(f).Single(v => v.IdConta == Salarios);
                     salarios.Valor03 = 1000;
                     salarios.Valor04 = 500;
-                    Assert.Equal(1500m, linhas<OrcamentoViewModel.VerbaVM>(f).Single(v => v.DescricaoDaConta.StartsWith("5 -")).ValorTotal);
+                    despesas = linhas<OrcamentoViewModel.VerbaVM>(f).Single(v => v.DescricaoDaConta.StartsWith("5 -")).ValorTotal;
                     Tela.Campo<Button>(f, "btSalvar").PerformClick();
                 });
                 clica(lista, "btIncluir");
 
+                Assert.Equal(1500m, despesas);
                 var novo = linhas<OrcamentoProxy>(lista).Last();
                 Assert.Equal(("Orçamento seguinte", 3, 1), (novo.Titulo, novo.Numero, novo.Versao));
                 var guardado = Servidor.Dados.Orcamentos.Single(o => o.Id == novo.Id);
@@ -199,9 +201,11 @@ namespace ValbeRex.Tests
             {
                 foreach (var resposta in new[] { DialogResult.No, DialogResult.Yes })
                 {
-                    Tela.QuandoMensagem(resposta, m => Assert.Equal("Confirma a exclusão?", m));
+                    string pergunta = null;
+                    Tela.QuandoMensagem(resposta, m => pergunta = m);
                     seleciona(lista, 3);
                     clica(lista, "btExcluir");
+                    Assert.Equal("Confirma a exclusão?", pergunta);
                     Assert.Equal(resposta == DialogResult.No, linhas<OrcamentoProxy>(lista).Any(o => o.Id == 3));
                     Assert.Equal(resposta == DialogResult.No, Servidor.Dados.Orcamentos.Any(o => o.Id == 3));
                 }

@@ -10,7 +10,7 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using WebserviceClients;
+using Services = WebserviceClients.Services;
 
 namespace ValbeRex.ViewModels
 {

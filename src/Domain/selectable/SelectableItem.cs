@@ -5,5 +5,6 @@ namespace Domain.selectable
         public int Id { get; set; }
         public string Caption { get; set; }
         public bool Selected { get; set; }
+        public object Objeto { get; set; }
     }
 }

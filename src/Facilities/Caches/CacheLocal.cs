@@ -21,6 +21,14 @@ namespace Facilities.Caches
         private static List<Fazenda> fazendas;
         private static List<TalhaoDTO> talhoes;
         private static List<EtapaDeProducaoDTO> etapasDeProducao;
+        private static HierarquiaDeContasDoBudgetDTO contasDoBudget;
+
+        /// <summary>The tree of the budget accounts.</summary>
+        public static HierarquiaDeContasDoBudgetDTO ContasDoBudget
+        {
+            get { return contasDoBudget ?? (contasDoBudget = WebserviceClients.Services.ContabilidadeGerencial2.ConsultaHierarquiaDeContasDoBudget(Facilities.classes.Login.SessionId)); }
+            set { contasDoBudget = value; }
+        }
 
         /// <summary>The stages of the crops' production.</summary>
         public static List<EtapaDeProducaoDTO> EtapasDeProducao

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using DataTransfer.DTO;
+using DataTransfer.Proxy;
 using Domain.selectable;
 using Facilities.Caches;
 using Facilities.classes;
@@ -12,6 +13,7 @@ using GRBase.contabil.Views;
 using GRBase.generico.Views;
 using WebserviceClients.Rest;
 using GRBase.selecao;
+using GRBase.selecao.Views;
 using PdfUtility;
 
 namespace GRBase.generico
@@ -200,6 +202,12 @@ namespace GRBase.generico
         }
 
         /// <summary>Ticks active cost centres; the ids ticked, or null when cancelled.</summary>
+        public HierarquiaDeContasDoBudgetDTO.Conta SelecionaContaDoBudget(HierarquiaDeContasDoBudgetDTO contas, int grauPermitido)
+        {
+            using (var form = new SelecaoDeContaDoBudgetView(contas, grauPermitido) { Owner = this })
+                return form.ShowDialog() == DialogResult.OK ? form.ContaSelecionada : null;
+        }
+
         public List<int> SelecionaCentrosDeCustos(List<int> idsSelecionados)
         {
             return SelecionaMultiplosItens("Selecione os centros de custos", new ExtendedSelectableListFactory().Create(CacheLocal.CentrosDeCustosAtivos, idsSelecionados), idsSelecionados, true);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using DataTransfer.DTO;
+using DataTransfer.Proxy;
 using Domain.selectable;
 
 namespace GRBase.generico
@@ -28,6 +29,7 @@ namespace GRBase.generico
         ContaContabilDTO SelecionaContaContabil(bool isSomenteAtivas);
         bool ApresentaLancamentoContabil(LancamentoContabilDTO lancamento);
         void ApresentaHistoricoDeTransacoes(string entidade, int id, string descricao);
+        HierarquiaDeContasDoBudgetDTO.Conta SelecionaContaDoBudget(HierarquiaDeContasDoBudgetDTO contas, int grauPermitido);
         void AtribuiDataSources();
         void AtribuiDataBindings();
         void AtribuiPermissoes();

@@ -18,6 +18,18 @@ namespace Infra.TypeExtension
             return string.Join(", ", textos);
         }
 
+        /// <summary>The text repeated the number of times.</summary>
+        public static string Repeat(int vezes, string texto)
+        {
+            return string.Concat(Enumerable.Repeat(texto, System.Math.Max(vezes, 0)));
+        }
+
+        /// <summary>A number written in the current culture; 0 when there is none.</summary>
+        public static decimal ToDecimal(this string texto)
+        {
+            return decimal.TryParse(texto, NumberStyles.Number, CultureInfo.CurrentCulture, out var numero) ? numero : 0;
+        }
+
         /// <summary>The digits of a CNPJ or CPF, without its dots, slashes, dashes and spaces.</summary>
         public static string DesformataCnpjCpf(this string texto)
         {

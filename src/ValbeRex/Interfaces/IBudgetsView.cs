@@ -5,6 +5,6 @@ namespace ValbeRex.Interfaces
 {
     public interface IBudgetsView : IView
     {
-        bool EditaBudget(BudgetDTO budget, bool modoConsulta);       
+        bool EditaBudget(BudgetDTO budget, bool somenteConsulta);       
     }
 }

@@ -143,7 +143,7 @@ namespace ValbeRex.Views
 			this.tableLayoutPanel2.Controls.Add(this.label2, 0, 1);
 			this.tableLayoutPanel2.Controls.Add(this.label3, 0, 0);
 			this.tableLayoutPanel2.Controls.Add(this.lbNomesDasEmpresas, 1, 1);
-			this.tableLayoutPanel2.Controls.Add(this.grid, 1, 3);
+			this.tableLayoutPanel2.Controls.Add(this.grid, 0, 3);
 			this.tableLayoutPanel2.Controls.Add(this.lbNomesDasUnidadesDeNegocio, 1, 2);
 			this.tableLayoutPanel2.Controls.Add(this.lbUnidadesDeNegocio, 0, 2);
 			this.tableLayoutPanel2.Location = new System.Drawing.Point(9, 13);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using DataTransfer.DTO;
+using DataTransfer.Proxy;
 using WebserviceClients.Rest;
 
 namespace WebserviceClients.Services
@@ -23,5 +24,20 @@ namespace WebserviceClients.Services
         public static OrcamentoDTO SalvaOrcamento(string sessionId, OrcamentoDTO orcamento) => RestClient.Post<OrcamentoDTO>("ContabilidadeGerencial2/SalvaOrcamento", new object[] { orcamento });
         public static List<MovimentoContabilPorContaEMesDTO> ListaMovimentoContabilPorContaEMes(string sessionId, int[] idsEmpresas, int[] idsUnidadesDeNegocio, int[] idsCentrosDeCustos, DateTime dataInicial, DateTime dataFinal) => RestClient.Post<List<MovimentoContabilPorContaEMesDTO>>("ContabilidadeGerencial2/ListaMovimentoContabilPorContaEMes", new object[] { idsEmpresas, idsUnidadesDeNegocio, idsCentrosDeCustos, dataInicial, dataFinal });
         public static OrcadoRealizadoDTO ConsultaOrcadoRealizadoConsolidado(string sessionId, int[] idsOrcamentos, string regime) => RestClient.Post<OrcadoRealizadoDTO>("ContabilidadeGerencial2/ConsultaOrcadoRealizadoConsolidado", new object[] { idsOrcamentos, regime });
+        public static ContaDoBudgetDTO ConsultaContaDoBudget(string sessionId, int id) => RestClient.Post<ContaDoBudgetDTO>("ContabilidadeGerencial2/ConsultaContaDoBudget", new object[] { id });
+        public static IdentificadorDTO SalvaContaDoBudget(string sessionId, ContaDoBudgetDTO conta) => RestClient.Post<IdentificadorDTO>("ContabilidadeGerencial2/SalvaContaDoBudget", new object[] { conta });
+        public static void ExcluiContaDoBudget(string sessionId, int id) => RestClient.Post("ContabilidadeGerencial2/ExcluiContaDoBudget", new object[] { id });
+        public static HierarquiaDeContasDoBudgetDTO ConsultaHierarquiaDeContasDoBudget(string sessionId) => RestClient.Post<HierarquiaDeContasDoBudgetDTO>("ContabilidadeGerencial2/ConsultaHierarquiaDeContasDoBudget", new object[0]);
+        public static BudgetDTO ConsultaBudget(string sessionId, int id) => RestClient.Post<BudgetDTO>("ContabilidadeGerencial2/ConsultaBudget", new object[] { id });
+        public static BudgetDTO SalvaBudget(string sessionId, BudgetDTO budget) => RestClient.Post<BudgetDTO>("ContabilidadeGerencial2/SalvaBudget", new object[] { budget });
+        public static void ExcluiBudget(string sessionId, int id) => RestClient.Post("ContabilidadeGerencial2/ExcluiBudget", new object[] { id });
+        public static List<BudgetProxy> ListaBudgets(string sessionId) => RestClient.Post<List<BudgetProxy>>("ContabilidadeGerencial2/ListaBudgets", new object[0]);
+        public static void SalvaApropriacoesDoBudget(string sessionId, ApropriacaoDoBudgetDTO[] apropriacoes) => RestClient.Post("ContabilidadeGerencial2/SalvaApropriacoesDoBudget", new object[] { apropriacoes });
+        public static void SalvaApropriacaoDoBudget(string sessionId, ApropriacaoDoBudgetDTO apropriacao) => RestClient.Post("ContabilidadeGerencial2/SalvaApropriacaoDoBudget", new object[] { apropriacao });
+        public static void ExcluiApropriacoesDoBudget(string sessionId, string origem, int[] idsOrigens) => RestClient.Post("ContabilidadeGerencial2/ExcluiApropriacoesDoBudget", new object[] { origem, idsOrigens });
+        public static ApropriacoesDoBudgetDTO ListaApropriacoesDoBudget(string sessionId, FiltroDeApropriacoesDoBudgetDTO filtro) => RestClient.Post<ApropriacoesDoBudgetDTO>("ContabilidadeGerencial2/ListaApropriacoesDoBudget", new object[] { filtro });
+        public static ApropriacaoDoBudgetDTO ConsultaApropriacaoDoBudgetPorOrigem(string sessionId, string origem, int idOrigem) => RestClient.Post<ApropriacaoDoBudgetDTO>("ContabilidadeGerencial2/ConsultaApropriacaoDoBudgetPorOrigem", new object[] { origem, idOrigem });
+        public static FechamentoDasApropriacoesDoBudgetDTO ConsultaFechamentoDasApropriacoesDoBudget(string sessionId, FiltroDeApropriacoesDoBudgetDTO filtro) => RestClient.Post<FechamentoDasApropriacoesDoBudgetDTO>("ContabilidadeGerencial2/ConsultaFechamentoDasApropriacoesDoBudget", new object[] { filtro });
+        public static BudgetOrcadoRealizadoDTO ConsultaBudgetOrcadoRealizado(string sessionId, int idBudget) => RestClient.Post<BudgetOrcadoRealizadoDTO>("ContabilidadeGerencial2/ConsultaBudgetOrcadoRealizado", new object[] { idBudget });
     }
 }
