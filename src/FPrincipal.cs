@@ -72,6 +72,9 @@ namespace ValbeRex
             var rateios = new ToolStripMenuItem("Rateios");
             rateios.DropDownItems.Add(item("Rateios", () => abre(new Views.RelatorioDeRateioView())));
             menu.Items.Add(rateios);
+            var exportacoes = new ToolStripMenuItem("Exportações");
+            exportacoes.DropDownItems.Add(item("Exportações contábeis", () => abre(new Views.ExportacoesContabeisView())));
+            menu.Items.Add(exportacoes);
             Controls.Add(menu);
         }
 

@@ -91,6 +91,9 @@ namespace Stubs
         /// <summary>The appropriations of the bank movements to the budget accounts, one per movement.</summary>
         public List<ApropriacaoDoBudgetRegistro> ApropriacoesDoBudget { get; set; } = new List<ApropriacaoDoBudgetRegistro>();
 
+        /// <summary>The exports of the companies' entries to outside accounting systems, one record per export done.</summary>
+        public List<ExportacaoContabilRegistro> ExportacoesContabeis { get; set; } = new List<ExportacaoContabilRegistro>();
+
         /// <summary>The accounting log: built at start from the seeded entries, then one item per line of each entry saved or deleted.</summary>
         [JsonIgnore]
         public List<RegistroDeLog> Log { get; } = new List<RegistroDeLog>();

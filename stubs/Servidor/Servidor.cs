@@ -48,6 +48,7 @@ namespace Stubs
             Budgets.Registra();
             ApropriacoesDoBudget.Registra();
             Financeiro.Registra();
+            ExportacoesContabeis.Registra();
         }
 
         static void Main(string[] args)

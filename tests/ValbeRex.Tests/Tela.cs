@@ -121,6 +121,17 @@ namespace ValbeRex.Tests
             });
         }
 
+        /// <summary>Once the save dialog opens, names the file and saves; then runs depois (the next answer to wait for).</summary>
+        public static void QuandoSalvar(SaveFileDialog dialogo, string caminho, Action depois = null)
+        {
+            QuandoAbrir(f => f.GetType().Name == "DialogForm", f =>
+            {
+                Campo<ComboBox>(dialogo, "fileNameComboBox").Text = caminho;
+                Campo<Button>(dialogo, "openSaveButton").PerformClick();
+                depois?.Invoke();
+            });
+        }
+
         /// <summary>The file the program last handed to the desktop to open.</summary>
         public static string ArquivoAberto()
         {

@@ -8,7 +8,16 @@ namespace Facilities.classes
     /// <summary>The column auto-filter under the name some view models use: FiltroService, and a copy of it to edit before applying.</summary>
     public class FilterManager<T> : FiltroService<T>
     {
+        public FilterManager() { }
+
         public FilterManager(IEnumerable<T> dados) : base(dados) { }
+
+        /// <summary>An item added to the data, filtered as the others.</summary>
+        public void Add(T item)
+        {
+            originalData.Add(item);
+            ApplyFilters();
+        }
 
         public FilterManager<T> Clone()
         {

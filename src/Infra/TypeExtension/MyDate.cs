@@ -19,6 +19,12 @@ namespace Infra.TypeExtension
             return (dataFinal.Year - dataInicial.Year) * 12 + dataFinal.Month - dataInicial.Month + 1;
         }
 
+        /// <summary>How many days go from the first date to the second.</summary>
+        public static int DiferencaEmDias(DateTime dataInicial, DateTime dataFinal)
+        {
+            return (dataFinal.Date - dataInicial.Date).Days;
+        }
+
         /// <summary>A date typed as dd/MM/yyyy (or dd/MM/yy, or its digits only); DateTime.MinValue when it is not a date.</summary>
         public static DateTime FormatAndParse(this string texto)
         {
