@@ -95,6 +95,14 @@ namespace GRBase.generico
             return grade;
         }
 
+        /// <summary>A toolbar button that runs acao on the index of the grid's selected row, then repaints the grid.</summary>
+        protected static ToolStripButton botaoDaLinha(DataGridView grade, string nome, string texto, Action<int> acao)
+        {
+            var botao = new ToolStripButton(texto) { Name = nome };
+            botao.Click += (s, e) => { acao(grade.SelectedIndex()); grade.Refresh(); };
+            return botao;
+        }
+
         /// <summary>A grid column of the property, sorted by the screen; values formatted "#,##0.00" are aligned right.</summary>
         protected static DataGridViewTextBoxColumn coluna(string propriedade, string titulo, int largura, string formato = null)
         {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using DataTransfer.DTO;
 using DataTransfer.Proxy;
-using Facilities.classes;
 using GRBase.generico;
 using ValbeRex.Interfaces;
 using ValbeRex.ViewModels;
@@ -28,22 +27,15 @@ namespace ValbeRex.Views
             viewModel = new ContasDoBudgetViewModel(this);
         }
 
-        private ToolStripButton botao(string nome, string texto, Action<int> acao)
-        {
-            var botao = new ToolStripButton(texto) { Name = nome };
-            botao.Click += (s, e) => acao(grid.SelectedIndex());
-            return botao;
-        }
-
         private void InitializeComponent()
         {
             grid = gradeDeLista();
             grid.Columns.AddRange(coluna("Id", "Código", 70), coluna("Nome", "Conta", 380), coluna("Natureza", "Natureza", 100));
             grid.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) viewModel.AlteraConta(e.RowIndex); };
             grid.CellFormatting += (s, e) => { if (e.RowIndex >= 0 && viewModel.Detalhes[e.RowIndex].IsSintetica) e.CellStyle.Font = Fontes.Bold; };
-            btIncluir = botao("btIncluir", "Incluir", i => viewModel.IncluiConta(i));
-            btAlterar = botao("btAlterar", "Alterar", i => viewModel.AlteraConta(i));
-            btExcluir = botao("btExcluir", "Excluir", i => viewModel.ExcluiConta(i));
+            btIncluir = botaoDaLinha(grid, "btIncluir", "Incluir", i => viewModel.IncluiConta(i));
+            btAlterar = botaoDaLinha(grid, "btAlterar", "Alterar", i => viewModel.AlteraConta(i));
+            btExcluir = botaoDaLinha(grid, "btExcluir", "Excluir", i => viewModel.ExcluiConta(i));
             btAtualizar = new ToolStripButton("Atualizar") { Name = "btAtualizar" };
             btAtualizar.Click += (s, e) => viewModel.AtualizaView();
             toolBar = new ToolStrip { Name = "toolBar" };

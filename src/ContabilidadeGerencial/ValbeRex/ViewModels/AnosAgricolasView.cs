@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DataTransfer.DTO;
-using Facilities.classes;
 using GRBase.generico;
 using ValbeRex.Interfaces;
 using ValbeRex.ViewModels;
@@ -31,13 +30,6 @@ namespace ValbeRex.Views
             viewModel = new AnosAgricolasViewModel(this);
         }
 
-        private ToolStripButton botao(string nome, string texto, Action<int> acao)
-        {
-            var botao = new ToolStripButton(texto) { Name = nome };
-            botao.Click += (s, e) => acao(grid.SelectedIndex());
-            return botao;
-        }
-
         private void InitializeComponent()
         {
             grid = gradeDeLista();
@@ -50,11 +42,11 @@ namespace ValbeRex.Views
             grid.ColumnHeaderMouseClick += (s, e) => viewModel.OrdenaListagem(grid.Columns[e.ColumnIndex].DataPropertyName);
             btIncluir = new ToolStripButton("Incluir") { Name = "btIncluir" };
             btIncluir.Click += (s, e) => viewModel.IncluiAnoExercicio();
-            btAlterar = botao("btAlterar", "Alterar", viewModel_AlteraAnoExercicio);
-            btConsultar = botao("btConsultar", "Consultar", i => viewModel.ConsultaAnoExercicio(i));
-            btExcluir = botao("btExcluir", "Excluir", i => viewModel.ExcluiAnoExercicio(i));
-            btEncerramentos = botao("btEncerramentos", "Encerramentos", i => viewModel.ApresentaEncerramentos(i));
-            btHistorico = botao("btHistorico", "Histórico", i => viewModel.ApresentaHistoricoDeTransacoes(i));
+            btAlterar = botaoDaLinha(grid, "btAlterar", "Alterar", i => viewModel.AlteraAnoExercicio(i));
+            btConsultar = botaoDaLinha(grid, "btConsultar", "Consultar", i => viewModel.ConsultaAnoExercicio(i));
+            btExcluir = botaoDaLinha(grid, "btExcluir", "Excluir", i => viewModel.ExcluiAnoExercicio(i));
+            btEncerramentos = botaoDaLinha(grid, "btEncerramentos", "Encerramentos", i => viewModel.ApresentaEncerramentos(i));
+            btHistorico = botaoDaLinha(grid, "btHistorico", "Histórico", i => viewModel.ApresentaHistoricoDeTransacoes(i));
             btMesInicial = new ToolStripButton("Mês inicial") { Name = "btMesInicial" };
             btMesInicial.Click += (s, e) => viewModel.AlteraMesInicial();
             btAtualizar = new ToolStripButton("Atualizar") { Name = "btAtualizar" };
@@ -65,12 +57,6 @@ namespace ValbeRex.Views
             Text = "Anos agrícolas";
             ClientSize = new System.Drawing.Size(780, 400);
             Load += view_Load;
-        }
-
-        private void viewModel_AlteraAnoExercicio(int indice)
-        {
-            viewModel.AlteraAnoExercicio(indice);
-            grid.Refresh();
         }
 
         public override void AtribuiDataSources()

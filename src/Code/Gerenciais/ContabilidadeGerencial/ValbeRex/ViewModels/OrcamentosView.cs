@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using DataTransfer.DTO;
-using Facilities.classes;
 using GRBase.generico;
 using ValbeRex.Interfaces;
 using ValbeRex.ViewModels;
@@ -29,13 +28,6 @@ namespace ValbeRex.Views
             viewModel = new OrcamentosViewModel(this);
         }
 
-        private ToolStripButton botao(string nome, string texto, Action<int> acao)
-        {
-            var botao = new ToolStripButton(texto) { Name = nome };
-            botao.Click += (s, e) => { acao(grid.SelectedIndex()); grid.Refresh(); };
-            return botao;
-        }
-
         private void InitializeComponent()
         {
             grid = gradeDeLista();
@@ -49,11 +41,11 @@ namespace ValbeRex.Views
             grid.ColumnHeaderMouseClick += (s, e) => viewModel.Ordena(grid.Columns[e.ColumnIndex].DataPropertyName);
             btIncluir = new ToolStripButton("Incluir") { Name = "btIncluir" };
             btIncluir.Click += (s, e) => viewModel.IncluiOrcamento();
-            btAlterar = botao("btAlterar", "Alterar", i => viewModel.AlteraOrcamento(i));
-            btConsultar = botao("btConsultar", "Consultar", i => viewModel.ConsultaOrcamento(i));
-            btExcluir = botao("btExcluir", "Excluir", i => viewModel.ExcluiOrcamento(i));
-            btNovaVersao = botao("btNovaVersao", "Copiar para nova versão", i => viewModel.CopiaParaNovaVersao(i));
-            btNovoOrcamento = botao("btNovoOrcamento", "Copiar para novo orçamento", i => viewModel.CopiaParaNovoOrcamento(i));
+            btAlterar = botaoDaLinha(grid, "btAlterar", "Alterar", i => viewModel.AlteraOrcamento(i));
+            btConsultar = botaoDaLinha(grid, "btConsultar", "Consultar", i => viewModel.ConsultaOrcamento(i));
+            btExcluir = botaoDaLinha(grid, "btExcluir", "Excluir", i => viewModel.ExcluiOrcamento(i));
+            btNovaVersao = botaoDaLinha(grid, "btNovaVersao", "Copiar para nova versão", i => viewModel.CopiaParaNovaVersao(i));
+            btNovoOrcamento = botaoDaLinha(grid, "btNovoOrcamento", "Copiar para novo orçamento", i => viewModel.CopiaParaNovoOrcamento(i));
             btAtualizar = new ToolStripButton("Atualizar") { Name = "btAtualizar" };
             btAtualizar.Click += (s, e) => viewModel.AtualizaView();
             toolBar = new ToolStrip { Name = "toolBar" };
