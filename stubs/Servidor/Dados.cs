@@ -92,7 +92,7 @@ namespace Stubs
         public List<ApropriacaoDoBudgetRegistro> ApropriacoesDoBudget { get; set; } = new List<ApropriacaoDoBudgetRegistro>();
 
         /// <summary>The exports of the companies' entries to outside accounting systems, one record per export done.</summary>
-        public List<ExportacaoContabilRegistro> ExportacoesContabeis { get; set; } = new List<ExportacaoContabilRegistro>();
+        public List<ExportacaoContabilDTO> ExportacoesContabeis { get; set; } = new List<ExportacaoContabilDTO>();
 
         /// <summary>The accounting log: built at start from the seeded entries, then one item per line of each entry saved or deleted.</summary>
         [JsonIgnore]

@@ -40,7 +40,16 @@ namespace Stubs
             int.TryParse(pedido.Segmento(0), out idEmpresa);
             var exportacoes = new ExportacoesContabeisDTO
             {
-                Itens = Dados.ExportacoesContabeis.Where(e => e.IdEmpresa == idEmpresa).OrderBy(e => e.Id).Select(e => e.ComoItem()).ToList()
+                Itens = Dados.ExportacoesContabeis.Where(e => e.IdEmpresa == idEmpresa).OrderBy(e => e.Id).Select(e => new ExportacoesContabeisDTO.Item
+                {
+                    Id = e.Id,
+                    DataDeRealizacao = e.DataDeRealizacao,
+                    IdEmpresa = e.IdEmpresa,
+                    NomeDoSistemaDeContabilidade = e.SistemaDeContabilidade,
+                    Periodo = new BasicPeriodoDTO(e.DataInicial, e.DataFinal),
+                    NumeroDeLancamentos = e.NumeroDeLancamentos,
+                    ValorTotal = e.ValorTotal
+                }).ToList()
             };
             foreach (var empresa in Dados.Empresas.Where(e => exportacoes.Itens.Any(i => i.IdEmpresa == e.Id)))
                 exportacoes.Empresas[empresa.Id] = empresa.Nome;
@@ -53,8 +62,11 @@ namespace Stubs
             int idEmpresa;
             int.TryParse(pedido.Segmento(0), out idEmpresa);
             var nome = Dados.Empresas.FirstOrDefault(e => e.Id == idEmpresa)?.Nome;
-            var ultima = Dados.ExportacoesContabeis.Where(e => e.IdEmpresa == idEmpresa).OrderByDescending(e => e.Id).FirstOrDefault();
-            return ultima != null ? ultima.ComoDTO(nome) : new ExportacaoContabilDTO { IdEmpresa = idEmpresa, NomeDaEmpresa = nome };
+            var ultima = new ExportacaoContabilDTO { IdEmpresa = idEmpresa };
+            var registrada = Dados.ExportacoesContabeis.Where(e => e.IdEmpresa == idEmpresa).OrderByDescending(e => e.Id).FirstOrDefault();
+            if (registrada != null) ExportacaoContabilDTO.Copia(registrada, ultima);
+            ultima.NomeDaEmpresa = nome;
+            return ultima;
         }
 
         /// <summary>[ids]: removes those exports; refused, removing none, when one of them is not found.</summary>
@@ -166,7 +178,7 @@ namespace Stubs
         /// <summary>Records the export, with the next id, now: the number of entries and the sum of their debits.</summary>
         private static void Registra(int idEmpresa, string sistema, DateTime dataInicial, DateTime dataFinal, string tipoDeLote, List<LancamentoContabilDTO> lancamentos)
         {
-            Dados.ExportacoesContabeis.Add(new ExportacaoContabilRegistro
+            Dados.ExportacoesContabeis.Add(new ExportacaoContabilDTO
             {
                 Id = Dados.ExportacoesContabeis.Select(e => e.Id).DefaultIfEmpty().Max() + 1,
                 DataDeRealizacao = DateTime.Now,
