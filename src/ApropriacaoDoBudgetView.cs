@@ -47,10 +47,7 @@ namespace ValbeRex.Views
             Controls.AddRange(new Control[] { new Label { Text = $"{viewModel.Descricao}   {viewModel.Valor:#,##0.00}", Left = 12, Top = 14, Width = 500 }, grid, btIncluir, btExcluir, btSalvar, btCancelar });
             Text = "Apropriação do budget";
             ClientSize = new System.Drawing.Size(524, 302);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MinimizeBox = MaximizeBox = ShowInTaskbar = false;
-            CancelButton = btCancelar;
+            comoDialogo(null, btCancelar);
             Load += (s, e) => grid.DataSource = viewModel.Itens;
         }
     }

@@ -36,11 +36,7 @@ namespace GRBase.generico
             btOk.Click += btOk_Click;
             Controls.AddRange(new Control[] { ckSede, btOk, btCancelar });
             Text = "Endereço";
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MinimizeBox = MaximizeBox = ShowInTaskbar = false;
-            AcceptButton = btOk;
-            CancelButton = btCancelar;
+            comoDialogo(btOk, btCancelar);
             (tbCep.Text, tbLogradouro.Text, tbNumero.Text, tbComplemento.Text, tbBairro.Text, tbMunicipio.Text, tbEstado.Text, ckSede.Checked) =
                 (endereco.Cep, endereco.Logradouro, endereco.Numero, endereco.Complemento, endereco.Bairro, endereco.NomeDoMunicipio, endereco.SiglaDoEstado, endereco.IsSede);
         }

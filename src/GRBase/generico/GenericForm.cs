@@ -80,6 +80,16 @@ namespace GRBase.generico
             return topo;
         }
 
+        /// <summary>Makes the form a fixed dialog centred on its owner, with its OK and Cancel buttons.</summary>
+        protected void comoDialogo(IButtonControl ok, IButtonControl cancelar)
+        {
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            StartPosition = FormStartPosition.CenterParent;
+            MinimizeBox = MaximizeBox = ShowInTaskbar = false;
+            AcceptButton = ok;
+            CancelButton = cancelar;
+        }
+
         /// <summary>A label of a dialog's row.</summary>
         protected static Label rotulo(string texto) => new Label { Text = texto };
 

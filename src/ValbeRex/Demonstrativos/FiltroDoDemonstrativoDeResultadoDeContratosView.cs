@@ -51,11 +51,7 @@ namespace ValbeRex.Views
                 gridContratos, btMarcarContratos, btOk, btCancelar });
             Text = "Filtro do demonstrativo de resultado de contratos";
             ClientSize = new System.Drawing.Size(524, 347);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MinimizeBox = MaximizeBox = ShowInTaskbar = false;
-            AcceptButton = btOk;
-            CancelButton = btCancelar;
+            comoDialogo(btOk, btCancelar);
             Load += (s, e) => { AtribuiDataSources(); AtribuiDataBindings(); };
         }
 

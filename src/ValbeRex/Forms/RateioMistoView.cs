@@ -56,10 +56,7 @@ namespace ValbeRex.Views
             Controls.AddRange(new Control[] { new Label { Text = "Data de referência:", Left = 12, Top = 15, Width = 120 }, dtpDataDeReferencia, gridOrigens, gridDestinos, lbPercentagemTotal, btRatear, btCancelar });
             Text = "Rateio por contrato e/ou centro de custos";
             ClientSize = new System.Drawing.Size(684, 460);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MinimizeBox = MaximizeBox = ShowInTaskbar = false;
-            CancelButton = btCancelar;
+            comoDialogo(null, btCancelar);
             Load += (s, e) => { AtribuiDataSources(); AtribuiDataBindings(); atualizaTotais(); };
         }
 

@@ -65,11 +65,7 @@ namespace ValbeRex.Views
             Controls.AddRange(new Control[] { btSalvar, btCancelar });
             Text = "Conta contábil";
             ClientSize = new System.Drawing.Size(475, 335);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MinimizeBox = MaximizeBox = ShowInTaskbar = false;
-            AcceptButton = btSalvar;
-            CancelButton = btCancelar;
+            comoDialogo(btSalvar, btCancelar);
             Load += (s, e) => AtribuiDataBindings();
         }
 

@@ -34,11 +34,7 @@ namespace ValbeRex.Views
             Controls.AddRange(new Control[] { btOk, btCancelar });
             Text = "Critérios dos custos agrícolas por safra";
             ClientSize = new System.Drawing.Size(370, topo + 42);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MinimizeBox = MaximizeBox = ShowInTaskbar = false;
-            AcceptButton = btOk;
-            CancelButton = btCancelar;
+            comoDialogo(btOk, btCancelar);
             Load += (s, e) => { AtribuiDataSources(); AtribuiDataBindings(); };
             viewModel = new CriteriosDeCustosAgricolasPorSafraViewModel(this, criterios);
         }

@@ -39,10 +39,7 @@ namespace ValbeRex.Views
             Controls.AddRange(new Control[] { grid, btMarcarTodos, btSalvar, btCancelar });
             Text = "Permissões de acesso de usuários à empresa";
             ClientSize = new System.Drawing.Size(384, 317);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MinimizeBox = MaximizeBox = ShowInTaskbar = false;
-            CancelButton = btCancelar;
+            comoDialogo(null, btCancelar);
             Load += (s, e) => AtribuiDataSources();
         }
 

@@ -37,11 +37,7 @@ namespace ValbeRex.Views
             Controls.AddRange(new Control[] { ckAtiva, new Label { Text = "Nome: *", Left = 12, Top = 43 }, tbNome, new Label { Text = "Centro de investimento: *", Left = 12, Top = 73, Width = 138 }, cbCentroDeInvestimento, btSalvar, btCancelar });
             Text = "Unidade de negócio";
             ClientSize = new System.Drawing.Size(430, 145);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MinimizeBox = MaximizeBox = ShowInTaskbar = false;
-            AcceptButton = btSalvar;
-            CancelButton = btCancelar;
+            comoDialogo(btSalvar, btCancelar);
             Load += view_Load;
         }
 

@@ -35,11 +35,7 @@ namespace ValbeRex.Views
             Controls.AddRange(new Control[] { ckAtivo, new Label { Text = "Nome: *", Left = 12, Top = 43, Width = 65 }, tbNome, btSalvar, btCancelar });
             Text = "Centro de investimento";
             ClientSize = new System.Drawing.Size(390, 115);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MinimizeBox = MaximizeBox = ShowInTaskbar = false;
-            AcceptButton = btSalvar;
-            CancelButton = btCancelar;
+            comoDialogo(btSalvar, btCancelar);
             Load += view_Load;
         }
 

@@ -46,11 +46,7 @@ namespace ValbeRex.Views
             Controls.AddRange(new Control[] { btExportar, btCancelar });
             Text = "Exportação para " + exportacao.SistemaDeContabilidade;
             ClientSize = new System.Drawing.Size(370, topo + 42);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MinimizeBox = MaximizeBox = ShowInTaskbar = false;
-            AcceptButton = btExportar;
-            CancelButton = btCancelar;
+            comoDialogo(btExportar, btCancelar);
         }
 
         private void btExportar_Click(object sender, EventArgs e)

@@ -41,11 +41,7 @@ namespace GRBase.cadastro.Views
                 new Label { Text = "Mês final:", Left = 12, Top = 45, Width = 85 }, dtpMesFinal, btOk, btCancelar });
             Text = "Período";
             ClientSize = new System.Drawing.Size(214, 112);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MinimizeBox = MaximizeBox = ShowInTaskbar = false;
-            AcceptButton = btOk;
-            CancelButton = btCancelar;
+            comoDialogo(btOk, btCancelar);
         }
 
         private void btOk_Click(object sender, EventArgs e)

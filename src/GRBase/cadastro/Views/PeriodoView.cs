@@ -43,11 +43,7 @@ namespace GRBase.cadastro.Views
                 new Label { Text = "Data final:", Left = 12, Top = 45, Width = 85 }, dtpDataFinal, btOk, btCancelar });
             Text = "Período";
             ClientSize = new System.Drawing.Size(254, 112);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MinimizeBox = MaximizeBox = ShowInTaskbar = false;
-            AcceptButton = btOk;
-            CancelButton = btCancelar;
+            comoDialogo(btOk, btCancelar);
         }
 
         private void btOk_Click(object sender, EventArgs e)

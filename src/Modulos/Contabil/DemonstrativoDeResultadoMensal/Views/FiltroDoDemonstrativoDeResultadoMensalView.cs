@@ -78,11 +78,7 @@ namespace ValbeRex.Views
             Controls.AddRange(new Control[] { gridEmpresas, gridUnidades, btMarcarEmpresas, btMarcarUnidades, ckIncluirLancamentosSemUnidadeDefinida, btOk, btCancelar });
             Text = "Filtro do demonstrativo de resultado mensal";
             ClientSize = new System.Drawing.Size(636, 497);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MinimizeBox = MaximizeBox = ShowInTaskbar = false;
-            AcceptButton = btOk;
-            CancelButton = btCancelar;
+            comoDialogo(btOk, btCancelar);
             Load += view_Load;
         }
 

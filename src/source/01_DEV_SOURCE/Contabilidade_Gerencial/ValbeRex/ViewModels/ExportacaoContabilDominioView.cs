@@ -49,11 +49,7 @@ namespace ValbeRex.Views
             Controls.AddRange(new Control[] { btExportar, btCancelar });
             Text = "Exportação para o Domínio";
             ClientSize = new System.Drawing.Size(400, topo + 42);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MinimizeBox = MaximizeBox = ShowInTaskbar = false;
-            AcceptButton = btExportar;
-            CancelButton = btCancelar;
+            comoDialogo(btExportar, btCancelar);
             Load += view_Load;
         }
 

@@ -46,11 +46,7 @@ namespace ValbeRex.Views
             Controls.AddRange(new Control[] { gridCentrosDeCustos, btMarcarCentrosDeCustos, btOk, btCancelar });
             Text = "Filtro dos custos agrícolas";
             ClientSize = new System.Drawing.Size(370, topo + 224);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MinimizeBox = MaximizeBox = ShowInTaskbar = false;
-            AcceptButton = btOk;
-            CancelButton = btCancelar;
+            comoDialogo(btOk, btCancelar);
             Load += (s, e) => { AtribuiDataSources(); AtribuiDataBindings(); };
             viewModel = new FiltroDeCustosAgricolasViewModel(this, filtro);
         }

@@ -53,11 +53,7 @@ namespace ValbeRex.Views
             Controls.AddRange(new Control[] { gridEmpresas, ckDataInicial, tbDataInicial, ckDataFinal, tbDataFinal, btAplicar, btCancelar });
             Text = "Filtro dos lançamentos contábeis";
             ClientSize = new System.Drawing.Size(384, 286);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MinimizeBox = MaximizeBox = ShowInTaskbar = false;
-            AcceptButton = btAplicar;
-            CancelButton = btCancelar;
+            comoDialogo(btAplicar, btCancelar);
             Load += view_Load;
         }
 
