@@ -76,6 +76,27 @@ namespace ValbeRex.Tests
         }
 
         [Fact]
+        public void AnoConsultadoNaoESalvoNemComEnter()
+        {
+            using (var anos = Tela.Abre(new AnosAgricolasView()))
+            {
+                var transacoes = Servidor.Dados.TransacoesRealizadas.Count;
+                var isSalvarVisivel = true;
+                Tela.QuandoAbrir<AnoAgricolaView>(f =>
+                {
+                    isSalvarVisivel = Tela.Campo<Button>(f, "btSalvar").Visible;
+                    typeof(Form).GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, new object[] { Keys.Enter });
+                    if (f.Visible) f.Close();
+                });
+                seleciona(anos, linhas<AnoAgricolaDTO>(anos).FindIndex(a => a.AnoFormatado == "2026/2027"));
+                Tela.Campo<ToolStripItem>(anos, "btConsultar").PerformClick();
+
+                Assert.False(isSalvarVisivel);
+                Assert.Equal(transacoes, Servidor.Dados.TransacoesRealizadas.Count);
+            }
+        }
+
+        [Fact]
         public void AnoEmUsoNaoEExcluido()
         {
             using (var anos = Tela.Abre(new AnosAgricolasView()))

@@ -70,7 +70,6 @@ namespace ValbeRex.Tests
                     {
                         var metricas = Tela.Campo<ComboBox>(f, "cbMetrica");
                         metricas.SelectedItem = metrica;
-                        metricas.DataBindings["SelectedItem"].WriteValue();
                         Tela.Campo<Button>(f, "btOk").PerformClick();
                     });
                     Tela.Campo<ToolStripItem>(view, "btDefinirCriterios").PerformClick();

@@ -22,19 +22,37 @@ namespace GRBase.generico
     {
         public event PropertyChangedEventHandler PropertyChanged;
 
-        /// <summary>After the screen's Load has bound its controls, each bound control follows its view model's PropertyChanged
-        /// (Mono's bindings follow only "XChanged" events, .NET's also INotifyPropertyChanged), except the text box being typed in.</summary>
+        /// <summary>After the screen's Load, each bound control follows its view model's PropertyChanged (Mono's bindings follow only
+        /// "XChanged" events, .NET's also INotifyPropertyChanged; an empty name means every property), except the text box being typed in;
+        /// so do bindings added later. A combo bound to SelectedItem writes its choice back when it is made (Mono writes it on validation, which it lacks).</summary>
         protected override void OnLoad(EventArgs e)
         {
             CentralizaNoDono(this);
             base.OnLoad(e);
-            var bindings = controles(this).SelectMany(c => c.DataBindings.Cast<Binding>()).Where(b => b.DataSource is INotifyPropertyChanged).ToList();
-            foreach (var fonte in bindings.Select(b => b.DataSource).Distinct().Cast<INotifyPropertyChanged>())
-                fonte.PropertyChanged += (s, a) =>
-                {
-                    foreach (var binding in bindings.Where(b => b.DataSource == s && b.BindingMemberInfo.BindingField == a.PropertyName && !(b.Control is TextBoxBase && b.Control.Focused)))
-                        binding.ReadValue();
-                };
+            foreach (var controle in controles(this))
+            {
+                controle.DataBindings.CollectionChanged += (s, a) => { if (a.Action == CollectionChangeAction.Add) segue((Binding)a.Element); };
+                foreach (var binding in controle.DataBindings.Cast<Binding>().ToList()) segue(binding);
+            }
+        }
+
+        private readonly List<INotifyPropertyChanged> fontesSeguidas = new List<INotifyPropertyChanged>();
+        private bool isLendoFonte;
+
+        private void segue(Binding binding)
+        {
+            if (binding.Control is ComboBox combo && binding.PropertyName == "SelectedItem")
+                combo.SelectedIndexChanged += (s, a) => { if (!isLendoFonte && combo.DataBindings.Cast<Binding>().Contains(binding)) binding.WriteValue(); };
+            if (!(binding.DataSource is INotifyPropertyChanged fonte) || fontesSeguidas.Contains(fonte)) return;
+            fontesSeguidas.Add(fonte);
+            fonte.PropertyChanged += (s, a) =>
+            {
+                var antes = isLendoFonte;
+                isLendoFonte = true;
+                foreach (var lido in controles(this).SelectMany(c => c.DataBindings.Cast<Binding>()).Where(b => b.DataSource == s && (string.IsNullOrEmpty(a.PropertyName) || b.BindingMemberInfo.BindingField == a.PropertyName) && !(b.Control is TextBoxBase && b.Control.Focused)).ToList())
+                    lido.ReadValue();
+                isLendoFonte = antes;
+            };
         }
 
         /// <summary>Centres a dialog over its owner. Mono places a dialog owned by an MDI child (StartPosition CenterParent) off the screen.</summary>
@@ -219,16 +237,19 @@ namespace GRBase.generico
             return ids?.Select(id => empresas.First(e => e.Id == id)).ToList();
         }
 
-        /// <summary>Ticks active cost centres; the ids ticked, or null when cancelled.</summary>
         public HierarquiaDeContasDoBudgetDTO.Conta SelecionaContaDoBudget(HierarquiaDeContasDoBudgetDTO contas, int grauPermitido)
         {
             using (var form = new SelecaoDeContaDoBudgetView(contas, grauPermitido) { Owner = this })
                 return form.ShowDialog() == DialogResult.OK ? form.ContaSelecionada : null;
         }
 
+        /// <summary>Ticks active cost centres; the ids ticked, or null when cancelled or none is ticked.</summary>
         public List<int> SelecionaCentrosDeCustos(List<int> idsSelecionados)
         {
-            return SelecionaMultiplosItens("Selecione os centros de custos", new ExtendedSelectableListFactory().Create(CacheLocal.CentrosDeCustosAtivos, idsSelecionados), idsSelecionados, true);
+            var ids = SelecionaMultiplosItens("Selecione os centros de custos", new ExtendedSelectableListFactory().Create(CacheLocal.CentrosDeCustosAtivos, idsSelecionados), idsSelecionados, true);
+            if (ids == null || ids.Any()) return ids;
+            showMessage("Nenhum centro de custos selecionado!");
+            return null;
         }
 
         /// <summary>Chooses one item of a list; null when cancelled.</summary>
@@ -293,12 +314,13 @@ namespace GRBase.generico
             AbridorDeArquivos.Abre(caminho);
         }
 
-        /// <summary>Consultation mode: the container's inputs become read-only.</summary>
+        /// <summary>Consultation mode: the container's inputs become read-only and its buttons but the form's cancel button are hidden (so Enter clicks none).</summary>
         public void AplicaModoConsulta(Control container)
         {
             foreach (var controle in controles(container))
             {
-                if (controle is TextBoxBase texto) texto.ReadOnly = true;
+                if (controle is Button botao && botao != CancelButton) botao.Visible = false;
+                else if (controle is TextBoxBase texto) texto.ReadOnly = true;
                 else if (controle is DataGridView grid) grid.ReadOnly = true;
                 else if (controle is ComboBox || controle is DateTimePicker || controle is CheckBox) controle.Enabled = false;
             }
