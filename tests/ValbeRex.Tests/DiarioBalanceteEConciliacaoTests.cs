@@ -191,6 +191,27 @@ namespace ValbeRex.Tests
         }
 
         [Fact]
+        public void RazaoDaContaDoBalanceteListaOsRateiosQueELeSoma()
+        {
+            Login.SetPreferencia("FiltroDoBalancetePorAnoAgricola", JsonConvert.SerializeObject(new FiltroDoBalancetePorAnoAgricolaDTO
+            {
+                IdAnoAgricola = 3, IdsEmpresas = new List<int> { 2 }, IdGrau = 5, CriterioDeApuracaoDoResultado = "Custos de Produção"
+            }));
+            using (var balancete = Tela.Abre(new BalancetePorAnoAgricolaView()))
+            {
+                var detalhes = linhas<BalancetePorAnoAgricolaViewModel.Detalhe>(balancete);
+                var energia = detalhes.Single(d => d.IdConta == 51);
+                List<RazaoContabilView.Linha> razao = null;
+                Tela.QuandoAbrir<RazaoContabilView>(f => { razao = linhas<RazaoContabilView.Linha>(f); f.Close(); });
+                seleciona(balancete, detalhes.IndexOf(energia));
+                clica(balancete, "btRazao");
+
+                Assert.Contains(razao, l => l.IdLancamento == 19);
+                Assert.Equal(new[] { energia.Debitos, energia.Creditos }, new[] { razao.Sum(l => l.ValorDebito ?? 0), razao.Sum(l => l.ValorCredito ?? 0) });
+            }
+        }
+
+        [Fact]
         public void FiltroDoBalanceteRecusaSemEmpresaEMudaOAno()
         {
             using (var balancete = Tela.Abre(new BalancetePorAnoAgricolaView()))

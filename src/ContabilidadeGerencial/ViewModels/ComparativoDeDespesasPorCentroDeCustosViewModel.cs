@@ -270,7 +270,8 @@ namespace ValbeRex.ViewModels
                     IdContaContabil = contaContabil.ContaContabil.Id,
                     IdsCentrosDeCustos = new List<int> { idCentroDeCusto },
                     IdsAnosAgricolas = new List<int> { Filtro.IdAnoAgricola },
-                    NomeDaContaContabil = contaContabil.ContaContabil.Nome
+                    NomeDaContaContabil = contaContabil.ContaContabil.Nome,
+                    IncluirRateios = false
                 };
 
                 view.ApresentaRazao(filtroDoRazaoContabil);

@@ -12,7 +12,7 @@ namespace DataTransfer.DTO
         public List<int> IdsCentrosDeCustos { get; set; } = new List<int>();
         public List<int> IdsUnidadesDeNegocios { get; set; } = new List<int>();
         public bool IncluirLancamentosSemUnidadeDefinida { get; set; }
-        public bool IncluirRateios { get; set; }
+        public bool IncluirRateios { get; set; } = true;
         public string NomeDaContaContabil { get; set; }
         public string TipoDeVinculo { get; set; }
         public List<int> IdsVinculos { get; set; } = new List<int>();

@@ -198,6 +198,7 @@ namespace ValbeRex.ViewModels
                     IdsCentrosDeCustos = new List<int> { contaContabilVM.IdCentroDeCustos },
                     IdsAnosAgricolas = new List<int> { anoAgricola.IdAnoAgricola },
                     NomeDaContaContabil = contaContabilVM.ContaContabil.Nome,
+                    IncluirRateios = false,
                     };
                 view.ApresentaRazao(filtro);
                 }
