@@ -232,13 +232,15 @@ namespace Stubs
 
         /// <summary>
         /// The ledger on the cash basis: only the paid lines, each dated by its payment. The opening balance is that of the lines
-        /// (same companies, cost centres and units) paid before the initial date.
+        /// (same companies, cost centres and units) paid before the initial date. A crop year 0 is any year. With no cost centre asked,
+        /// each competence adjustment of the account, companies and units is a debit on its original date and a credit on its adjusted one.
         /// </summary>
         private static object RazaoRegimeDeCaixa(Pedido pedido)
         {
             var filtro = pedido.Le<FiltroDoRazaoRegimeDeCaixaDTO>() ?? new FiltroDoRazaoRegimeDeCaixaDTO();
             if (!Dados.ContasContabeis.Any(c => c.Id == filtro.IdContaContabil)) throw new Exception("Conta contábil não encontrada!");
             var idsUnidades = filtro.IdsUnidadesDeNegocios ?? new List<int>();
+            var idsAnosAgricolas = filtro.IdsAnosAgricolas?.Where(id => id != 0).ToList();
 
             var pagas = (from l in Dados.Lancamentos
                          where Contem(filtro.IdsEmpresas, l.IdEmpresa)
@@ -246,13 +248,32 @@ namespace Stubs
                          where p.IdContaContabil == filtro.IdContaContabil
                                && p.DataDePagamento.HasValue
                                && Contem(filtro.IdsCentrosDeCustos, p.IdCentroDeCusto)
-                               && (idsUnidades.Count == 0 || (p.IdUnidadeDeNegocio.HasValue ? idsUnidades.Contains(p.IdUnidadeDeNegocio.Value) : filtro.IncluirLancamentosSemUnidadeDefinida))
-                         select new { Lancamento = l, Partida = p, Data = p.DataDePagamento.Value.Date }).ToList();
+                               && (idsUnidades.Count == 0 || (Dados.UnidadeDaPartida(p).HasValue ? idsUnidades.Contains(Dados.UnidadeDaPartida(p).Value) : filtro.IncluirLancamentosSemUnidadeDefinida))
+                         select new { Lancamento = l, Partida = p, Data = p.DataDePagamento.Value.Date })
+                        .Concat(from a in Dados.AjustesDeCompetencia
+                                where a.IdContaContabil == filtro.IdContaContabil && Contem(filtro.IdsEmpresas, a.IdEmpresa) && Contem(filtro.IdsCentrosDeCustos, null)
+                                      && (idsUnidades.Count == 0 || idsUnidades.Contains(a.IdUnidadeDeNegocio))
+                                from debito in new[] { true, false }
+                                let data = debito ? a.DataDeReferenciaOriginal.Date : a.DataDeReferenciaAjustada.Date
+                                select new
+                                {
+                                    Lancamento = new LancamentoContabilDTO
+                                    {
+                                        IdEmpresa = a.IdEmpresa, DataReferencia = data, Origem = "AjusteDeCompetencia", NumeroDocumento = a.NumeroDocumento, Historico = a.Observacoes,
+                                        IdAnoAgricola = Dados.AnosAgricolas.FirstOrDefault(ano => ano.DataInicial.Date <= data && data <= ano.DataFinal.Date)?.Id ?? 0
+                                    },
+                                    Partida = new LancamentoContabilDTO.Partida
+                                    {
+                                        IdContaContabil = a.IdContaContabil, IdUnidadeDeNegocio = a.IdUnidadeDeNegocio,
+                                        ValorDebito = debito ? a.Valor : (decimal?)null, ValorCredito = debito ? (decimal?)null : a.Valor
+                                    },
+                                    Data = data
+                                }).ToList();
 
             var razao = new RazaoContabilDTO
             {
                 Partidas = pagas
-                    .Where(i => Contem(filtro.IdsAnosAgricolas, i.Lancamento.IdAnoAgricola)
+                    .Where(i => Contem(idsAnosAgricolas, i.Lancamento.IdAnoAgricola)
                                 && (!filtro.ConsiderarDataInicial || i.Data >= filtro.DataInicial.Date)
                                 && (!filtro.ConsiderarDataFinal || i.Data <= filtro.DataFinal.Date))
                     .OrderBy(i => i.Data).ThenBy(i => i.Lancamento.Id).ThenBy(i => i.Partida.Id)

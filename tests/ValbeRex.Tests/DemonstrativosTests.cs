@@ -114,6 +114,24 @@ namespace ValbeRex.Tests
         }
 
         [Fact]
+        public void RazaoDoMesNoRegimeDeCaixaTrazOAjusteQueOMesSoma()
+        {
+            using (var view = Tela.Abre(new DemonstrativoDeResultadoMensalView()))
+            {
+                filtraMensal(view, false, true);
+                var grade = Tela.Campo<DataGridView>(view, "grid");
+                var detalhes = linhas<DemonstrativoDeResultadoMensalViewModel.DetalheVM>(view);
+                var milho = detalhes.Single(d => d.IdConta == 32);
+                List<RazaoContabilView.Linha> razao = null;
+                Tela.QuandoAbrir<RazaoRegimeDeCaixaView>(f => { razao = linhas<RazaoContabilView.Linha>(f); f.Close(); });
+                clica(grade, detalhes.IndexOf(milho), grade.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "CaixaValor02").Index);
+
+                Assert.NotEqual(0m, milho.CaixaValor02);
+                Assert.Equal(milho.CaixaValor02, razao.First().Saldo - razao.Last().Saldo);
+            }
+        }
+
+        [Fact]
         public void AjusteExcluidoNaListaSaiDoServidor()
         {
             using (var view = Tela.Abre(new AjustesDeCompetenciaView()))
