@@ -158,11 +158,10 @@ namespace Stubs
             var antigo = lancamento.Id == 0 ? null : Dados.ConsultaLancamento(lancamento.Id);
             Dados.VerificaDataDeFechamento(lancamento.DataReferencia, pedido.Usuario);
             if (antigo != null) Dados.VerificaDataDeFechamento(antigo.DataReferencia, pedido.Usuario);
-            var ultimaPartida = Dados.Lancamentos.SelectMany(l => l.Partidas).Select(p => p.Id).DefaultIfEmpty().Max();
-            if (antigo == null) lancamento.Id = Dados.Lancamentos.Select(l => l.Id).DefaultIfEmpty().Max() + 1;
+            if (antigo == null) lancamento.Id = Dados.ProximoLancamento();
             foreach (var partida in lancamento.Partidas)
             {
-                if (antigo == null || !antigo.Partidas.Any(p => p.Id == partida.Id)) partida.Id = ++ultimaPartida;
+                if (antigo == null || !antigo.Partidas.Any(p => p.Id == partida.Id)) partida.Id = Dados.ProximaPartida();
                 partida.IdLancamento = lancamento.Id;
             }
 

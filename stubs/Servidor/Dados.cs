@@ -134,6 +134,8 @@ namespace Stubs
                 lancamento.TimeStamp = dados.NovoTimeStamp();
                 dados.RegistraLog(lancamento, "I", lancamento.DataReferencia, "admin");
             }
+            dados.ultimoLancamento = dados.Lancamentos.Select(l => l.Id).DefaultIfEmpty().Max();
+            dados.ultimaPartida = dados.Lancamentos.SelectMany(l => l.Partidas).Select(p => p.Id).DefaultIfEmpty().Max();
             foreach (var modelo in dados.ModelosDeDocumentos)
                 modelo.TimeStamp = dados.NovoTimeStamp();
             foreach (var ano in dados.AnosAgricolas)
@@ -160,14 +162,28 @@ namespace Stubs
             return lancamento;
         }
 
+        /// <summary>The last ids given to an entry and to a line (at start, the seeded ones' largest), kept as a sequence keeps them.</summary>
+        private int ultimoLancamento, ultimaPartida;
+
+        /// <summary>The next id of an entry: a deleted entry's id is not given again.</summary>
+        public int ProximoLancamento()
+        {
+            return ++ultimoLancamento;
+        }
+
+        /// <summary>The next id of an entry's line.</summary>
+        public int ProximaPartida()
+        {
+            return ++ultimaPartida;
+        }
+
         /// <summary>Adds a new entry made by the server (the next ids for it and its lines), with its names and a row version, and logs its lines.</summary>
         public void IncluiLancamento(LancamentoContabilDTO lancamento, string usuario)
         {
-            var ultimaPartida = Lancamentos.SelectMany(l => l.Partidas).Select(p => p.Id).DefaultIfEmpty().Max();
-            lancamento.Id = Lancamentos.Select(l => l.Id).DefaultIfEmpty().Max() + 1;
+            lancamento.Id = ProximoLancamento();
             foreach (var partida in lancamento.Partidas)
             {
-                partida.Id = ++ultimaPartida;
+                partida.Id = ProximaPartida();
                 partida.IdLancamento = lancamento.Id;
             }
             Completa(lancamento);

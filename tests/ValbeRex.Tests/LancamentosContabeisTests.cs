@@ -114,6 +114,22 @@ namespace ValbeRex.Tests
         }
 
         [Fact]
+        public void LancamentoIncluidoAposExclusaoNaoReusaOsNumerosDoExcluido()
+        {
+            Tela.QuandoEditarLancamento("Excluído", null, Tela.Debito(54, 10m), Tela.Credito(5, 10m));
+            clica("btIncluir");
+            var excluido = Servidor.Dados.ConsultaLancamento(linhas(tela).Single(l => l.Historico == "Excluído").Id.Value);
+            seleciona(excluido.Id);
+            mensagemAo("btExcluir", DialogResult.Yes);
+            Tela.QuandoEditarLancamento("Incluído", null, Tela.Debito(54, 20m), Tela.Credito(5, 20m));
+            clica("btIncluir");
+
+            var incluido = Servidor.Dados.ConsultaLancamento(linhas(tela).Single(l => l.Historico == "Incluído").Id.Value);
+            Assert.True(incluido.Id > excluido.Id);
+            Assert.True(incluido.Partidas.Min(p => p.Id) > excluido.Partidas.Max(p => p.Id));
+        }
+
+        [Fact]
         public void FiltroSemEmpresaERecusadoEComUmaEmpresaRestringeALista()
         {
             string recusa = null;
