@@ -35,11 +35,16 @@ namespace PdfUtility
             return memoryStream;
         }
 
-        /// <summary>Adds a cell to the current table in the current font, with the table's default cell settings.</summary>
+        /// <summary>
+        /// Adds a cell to the current table in the current font, with the table's default cell settings; a cell of fixed height gives up
+        /// what its text needs of its bottom padding (iText drops a text that does not fit).
+        /// </summary>
         protected void AddCell(string text, int alignment)
         {
             table.DefaultCell.HorizontalAlignment = alignment;
-            table.AddCell(new Phrase(text ?? string.Empty, currentFont));
+            var cell = new PdfPCell(table.DefaultCell) { Phrase = new Phrase(text ?? string.Empty, currentFont) };
+            if (cell.FixedHeight > 0) cell.PaddingBottom = System.Math.Max(0, System.Math.Min(cell.PaddingBottom, cell.FixedHeight - cell.PaddingTop - currentFont.Size));
+            table.AddCell(cell);
         }
     }
 }

@@ -63,6 +63,16 @@ namespace ValbeRex.Tests
         }
 
         [Fact]
+        public void CadaPaginaDosLivrosComecaPeloCabecalho()
+        {
+            foreach (var (livro, titulo, coluna) in new (Form, string, string)[] { (new LivroDiarioView(), "(DIÁRIO GERAL)", "(Histórico)"), (new LivroRazaoView(), "(RAZÃO)", "(Saldo)") })
+                using (Tela.Abre(livro))
+                    foreach (var pagina in paginasDoLivro(livro))
+                        foreach (var cabecalho in new[] { titulo, "(Empresa: Agropecuária Boa Vista Ltda)", "(Período: De 01/11/2026 a 30/11/2026)", coluna })
+                            Assert.Contains(cabecalho, pagina);
+        }
+
+        [Fact]
         public void TermoDeAberturaAlteradoApareceNoLivroSeguinte()
         {
             using (var livro = Tela.Abre(new LivroDiarioView()))
