@@ -25,7 +25,7 @@ namespace PdfUtility
             documento.Add(new Paragraph(nomeDoAplicativo, new Font(Font.HELVETICA, 8f)));
             documento.Add(new Paragraph(titulo, new Font(Font.HELVETICA, 12f, Font.BOLD)));
             foreach (var filtro in filtros ?? new Dictionary<string, string>())
-                documento.Add(new Paragraph($"{filtro.Key}: {filtro.Value}", new Font(Font.HELVETICA, 8f)));
+                documento.Add(new Paragraph($"{filtro.Key} {filtro.Value}", new Font(Font.HELVETICA, 8f)));
             documento.Add(new Paragraph($"Emitido em {DateTime.Now:dd/MM/yyyy HH:mm}", new Font(Font.HELVETICA, 7f)));
 
             var colunas = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
