@@ -28,11 +28,19 @@ namespace DataTransfer.DTO
             return copia;
         }
 
+        /// <summary>The origin's values onto the destination; its lines take the origin's in place (what was made from them follows), extra ones are copies.</summary>
         public static void Copia(LancamentoContabilDTO origem, LancamentoContabilDTO destino)
         {
-            foreach (var propriedade in typeof(LancamentoContabilDTO).GetProperties())
+            var partidas = destino.Partidas;
+            copia(origem, destino);
+            destino.Partidas = origem.Partidas.Select((p, i) => i < partidas.Count ? copia(p, partidas[i]) : p.Clona()).ToList();
+        }
+
+        private static T copia<T>(T origem, T destino)
+        {
+            foreach (var propriedade in typeof(T).GetProperties())
                 if (propriedade.CanWrite) propriedade.SetValue(destino, propriedade.GetValue(origem));
-            destino.Partidas = origem.Partidas.Select(p => p.Clona()).ToList();
+            return destino;
         }
 
         public class Partida
