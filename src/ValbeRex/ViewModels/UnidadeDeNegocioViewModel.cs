@@ -92,6 +92,7 @@ namespace ValbeRex.ViewModels
                 if (NomeDoCentroDeInvestimento == value)
                     return;
 
+                unidade.NomeDaUnidadeMae = value;
 
                 NotifyPropertyChanged(ea.NomeDoCentroDeInvestimento);
             }
