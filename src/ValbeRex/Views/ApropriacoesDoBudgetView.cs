@@ -242,6 +242,7 @@ namespace ValbeRex.Views
 
         private void mnFiltros_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
+            mnFiltros.Close();
             if (e.ClickedItem == miEmpresas) viewModel.SelecionaEmpresas();
             if (e.ClickedItem == miContasCorrentes) viewModel.SelecionaContasCorrentes();
             if (e.ClickedItem == miContas) viewModel.SelecionaContas();

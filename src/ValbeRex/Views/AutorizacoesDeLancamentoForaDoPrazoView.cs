@@ -235,6 +235,7 @@ namespace ValbeRex.Views
 
         private void mnFiltros_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
+            mnFiltros.Close();
             if (e.ClickedItem == miPeriodoDeCriacao)
             {
                 if (viewModel.IsFiltrarPeriodoDeCriacao)

@@ -264,6 +264,7 @@ namespace ValbeRex.Views
 
         private void mnFiltros_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
+            this.mnFiltros.Close();
             if (e.ClickedItem == this.miCultura && !this.viewModel.IsFiltrarFazendas)
             {
                 this.viewModel.SelecionaCultura();

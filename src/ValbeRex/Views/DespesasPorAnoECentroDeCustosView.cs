@@ -201,6 +201,7 @@ namespace ValbeRex.Views
 
         private void mnFiltros_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
+            mnFiltros.Close();
             if (e.ClickedItem == miAnosAgricolas)
             {
                 viewModel.IsFiltrarAnosAgricolas = true;

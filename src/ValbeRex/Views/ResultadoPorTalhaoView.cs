@@ -260,6 +260,7 @@ namespace ValbeRex.Views
 
         private void mnFiltros_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
+            mnFiltros.Close();
             if (e.ClickedItem == miAnoAgricola)
             {
                 viewModel.SelecionaAnoAgricola();

@@ -116,7 +116,7 @@ namespace ValbeRex.Views
             // 
             // panelAno
             // 
-            this.panelAno.AutoSize = true;
+            this.panelAno.AutoSize = false;
             this.panelAno.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.panelAno.Controls.Add(this.tbAnoInicial);
             this.panelAno.Controls.Add(this.lbSeparador);
@@ -199,7 +199,7 @@ namespace ValbeRex.Views
             // 
             this.panelBotoes.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.panelBotoes.AutoSize = true;
+            this.panelBotoes.AutoSize = false;
             this.panelBotoes.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.panelBotoes.Controls.Add(this.btCancelar);
             this.panelBotoes.Controls.Add(this.btSalvar);

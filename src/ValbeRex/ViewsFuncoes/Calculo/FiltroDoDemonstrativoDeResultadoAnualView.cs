@@ -448,7 +448,7 @@ namespace ValbeRex.Views
             // 
             // tableLayoutPanel1
             // 
-            this.tableLayoutPanel1.AutoSize = true;
+            this.tableLayoutPanel1.AutoSize = false;
             this.tableLayoutPanel1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.tableLayoutPanel1.ColumnCount = 2;
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
@@ -554,6 +554,7 @@ namespace ValbeRex.Views
             this.panelUnidadesDeNegocio.Name = "panelUnidadesDeNegocio";
             this.panelUnidadesDeNegocio.Size = new System.Drawing.Size(323, 202);
             this.panelUnidadesDeNegocio.TabIndex = 1;
+            this.panelUnidadesDeNegocio.WrapContents = false;
             // 
             // label5
             // 
@@ -580,6 +581,7 @@ namespace ValbeRex.Views
             this.panelEmpresas.Name = "panelEmpresas";
             this.panelEmpresas.Size = new System.Drawing.Size(340, 202);
             this.panelEmpresas.TabIndex = 0;
+            this.panelEmpresas.WrapContents = false;
             // 
             // panelBotoes
             // 

@@ -241,6 +241,7 @@ namespace ValbeRex.Views
 
         private void mnFiltros_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
+            mnFiltros.Close();
             if (e.ClickedItem == miAnosAgricolas)
             {
                 viewModel.SelecionaAnoAgricola();
