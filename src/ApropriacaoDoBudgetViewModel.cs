@@ -190,7 +190,7 @@ namespace ValbeRex.ViewModels
             readonly ApropriacaoDoBudgetViewModel viewModel;
             readonly ApropriacaoDoBudgetDTO.Item item;
 
-            public virtual int? IdConta { get => item.IdConta; set => item.IdConta = value; }
+            public virtual int? IdConta { get => item.IdConta; set { item.IdConta = value; item.NomeDaConta = viewModel.Contas.ConsultaConta((int)value).Nome; } }
             public virtual string NomeDaConta => item.NomeDaConta;
             public virtual decimal? Percentagem { get => item.Percentagem; set { item.Percentagem = value ?? 0; item.Valor = Math.Round(viewModel.Valor * item.Percentagem / 100, 2); } }
             public virtual decimal? Valor { get => item.Valor; set { item.Valor = value ?? 0; item.Percentagem = viewModel.Valor == 0 ? 0 : Math.Round(item.Valor / viewModel.Valor * 100, 2); } }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DataTransfer.DTO;
 using DataTransfer.Proxy;
@@ -220,6 +221,29 @@ namespace ValbeRex.Tests
                 var energia = linhas<BudgetOrcadoRealizadoViewModel.VerbaVM>(orcadoRealizado).Single(v => v.Verba.IdConta == Energia);
                 Assert.Equal((9000m, 1944.65m), (energia.ValorOrcado06, energia.ValorRealizado06));
                 Assert.Equal(6850.40m + 1944.65m, energia.ValorRealizadoTotal);
+            }
+        }
+
+        [Fact]
+        public void ContaTrocadaNaApropriacaoMostraESalvaSeuNome()
+        {
+            using (var view = apropriacoes())
+            {
+                object mostrada = null;
+                Tela.QuandoAbrir<ApropriacaoDoBudgetView>(f =>
+                {
+                    var grid = Tela.Campo<DataGridView>(f, "grid");
+                    quandoEscolherConta("Combustíveis");
+                    typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, 0) });
+                    mostrada = grid.Rows[0].Cells[0].Value;
+                    Tela.Campo<Button>(f, "btSalvar").PerformClick();
+                });
+                linhaAtual(view, linhas<ApropriacoesDoBudgetViewModel.ItemVM>(view).FindIndex(i => i.IdOrigem == 8));
+                clica(view, "btAlterar");
+
+                Assert.Equal("Combustíveis", mostrada);
+                Assert.Equal(Combustiveis, Servidor.Dados.ApropriacoesDoBudget.Single(a => a.IdOrigem == 8).Itens.Single().IdConta);
+                Assert.Equal("Combustíveis", linhas<ApropriacoesDoBudgetViewModel.ItemVM>(view).Single(i => i.IdOrigem == 8).NomeDaContaDoBudget);
             }
         }
 
