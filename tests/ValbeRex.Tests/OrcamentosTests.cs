@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using DataTransfer.DTO;
@@ -85,6 +86,34 @@ namespace ValbeRex.Tests
                 Assert.Equal(new DateTime(DateTime.Today.Year + 1, 1, 1), guardado.DataInicial);
                 Assert.Equal(1000m, guardado.Valor(Salarios, 2));
                 Assert.Equal(500m, guardado.Valor(Salarios, 3));
+            }
+        }
+
+        [Fact]
+        public void ValorDigitadoEConfirmadoComEnterFicaESalva()
+        {
+            using (var lista = Tela.Abre(new OrcamentosView()))
+            {
+                bool aberto = false;
+                decimal? total = null;
+                Tela.QuandoAbrir<OrcamentoView>(f =>
+                {
+                    var grid = Tela.Campo<DataGridView>(f, "grid");
+                    grid.CurrentCell = grid.Rows[linhas<OrcamentoViewModel.VerbaVM>(f).FindIndex(v => v.IdConta == Salarios)].Cells[1];
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = "1234";
+                    var enter = Message.Create(IntPtr.Zero, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+                    typeof(OrcamentoView).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { enter, Keys.Enter });
+                    aberto = f.Visible;
+                    total = linhas<OrcamentoViewModel.VerbaVM>(f).Single(v => v.DescricaoDaConta.StartsWith("5 -")).Valor01;
+                    Tela.Campo<Button>(f, "btSalvar").PerformClick();
+                });
+                seleciona(lista, 1);
+                clica(lista, "btAlterar");
+
+                Assert.True(aberto);
+                Assert.Equal(14500m - 12000m + 1234m, total);
+                Assert.Equal(1234m, Servidor.Dados.Orcamentos.Single(o => o.Id == 1).Valor(Salarios, 0));
             }
         }
 

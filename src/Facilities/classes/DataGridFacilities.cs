@@ -75,7 +75,8 @@ namespace Facilities.classes
             if (conteudo != null) Clipboard.SetDataObject(conteudo);
         }
 
-        /// <summary>Writes the clipboard's text (a line a row, a tab between cells) into the cells from the current one on, leaving out read-only cells.</summary>
+        /// <summary>Writes the clipboard's text (a line a row, a tab between cells) into the cells from the current one on, leaving out read-only cells.
+        /// Each text becomes the type of the cell's value: Mono's bound cells report Object as their ValueType.</summary>
         public static void Paste(this DataGridView grid)
         {
             if (grid.CurrentCell == null) return;
@@ -88,7 +89,7 @@ namespace Facilities.classes
                 for (var j = 0; j < textos.Length && primeiraColuna + j < colunas.Count; j++)
                 {
                     var celula = grid.Rows[grid.CurrentCell.RowIndex + i].Cells[colunas[primeiraColuna + j].Index];
-                    if (!celula.ReadOnly) celula.Value = Convert.ChangeType(textos[j].Trim(), celula.ValueType ?? typeof(string));
+                    if (!celula.ReadOnly) celula.Value = Convert.ChangeType(textos[j].Trim(), celula.Value?.GetType() ?? celula.ValueType ?? typeof(string));
                 }
             }
         }

@@ -138,6 +138,18 @@ namespace ValbeRex.Views
             this.grid.ClearSelection();
         }
 
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            // Under Mono, Enter and Tab typed in a cell reach Salvar or leave a grid whose rows the totals have rebuilt: they commit the value, as a click on another cell does.
+            if ((keyData == Keys.Enter || keyData == Keys.Tab) && this.grid.IsCurrentCellInEditMode)
+            {
+                this.grid.EndEdit();
+                return true;
+            }
+
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
         private void btSalvar_Click(object sender, EventArgs e)
         {
             this.viewModel.Salva();
@@ -187,7 +199,7 @@ namespace ValbeRex.Views
             if (verbaVM == null)
                 return;
 
-            if (verbaVM.IdConta > 0)
+            if (verbaVM.IdConta > 0 && Control.MouseButtons != MouseButtons.Right)
                 return;
 
             e.Cancel = true;
