@@ -339,7 +339,7 @@ namespace ValbeRex.Views
             this.gridUnidadesDeNegocio.RowHeadersVisible = false;
             dataGridViewCellStyle1.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
             this.gridUnidadesDeNegocio.RowsDefaultCellStyle = dataGridViewCellStyle1;
-            this.gridUnidadesDeNegocio.RowTemplate.Height = 16;
+            this.gridUnidadesDeNegocio.RowTemplate.Height = 18;
             this.gridUnidadesDeNegocio.RowTemplate.ReadOnly = true;
             this.gridUnidadesDeNegocio.RowTemplate.Resizable = System.Windows.Forms.DataGridViewTriState.False;
             this.gridUnidadesDeNegocio.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
@@ -402,7 +402,7 @@ namespace ValbeRex.Views
             this.gridContasContabeis.RowHeadersVisible = false;
             dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
             this.gridContasContabeis.RowsDefaultCellStyle = dataGridViewCellStyle2;
-            this.gridContasContabeis.RowTemplate.Height = 16;
+            this.gridContasContabeis.RowTemplate.Height = 18;
             this.gridContasContabeis.RowTemplate.ReadOnly = true;
             this.gridContasContabeis.RowTemplate.Resizable = System.Windows.Forms.DataGridViewTriState.False;
             this.gridContasContabeis.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
@@ -508,7 +508,7 @@ namespace ValbeRex.Views
             this.gridEmpresas.RowHeadersVisible = false;
             dataGridViewCellStyle3.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
             this.gridEmpresas.RowsDefaultCellStyle = dataGridViewCellStyle3;
-            this.gridEmpresas.RowTemplate.Height = 16;
+            this.gridEmpresas.RowTemplate.Height = 18;
             this.gridEmpresas.RowTemplate.ReadOnly = true;
             this.gridEmpresas.RowTemplate.Resizable = System.Windows.Forms.DataGridViewTriState.False;
             this.gridEmpresas.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
