@@ -180,6 +180,9 @@ namespace ValbeRex.Views
 
             foreach (DataGridViewColumn coluna in this.grid.Columns)
                 this.btFiltrar.DropDownItems.Add(coluna.HeaderText.Replace("\n", " ")).Tag = coluna.DataPropertyName;
+            // Mono draws the search box under the toolbar until it is restacked.
+            this.tbLocalizar.SendToBack();
+            this.tbLocalizar.BringToFront();
         }
 
         private void view_KeyDown(object sender, KeyEventArgs e)
