@@ -79,8 +79,6 @@ namespace ValbeRex.Views
             lkCulturas.DataBindings.Add("Text", viewModel, nameof(viewModel.NomesDasCulturas));
             lkPeriodo.DataBindings.Add("Text", viewModel, nameof(viewModel.Periodo));
             panelBotoesDoFiltro.DataBindings.Add("Visible", viewModel, nameof(viewModel.IsBotoesDoFiltroVisiveis));
-            // The IsFiltrar… setters do not announce the names their links show.
-            viewModel.PropertyChanged += (s, e) => { foreach (var link in new[] { lkEmpresas, lkAnosAgricolas, lkCulturas }) link.DataBindings["Text"].ReadValue(); };
         }
 
         public override void AtribuiPermissoes()

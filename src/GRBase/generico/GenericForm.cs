@@ -24,7 +24,7 @@ namespace GRBase.generico
 
         /// <summary>After the screen's Load, each bound control follows its view model's PropertyChanged (Mono's bindings follow only
         /// "XChanged" events, .NET's also INotifyPropertyChanged; an empty name means every property), except the text box being typed in;
-        /// so do bindings added later. A combo bound to SelectedItem writes its choice back when it is made (Mono writes it on validation, which it lacks).</summary>
+        /// so do bindings added later. As under .NET, once a control writes to its source, every binding of that source re-reads it. A combo bound to SelectedItem writes its choice back when it is made (Mono writes it on validation, which it lacks).</summary>
         protected override void OnLoad(EventArgs e)
         {
             CentralizaNoDono(this);
@@ -43,16 +43,20 @@ namespace GRBase.generico
         {
             if (binding.Control is ComboBox combo && binding.PropertyName == "SelectedItem")
                 combo.SelectedIndexChanged += (s, a) => { if (!isLendoFonte && combo.DataBindings.Cast<Binding>().Contains(binding)) binding.WriteValue(); };
+            binding.BindingComplete += (s, a) => { if (a.BindingCompleteContext == BindingCompleteContext.DataSourceUpdate && !isLendoFonte) releia(binding.DataSource, null); };
             if (!(binding.DataSource is INotifyPropertyChanged fonte) || fontesSeguidas.Contains(fonte)) return;
             fontesSeguidas.Add(fonte);
-            fonte.PropertyChanged += (s, a) =>
-            {
-                var antes = isLendoFonte;
-                isLendoFonte = true;
-                foreach (var lido in controles(this).SelectMany(c => c.DataBindings.Cast<Binding>()).Where(b => b.DataSource == s && (string.IsNullOrEmpty(a.PropertyName) || b.BindingMemberInfo.BindingField == a.PropertyName) && !(b.Control is TextBoxBase && b.Control.Focused)).ToList())
-                    lido.ReadValue();
-                isLendoFonte = antes;
-            };
+            fonte.PropertyChanged += (s, a) => releia(s, a.PropertyName);
+        }
+
+        /// <summary>Re-reads the bindings of the source to the property (every one, when it is empty), but the text box being typed in.</summary>
+        private void releia(object fonte, string propriedade)
+        {
+            var antes = isLendoFonte;
+            isLendoFonte = true;
+            foreach (var lido in controles(this).SelectMany(c => c.DataBindings.Cast<Binding>()).Where(b => b.DataSource == fonte && (string.IsNullOrEmpty(propriedade) || b.BindingMemberInfo.BindingField == propriedade) && !(b.Control is TextBoxBase && b.Control.Focused)).ToList())
+                lido.ReadValue();
+            isLendoFonte = antes;
         }
 
         /// <summary>Centres a dialog over its owner. Mono places a dialog owned by an MDI child (StartPosition CenterParent) off the screen.</summary>
