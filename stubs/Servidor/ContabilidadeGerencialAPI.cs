@@ -248,7 +248,7 @@ namespace Stubs
                          where p.IdContaContabil == filtro.IdContaContabil
                                && p.DataDePagamento.HasValue
                                && Contem(filtro.IdsCentrosDeCustos, p.IdCentroDeCusto)
-                               && (idsUnidades.Count == 0 || (Dados.UnidadeDaPartida(p).HasValue ? idsUnidades.Contains(Dados.UnidadeDaPartida(p).Value) : filtro.IncluirLancamentosSemUnidadeDefinida))
+                               && (Contem(idsUnidades, Dados.UnidadeDaPartida(p)) || (Dados.UnidadeDaPartida(p) == null && filtro.IncluirLancamentosSemUnidadeDefinida))
                          select new { Lancamento = l, Partida = p, Data = p.DataDePagamento.Value.Date })
                         .Concat(from a in Dados.AjustesDeCompetencia
                                 where a.IdContaContabil == filtro.IdContaContabil && Contem(filtro.IdsEmpresas, a.IdEmpresa) && Contem(filtro.IdsCentrosDeCustos, null)
