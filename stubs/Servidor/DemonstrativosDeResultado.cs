@@ -33,8 +33,6 @@ namespace Stubs
 
         /// <summary>
         /// Up to twelve months (MesInicial..MesFinal, or the crop year's), the accrual basis in the first columns and the cash basis after them.
-        /// On the cash basis each adjustment of the companies, units and P&L accounts of the filter takes its value from the month of
-        /// DataDeReferenciaOriginal and adds it to the month of DataDeReferenciaAjustada (each when that month is in the report).
         /// The projections of the scenario, when asked, go to both bases.
         /// </summary>
         private static object GeraMensal(Pedido pedido)
@@ -65,18 +63,7 @@ namespace Stubs
             if (filtro.IsIncluirRegimeDeCompetencia)
                 valores.AddRange(Resultados.NasColunas(Resultados.Movimentos(false).Where(filtrado).Concat(projecoes), m => mes(m.Data)));
             if (filtro.IsIncluirRegimeDeCaixa)
-            {
                 valores.AddRange(Resultados.NasColunas(Resultados.Movimentos(true).Where(filtrado).Concat(projecoes), m => mes(m.Data) < 0 ? -1 : n + mes(m.Data)));
-                foreach (var ajuste in Dados.AjustesDeCompetencia.Where(a => idsEmpresas.Contains(a.IdEmpresa) && Resultados.NaUnidade(a.IdUnidadeDeNegocio, filtro.IdsUnidadesDeNegocio, false)))
-                {
-                    var conta = Dados.ContasContabeis.FirstOrDefault(c => c.Id == ajuste.IdContaContabil);
-                    if (conta == null || !Resultados.DoResultado(conta)) continue;
-                    if (mes(ajuste.DataDeReferenciaOriginal) >= 0)
-                        valores.Add(new Resultados.ValorNaColuna { Conta = conta, Coluna = n + mes(ajuste.DataDeReferenciaOriginal), Valor = -ajuste.Valor });
-                    if (mes(ajuste.DataDeReferenciaAjustada) >= 0)
-                        valores.Add(new Resultados.ValorNaColuna { Conta = conta, Coluna = n + mes(ajuste.DataDeReferenciaAjustada), Valor = ajuste.Valor });
-                }
-            }
 
             var inicioDoTotal = filtro.IsIncluirRegimeDeCompetencia ? 0 : n;
             var grupos = Resultados.PorGrupos(valores, 2 * n, filtro.Grau, filtro.Ordem, v => v.Skip(inicioDoTotal).Take(n).Sum());

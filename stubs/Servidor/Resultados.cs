@@ -66,7 +66,8 @@ namespace Stubs
 
         /// <summary>
         /// The values of the journal lines on P&L accounts: on the accrual basis dated by the entry's DataReferencia; on the cash basis
-        /// by the line's DataDePagamento (a line without it is not there).
+        /// by the line's DataDePagamento (a line without it is not there), and each competence adjustment of a P&L account takes its value
+        /// from its original date and adds it to its adjusted one (its company and unit, no cost centre), as the cash ledger lists it.
         /// </summary>
         public static List<Movimento> Movimentos(bool regimeDeCaixa)
         {
@@ -84,7 +85,18 @@ namespace Stubs
                         Data = (regimeDeCaixa ? p.DataDePagamento.Value : l.DataReferencia.Value).Date,
                         IdVinculo = p.IdVinculo,
                         Valor = (p.ValorCredito ?? 0) - (p.ValorDebito ?? 0)
-                    }).ToList();
+                    }).Concat(from a in Dados.AjustesDeCompetencia
+                              let conta = Dados.ContasContabeis.FirstOrDefault(c => c.Id == a.IdContaContabil)
+                              where regimeDeCaixa && conta != null && DoResultado(conta)
+                              from ajustada in new[] { false, true }
+                              select new Movimento
+                              {
+                                  Conta = conta,
+                                  IdEmpresa = a.IdEmpresa,
+                                  IdUnidade = a.IdUnidadeDeNegocio,
+                                  Data = (ajustada ? a.DataDeReferenciaAjustada : a.DataDeReferenciaOriginal).Date,
+                                  Valor = ajustada ? a.Valor : -a.Valor
+                              }).ToList();
         }
 
         /// <summary>The projected results of the scenario, each on the first day of its month; none when they are not asked for.</summary>

@@ -72,6 +72,26 @@ namespace ValbeRex.Tests
         }
 
         [Fact]
+        public void EmpresaEscolhidaMostraSeuFiltroQueORemove()
+        {
+            using (var view = apropriacoes())
+            {
+                var filtro = Tela.Campo<Control>(view, "filtroDeEmpresas");
+                Tela.QuandoAbrir<FSelecionaMultiplosItens>(f =>
+                {
+                    var empresas = Tela.Campo<CheckedListBox>(f, "lista");
+                    empresas.SetItemChecked(empresas.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "Fazenda Santa Rita S/A"), true);
+                    f.AcceptButton.PerformClick();
+                });
+                Tela.Clique(view, "filtroDeEmpresas_TextClick");
+                Assert.True(filtro.Visible);
+
+                Tela.Clique(view, "filtroDeEmpresas_CloseIconClick");
+                Assert.False(filtro.Visible);
+            }
+        }
+
+        [Fact]
         public void ContaIncluidaSobAContaSelecionadaEListada()
         {
             using (var view = Tela.Abre(new ContasDoBudgetView()))

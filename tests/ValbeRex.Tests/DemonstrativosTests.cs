@@ -208,6 +208,28 @@ namespace ValbeRex.Tests
         }
 
         [Fact]
+        public void RazaoPorUnidadeNoRegimeDeCaixaTerminaNaCelula()
+        {
+            Login.SetPreferencia("DemonstrativoDeResultadoPorUnidadeFiltro", Newtonsoft.Json.JsonConvert.SerializeObject(new FiltroDoDemonstrativoDeResultadoPorUnidadeDTO
+            {
+                Abrangencia = "Período", DataInicial = new DateTime(2026, 3, 1), DataFinal = new DateTime(2026, 3, 31), Regime = "Caixa", Grau = "Analítico",
+                Ordem = "Classificação", CriterioDeApuracao = "Custos de Produção", IdMoeda = 1, IdsEmpresas = new List<int> { 1, 2 }, IdsUnidadesDeNegocio = new List<int> { 3, 4, 5 }
+            }));
+            using (var view = Tela.Abre(new DemonstrativoDeResultadoPorUnidadeView()))
+            {
+                var detalhes = linhas<DemonstrativoDeResultadoPorUnidadeViewModel.Detalhe>(view);
+                var milho = detalhes.Single(d => d.IdConta == 32);
+                List<RazaoContabilView.Linha> razao = null;
+                Tela.QuandoAbrir<RazaoRegimeDeCaixaView>(f => { razao = linhas<RazaoContabilView.Linha>(f); f.Close(); });
+                Tela.Campo<DataGridView>(view, "grid").SelectRow(detalhes.IndexOf(milho));
+                Tela.Campo<ToolStripItem>(view, "btRazao").PerformClick();
+
+                Assert.NotEqual(0m, milho.ValorTotal);
+                Assert.Equal(milho.ValorTotal, razao.First().Saldo - razao.Last().Saldo);
+            }
+        }
+
+        [Fact]
         public void ContratosNaVerticalServicosSomamOsLancamentosDosContratos()
         {
             Administracao.SalvaParametroDeSistema(Login.SessionId, new ParametroDeSistemaDTO { Nome = "VERTICAL", Valor = "Serviços" });

@@ -49,15 +49,20 @@ namespace ValbeRex.Tests
 
         private static void clica(Form form, string botao) => Tela.Campo<ToolStripItem>(form, botao).PerformClick();
 
-        /// <summary>The actual movement of the account in the month (credits less debits, a revenue account) within budget 1's scope: company 1, units 3 and 4.</summary>
+        /// <summary>The actual movement of the account in the month (credits less debits, a revenue account) within budget 1's scope: company 1, units 3 and 4;
+        /// on the cash basis the competence adjustments move their value from the original month to the adjusted one.</summary>
         private static decimal realizado(int conta, int mes, bool caixa)
         {
+            Func<DateTime, decimal> noMes = d => d.Year == 2026 && d.Month == mes ? 1 : 0;
             return (from l in Servidor.Dados.Lancamentos
                     where l.IdEmpresa == 1 && l.Origem != "EncerramentoDeExercicio"
                     from p in l.Partidas
                     let data = caixa ? p.DataDePagamento : l.DataReferencia
                     where p.IdContaContabil == conta && data.HasValue && data.Value.Year == 2026 && data.Value.Month == mes && new int?[] { 3, 4 }.Contains(Servidor.Dados.UnidadeDaPartida(p))
-                    select (p.ValorCredito ?? 0) - (p.ValorDebito ?? 0)).Sum();
+                    select (p.ValorCredito ?? 0) - (p.ValorDebito ?? 0)).Sum()
+                   + (from a in Servidor.Dados.AjustesDeCompetencia
+                      where caixa && a.IdEmpresa == 1 && a.IdContaContabil == conta && new[] { 3, 4 }.Contains(a.IdUnidadeDeNegocio)
+                      select a.Valor * (noMes(a.DataDeReferenciaAjustada) - noMes(a.DataDeReferenciaOriginal))).Sum();
         }
 
         [Fact]

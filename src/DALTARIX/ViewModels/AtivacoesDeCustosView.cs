@@ -18,10 +18,10 @@ namespace ValbeRex.Views
 
         private readonly TreeView arvore = new TreeView { Name = "arvore", Dock = DockStyle.Left, Width = 280, HideSelection = false };
         private readonly DataGridView grid = gradeDeLista();
-        private readonly CheckBox ckEmpresas = new CheckBox { Name = "ckEmpresas", Width = 18 };
-        private readonly CheckBox ckAnosAgricolas = new CheckBox { Name = "ckAnosAgricolas", Width = 18 };
-        private readonly CheckBox ckCulturas = new CheckBox { Name = "ckCulturas", Width = 18 };
-        private readonly CheckBox ckPeriodo = new CheckBox { Name = "ckPeriodo", Width = 18 };
+        private readonly CheckBox ckEmpresas = new CheckBox { Name = "ckEmpresas", Text = "Empresas", AutoSize = true };
+        private readonly CheckBox ckAnosAgricolas = new CheckBox { Name = "ckAnosAgricolas", Text = "Anos agrícolas", AutoSize = true };
+        private readonly CheckBox ckCulturas = new CheckBox { Name = "ckCulturas", Text = "Culturas", AutoSize = true };
+        private readonly CheckBox ckPeriodo = new CheckBox { Name = "ckPeriodo", Text = "Período", AutoSize = true };
         private readonly LinkLabel lkEmpresas = new LinkLabel { Name = "lkEmpresas", Width = 150 };
         private readonly LinkLabel lkAnosAgricolas = new LinkLabel { Name = "lkAnosAgricolas", Width = 120 };
         private readonly LinkLabel lkCulturas = new LinkLabel { Name = "lkCulturas", Width = 120 };

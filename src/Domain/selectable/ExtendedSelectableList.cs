@@ -15,8 +15,7 @@ namespace Domain.selectable
         /// <summary>Ticks all the items, or none when all are ticked.</summary>
         public void ComuteSelection()
         {
-            var selecionar = this.Any(i => !i.Selected);
-            foreach (var item in this) item.Selected = selecionar;
+            ApplySelection(this.Any(i => !i.Selected));
         }
 
         /// <summary>Ticks every item, or clears them all.</summary>

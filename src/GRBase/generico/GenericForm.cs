@@ -23,7 +23,7 @@ namespace GRBase.generico
         public event PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>After the screen's Load, each bound control follows its view model's PropertyChanged (Mono's bindings follow only
-        /// "XChanged" events, .NET's also INotifyPropertyChanged; an empty name means every property), except the text box being typed in;
+        /// "XChanged" events, .NET's also INotifyPropertyChanged; as under .NET, a change of any property re-reads every binding of its source), except the text box being typed in;
         /// so do bindings added later. As under .NET, once a control writes to its source, every binding of that source re-reads it. A combo bound to SelectedItem writes its choice back when it is made (Mono writes it on validation, which it lacks).</summary>
         protected override void OnLoad(EventArgs e)
         {
@@ -43,18 +43,18 @@ namespace GRBase.generico
         {
             if (binding.Control is ComboBox combo && binding.PropertyName == "SelectedItem")
                 combo.SelectedIndexChanged += (s, a) => { if (!isLendoFonte && combo.DataBindings.Cast<Binding>().Contains(binding)) binding.WriteValue(); };
-            binding.BindingComplete += (s, a) => { if (a.BindingCompleteContext == BindingCompleteContext.DataSourceUpdate && !isLendoFonte) releia(binding.DataSource, null); };
+            binding.BindingComplete += (s, a) => { if (a.BindingCompleteContext == BindingCompleteContext.DataSourceUpdate && !isLendoFonte) releia(binding.DataSource); };
             if (!(binding.DataSource is INotifyPropertyChanged fonte) || fontesSeguidas.Contains(fonte)) return;
             fontesSeguidas.Add(fonte);
-            fonte.PropertyChanged += (s, a) => releia(s, a.PropertyName);
+            fonte.PropertyChanged += (s, a) => releia(s);
         }
 
-        /// <summary>Re-reads the bindings of the source to the property (every one, when it is empty), but the text box being typed in.</summary>
-        private void releia(object fonte, string propriedade)
+        /// <summary>Re-reads every binding of the source, but the text box being typed in.</summary>
+        private void releia(object fonte)
         {
             var antes = isLendoFonte;
             isLendoFonte = true;
-            foreach (var lido in controles(this).SelectMany(c => c.DataBindings.Cast<Binding>()).Where(b => b.DataSource == fonte && (string.IsNullOrEmpty(propriedade) || b.BindingMemberInfo.BindingField == propriedade) && !(b.Control is TextBoxBase && b.Control.Focused)).ToList())
+            foreach (var lido in controles(this).SelectMany(c => c.DataBindings.Cast<Binding>()).Where(b => b.DataSource == fonte && !(b.Control is TextBoxBase && b.Control.Focused)).ToList())
                 lido.ReadValue();
             isLendoFonte = antes;
         }

@@ -95,7 +95,7 @@ namespace GRBase.contabil.Views
         {
             try
             {
-                if (!linha.IdLancamento.HasValue) return;
+                if (!(linha.IdLancamento > 0)) return;
                 var lancamento = ContabilidadeGerencial.ConsultaLancamentoContabil(Login.SessionId, linha.IdLancamento.Value);
                 if (lancamento == null) throw new Exception("Lançamento não encontrado!");
                 using (var editor = new LancamentoContabilView(lancamento, !Login.PodeAcessar(252)) { Owner = this })
