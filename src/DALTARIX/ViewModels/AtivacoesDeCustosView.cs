@@ -22,10 +22,10 @@ namespace ValbeRex.Views
         private readonly CheckBox ckAnosAgricolas = new CheckBox { Name = "ckAnosAgricolas", Text = "Anos agrícolas", AutoSize = true };
         private readonly CheckBox ckCulturas = new CheckBox { Name = "ckCulturas", Text = "Culturas", AutoSize = true };
         private readonly CheckBox ckPeriodo = new CheckBox { Name = "ckPeriodo", Text = "Período", AutoSize = true };
-        private readonly LinkLabel lkEmpresas = new LinkLabel { Name = "lkEmpresas", Width = 150 };
-        private readonly LinkLabel lkAnosAgricolas = new LinkLabel { Name = "lkAnosAgricolas", Width = 120 };
-        private readonly LinkLabel lkCulturas = new LinkLabel { Name = "lkCulturas", Width = 120 };
-        private readonly LinkLabel lkPeriodo = new LinkLabel { Name = "lkPeriodo", Width = 160 };
+        private readonly LinkLabel lkEmpresas = new LinkLabel { Name = "lkEmpresas", AutoSize = true };
+        private readonly LinkLabel lkAnosAgricolas = new LinkLabel { Name = "lkAnosAgricolas", AutoSize = true };
+        private readonly LinkLabel lkCulturas = new LinkLabel { Name = "lkCulturas", AutoSize = true };
+        private readonly LinkLabel lkPeriodo = new LinkLabel { Name = "lkPeriodo", AutoSize = true };
         private readonly Panel panelBotoesDoFiltro = new Panel { Name = "panelBotoesDoFiltro", Width = 170, Height = 26 };
         private readonly ToolStripButton btAtivar = new ToolStripButton("Ativar custos") { Name = "btAtivar" };
         private readonly ToolStripButton btRemover = new ToolStripButton("Remover ativações") { Name = "btRemover" };

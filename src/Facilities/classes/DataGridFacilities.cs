@@ -25,6 +25,12 @@ namespace Facilities.classes
             grid.ColumnHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.True;
             grid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             foreach (DataGridViewColumn coluna in grid.Columns) coluna.HeaderText = coluna.HeaderText.Replace("_", "\n");
+            grid.FitColumnHeadersHeight();
+        }
+
+        /// <summary>Makes the titles' row high enough for the title of most lines (Mono's AutoSize measures one line).</summary>
+        public static void FitColumnHeadersHeight(this DataGridView grid)
+        {
             var linhas = grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText.Split('\n').Length).DefaultIfEmpty(1).Max();
             grid.ColumnHeadersHeight = Math.Max(grid.ColumnHeadersHeight, linhas * grid.Font.Height + 8);
         }

@@ -28,6 +28,12 @@ namespace GRBase.generico
         protected override void OnLoad(EventArgs e)
         {
             CentralizaNoDono(this);
+            foreach (var grade in controles(this).OfType<DataGridView>())
+            {
+                grade.DataBindingComplete += (s, a) => ajustaColunas(grade);
+                grade.ColumnAdded += (s, a) => ajustaTitulos(grade);
+                mantemSelecao(grade);
+            }
             base.OnLoad(e);
             foreach (var controle in controles(this))
             {
@@ -47,6 +53,46 @@ namespace GRBase.generico
             if (!(binding.DataSource is INotifyPropertyChanged fonte) || fontesSeguidas.Contains(fonte)) return;
             fontesSeguidas.Add(fonte);
             fonte.PropertyChanged += (s, a) => releia(s);
+        }
+
+        /// <summary>Once the grid is bound, sizes its AllCells columns, hidden ones too, to their cells, as .NET does (Mono leaves them at their designer width).</summary>
+        private static void ajustaColunas(DataGridView grade)
+        {
+            foreach (var coluna in grade.Columns.Cast<DataGridViewColumn>().Where(c => c.InheritedAutoSizeMode == DataGridViewAutoSizeColumnMode.AllCells).ToList())
+                grade.AutoResizeColumn(coluna.Index, DataGridViewAutoSizeColumnMode.AllCells);
+            ajustaTitulos(grade);
+        }
+
+        /// <summary>Makes an auto-sized titles' row high enough for titles of several lines, as .NET does (Mono measures one line).</summary>
+        private static void ajustaTitulos(DataGridView grade)
+        {
+            if (grade.ColumnHeadersHeightSizeMode == DataGridViewColumnHeadersHeightSizeMode.AutoSize && grade.Columns.Cast<DataGridViewColumn>().Any(c => c.HeaderText.Contains("\n")))
+                grade.FitColumnHeadersHeight();
+        }
+
+        /// <summary>A right click that opens a grid's context menu leaves its selection as it was, as under .NET (Mono selects the cell clicked, which becomes the current one).</summary>
+        private static void mantemSelecao(DataGridView grade)
+        {
+            if (grade.ContextMenuStrip == null) return;
+            List<DataGridViewCell> selecao = null;
+            grade.MouseDown += (s, a) => { if (a.Button == MouseButtons.Right) selecao = grade.SelectedCells.Cast<DataGridViewCell>().ToList(); };
+            grade.ContextMenuStrip.Opening += (s, a) =>
+            {
+                if (selecao == null) return;
+                grade.ClearSelection();
+                selecao.ForEach(c => c.Selected = true);
+                selecao = null;
+            };
+        }
+
+        /// <summary>Runs the shortcut key of the focused control's context menu, as .NET does (Mono runs it only while the menu is open).</summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            var item = controles(this).Where(c => c.Focused && c.ContextMenuStrip != null).SelectMany(c => c.ContextMenuStrip.Items.OfType<ToolStripMenuItem>())
+                                      .FirstOrDefault(i => i.ShortcutKeys == keyData && i.Enabled);
+            if (item == null) return base.ProcessCmdKey(ref msg, keyData);
+            item.PerformClick();
+            return true;
         }
 
         /// <summary>Re-reads every binding of the source, but the text box being typed in.</summary>

@@ -297,6 +297,7 @@ namespace ValbeRex.Views
             this.panelFiltros.Name = "panelFiltros";
             this.panelFiltros.Size = new System.Drawing.Size(302, 63);
             this.panelFiltros.TabIndex = 32;
+            this.panelFiltros.WrapContents = false;
             // 
             // panelCultura
             // 
