@@ -183,15 +183,21 @@ namespace ValbeRex.Tests
             }
         }
 
-        [Fact]
-        public void PorUnidadeMostraASomaDaUnidade()
+        /// <summary>The report by unit of companies 1 and 2 and units 3, 4 and 5 in the period, on the basis given, as the filter kept in the preferences.</summary>
+        private static DemonstrativoDeResultadoPorUnidadeView porUnidade(string regime, DateTime inicio, DateTime fim)
         {
             Login.SetPreferencia("DemonstrativoDeResultadoPorUnidadeFiltro", Newtonsoft.Json.JsonConvert.SerializeObject(new FiltroDoDemonstrativoDeResultadoPorUnidadeDTO
             {
-                Abrangencia = "Período", DataInicial = new DateTime(2026, 1, 1), DataFinal = new DateTime(2026, 12, 31), Regime = "Competência", Grau = "Analítico",
+                Abrangencia = "Período", DataInicial = inicio, DataFinal = fim, Regime = regime, Grau = "Analítico",
                 Ordem = "Classificação", CriterioDeApuracao = "Custos de Produção", IdMoeda = 1, IdsEmpresas = new List<int> { 1, 2 }, IdsUnidadesDeNegocio = new List<int> { 3, 4, 5 }
             }));
-            using (var view = Tela.Abre(new DemonstrativoDeResultadoPorUnidadeView()))
+            return Tela.Abre(new DemonstrativoDeResultadoPorUnidadeView());
+        }
+
+        [Fact]
+        public void PorUnidadeMostraASomaDaUnidade()
+        {
+            using (var view = porUnidade("Competência", new DateTime(2026, 1, 1), new DateTime(2026, 12, 31)))
             {
                 var grid = Tela.Campo<DataGridView>(view, "grid");
                 var coluna = grid.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "Boa Vista - Pecuária").DataPropertyName;
@@ -210,12 +216,7 @@ namespace ValbeRex.Tests
         [Fact]
         public void RazaoPorUnidadeNoRegimeDeCaixaTerminaNaCelula()
         {
-            Login.SetPreferencia("DemonstrativoDeResultadoPorUnidadeFiltro", Newtonsoft.Json.JsonConvert.SerializeObject(new FiltroDoDemonstrativoDeResultadoPorUnidadeDTO
-            {
-                Abrangencia = "Período", DataInicial = new DateTime(2026, 3, 1), DataFinal = new DateTime(2026, 3, 31), Regime = "Caixa", Grau = "Analítico",
-                Ordem = "Classificação", CriterioDeApuracao = "Custos de Produção", IdMoeda = 1, IdsEmpresas = new List<int> { 1, 2 }, IdsUnidadesDeNegocio = new List<int> { 3, 4, 5 }
-            }));
-            using (var view = Tela.Abre(new DemonstrativoDeResultadoPorUnidadeView()))
+            using (var view = porUnidade("Caixa", new DateTime(2026, 3, 1), new DateTime(2026, 3, 31)))
             {
                 var detalhes = linhas<DemonstrativoDeResultadoPorUnidadeViewModel.Detalhe>(view);
                 var milho = detalhes.Single(d => d.IdConta == 32);
