@@ -232,8 +232,8 @@ namespace Stubs
 
         /// <summary>
         /// The ledger on the cash basis: only the paid lines, each dated by its payment. The opening balance is that of the lines
-        /// (same companies, cost centres and units) paid before the initial date. A crop year 0 is any year. With no cost centre asked,
-        /// each competence adjustment of the account, companies and units is a debit on its original date and a credit on its adjusted one.
+        /// (same companies, cost centres and units) paid before the initial date. A crop year 0 is any year. The competence adjustments are
+        /// among the lines (Dados.LancamentosDosAjustes), so they are there when no cost centre is asked.
         /// </summary>
         private static object RazaoRegimeDeCaixa(Pedido pedido)
         {
@@ -242,33 +242,14 @@ namespace Stubs
             var idsUnidades = filtro.IdsUnidadesDeNegocios ?? new List<int>();
             var idsAnosAgricolas = filtro.IdsAnosAgricolas?.Where(id => id != 0).ToList();
 
-            var pagas = (from l in Dados.Lancamentos
+            var pagas = (from l in Dados.Lancamentos.Concat(Dados.LancamentosDosAjustes())
                          where Contem(filtro.IdsEmpresas, l.IdEmpresa)
                          from p in l.Partidas
                          where p.IdContaContabil == filtro.IdContaContabil
                                && p.DataDePagamento.HasValue
                                && Contem(filtro.IdsCentrosDeCustos, p.IdCentroDeCusto)
                                && (Contem(idsUnidades, Dados.UnidadeDaPartida(p)) || (Dados.UnidadeDaPartida(p) == null && filtro.IncluirLancamentosSemUnidadeDefinida))
-                         select new { Lancamento = l, Partida = p, Data = p.DataDePagamento.Value.Date })
-                        .Concat(from a in Dados.AjustesDeCompetencia
-                                where a.IdContaContabil == filtro.IdContaContabil && Contem(filtro.IdsEmpresas, a.IdEmpresa) && Contem(filtro.IdsCentrosDeCustos, null)
-                                      && (idsUnidades.Count == 0 || idsUnidades.Contains(a.IdUnidadeDeNegocio))
-                                from debito in new[] { true, false }
-                                let data = debito ? a.DataDeReferenciaOriginal.Date : a.DataDeReferenciaAjustada.Date
-                                select new
-                                {
-                                    Lancamento = new LancamentoContabilDTO
-                                    {
-                                        IdEmpresa = a.IdEmpresa, DataReferencia = data, Origem = "AjusteDeCompetencia", NumeroDocumento = a.NumeroDocumento, Historico = a.Observacoes,
-                                        IdAnoAgricola = Dados.AnosAgricolas.FirstOrDefault(ano => ano.DataInicial.Date <= data && data <= ano.DataFinal.Date)?.Id ?? 0
-                                    },
-                                    Partida = new LancamentoContabilDTO.Partida
-                                    {
-                                        IdContaContabil = a.IdContaContabil, IdUnidadeDeNegocio = a.IdUnidadeDeNegocio,
-                                        ValorDebito = debito ? a.Valor : (decimal?)null, ValorCredito = debito ? (decimal?)null : a.Valor
-                                    },
-                                    Data = data
-                                }).ToList();
+                         select new { Lancamento = l, Partida = p, Data = p.DataDePagamento.Value.Date }).ToList();
 
             var razao = new RazaoContabilDTO
             {

@@ -359,6 +359,30 @@ namespace Stubs
             return partida.IdUnidadeDeNegocio ?? CentrosDeCustos.FirstOrDefault(c => c.Id == partida.IdCentroDeCusto)?.IdUnidade;
         }
 
+        /// <summary>
+        /// The competence adjustments as the cash basis sees them: each two entries without id of one line, paid on their date, on its company,
+        /// account and unit (no cost centre): a debit of its value on its original date and a credit on its adjusted one.
+        /// </summary>
+        public IEnumerable<LancamentoContabilDTO> LancamentosDosAjustes()
+        {
+            return from a in AjustesDeCompetencia
+                   from debito in new[] { true, false }
+                   let data = debito ? a.DataDeReferenciaOriginal.Date : a.DataDeReferenciaAjustada.Date
+                   select new LancamentoContabilDTO
+                   {
+                       IdEmpresa = a.IdEmpresa, DataReferencia = data, Origem = "AjusteDeCompetencia", NumeroDocumento = a.NumeroDocumento, Historico = a.Observacoes,
+                       IdAnoAgricola = AnosAgricolas.FirstOrDefault(ano => ano.DataInicial.Date <= data && data <= ano.DataFinal.Date)?.Id ?? 0,
+                       Partidas = new List<LancamentoContabilDTO.Partida>
+                       {
+                           new LancamentoContabilDTO.Partida
+                           {
+                               IdContaContabil = a.IdContaContabil, IdUnidadeDeNegocio = a.IdUnidadeDeNegocio, DataDePagamento = data,
+                               ValorDebito = debito ? a.Valor : (decimal?)null, ValorCredito = debito ? (decimal?)null : a.Valor
+                           }
+                       }
+                   };
+        }
+
         /// <summary>Fills the names an entry and its lines show from the records their ids point to, and its value (the sum of the debits).</summary>
         public void Completa(LancamentoContabilDTO lancamento)
         {

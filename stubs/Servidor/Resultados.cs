@@ -66,12 +66,12 @@ namespace Stubs
 
         /// <summary>
         /// The values of the journal lines on P&L accounts: on the accrual basis dated by the entry's DataReferencia; on the cash basis
-        /// by the line's DataDePagamento (a line without it is not there), and each competence adjustment of a P&L account takes its value
-        /// from its original date and adds it to its adjusted one (its company and unit, no cost centre), as the cash ledger lists it.
+        /// by the line's DataDePagamento (a line without it is not there), with the competence adjustments as the cash ledger lists them
+        /// (Dados.LancamentosDosAjustes): each takes its value from its original date and adds it to its adjusted one.
         /// </summary>
         public static List<Movimento> Movimentos(bool regimeDeCaixa)
         {
-            return (from l in Dados.Lancamentos
+            return (from l in regimeDeCaixa ? Dados.Lancamentos.Concat(Dados.LancamentosDosAjustes()) : Dados.Lancamentos
                     where l.Origem != "EncerramentoDeExercicio"
                     from p in l.Partidas
                     let conta = Dados.ContasContabeis.FirstOrDefault(c => c.Id == p.IdContaContabil)
@@ -85,18 +85,7 @@ namespace Stubs
                         Data = (regimeDeCaixa ? p.DataDePagamento.Value : l.DataReferencia.Value).Date,
                         IdVinculo = p.IdVinculo,
                         Valor = (p.ValorCredito ?? 0) - (p.ValorDebito ?? 0)
-                    }).Concat(from a in Dados.AjustesDeCompetencia
-                              let conta = Dados.ContasContabeis.FirstOrDefault(c => c.Id == a.IdContaContabil)
-                              where regimeDeCaixa && conta != null && DoResultado(conta)
-                              from ajustada in new[] { false, true }
-                              select new Movimento
-                              {
-                                  Conta = conta,
-                                  IdEmpresa = a.IdEmpresa,
-                                  IdUnidade = a.IdUnidadeDeNegocio,
-                                  Data = (ajustada ? a.DataDeReferenciaAjustada : a.DataDeReferenciaOriginal).Date,
-                                  Valor = ajustada ? a.Valor : -a.Valor
-                              }).ToList();
+                    }).ToList();
         }
 
         /// <summary>The projected results of the scenario, each on the first day of its month; none when they are not asked for.</summary>
