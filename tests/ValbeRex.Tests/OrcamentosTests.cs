@@ -95,7 +95,7 @@ namespace ValbeRex.Tests
         }
 
         [Fact]
-        public void ValorDigitadoEConfirmadoComEnterFicaESalva()
+        public void ValorDigitadoComoAGradeMostraEConfirmadoComEnterFicaESalva()
         {
             using (var lista = Tela.Abre(new OrcamentosView()))
             {
@@ -106,7 +106,7 @@ namespace ValbeRex.Tests
                     var grid = Tela.Campo<DataGridView>(f, "grid");
                     grid.CurrentCell = grid.Rows[linhas<OrcamentoViewModel.VerbaVM>(f).FindIndex(v => v.IdConta == Salarios)].Cells[1];
                     grid.BeginEdit(true);
-                    grid.EditingControl.Text = "1234";
+                    grid.EditingControl.Text = "1.234,00";
                     var enter = Message.Create(IntPtr.Zero, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
                     typeof(OrcamentoView).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { enter, Keys.Enter });
                     aberto = f.Visible;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using DataTransfer.DTO;
@@ -200,6 +201,39 @@ namespace ValbeRex.Tests
                 Assert.Equal(Math.Round(saldo * 0.6m, 2), debitos[-1]);
                 Assert.Equal(saldo - debitos[-1], debitos[-2]);
                 Assert.Equal(0m, linhaDe(view, CentroAdministrativo, Salarios).SaldoARatear);
+            }
+        }
+
+        [Fact]
+        public void RateioPorContratoPeloFaturamentoTiraNaHoraOContratoDesmarcado()
+        {
+            verticalServicos();
+            using (var view = relatorio(2))
+            {
+                (decimal, decimal) valores = default;
+                Tela.QuandoAbrir<FRateioPorContrato>(f =>
+                {
+                    Tela.Campo<ComboBox>(f, "cbMetodos").SelectedItem = "Faturamento";
+                    foreach (var (campo, dia) in new[] { ("tbDataInicialFaturamento", new DateTime(2026, 2, 1)), ("tbDataFinalFaturamento", new DateTime(2026, 3, 31)) })
+                    {
+                        Tela.Campo<DateTimePicker>(f, campo).Value = dia;
+                        Tela.Campo<DateTimePicker>(f, campo).DataBindings[0].WriteValue();
+                    }
+                    var data = Tela.Campo<MaskedTextBox>(f, "tbDataReferencia");
+                    data.Text = "30/06/2026";
+                    data.DataBindings[0].WriteValue();
+                    var grid = Tela.Campo<DataGridView>(f, "grid");
+                    var contratos = grid.Rows.Cast<DataGridViewRow>().Select(r => (RateioPorContratoDTO.Contrato)r.DataBoundItem).ToList();
+                    var segundo = contratos.FindIndex(c => c.IdContrato == 2);
+                    grid.CurrentCell = grid.Rows[segundo].Cells["IsChecked"];
+                    typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, segundo) });
+                    valores = (contratos.Single(c => c.IdContrato == 1).Valor, contratos[segundo].Valor);
+                    Tela.Campo<Button>(f, "btRatear").PerformClick();
+                });
+                var saldo = rateia(view, "mnRateioPorContrato_Click", CentroAdministrativo, Salarios).SaldoARatear;
+
+                Assert.Equal((saldo, 0m), valores);
+                Assert.Equal(new Dictionary<int, decimal> { [-1] = saldo }, ultimoRateio("RateioPorContrato").Debitos);
             }
         }
 

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DataTransfer.DTO;
 using DataTransfer.Proxy;
@@ -22,6 +24,20 @@ namespace GRBase.generico
     {
         public event PropertyChangedEventHandler PropertyChanged;
 
+        /// <summary>A number typed in a grid's cell (or a bound box) is read with NumberStyles.Any, as .NET's formatter reads it, so "13.000,00" is taken (Mono's converter refuses thousands separators).</summary>
+        static GenericForm()
+        {
+            TypeDescriptor.AddAttributes(typeof(decimal), new TypeConverterAttribute(typeof(ConversorDeDecimal)));
+        }
+
+        private class ConversorDeDecimal : DecimalConverter
+        {
+            public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
+            {
+                return value is string texto && texto.Trim().Length > 0 ? decimal.Parse(texto, NumberStyles.Any, culture) : base.ConvertFrom(context, culture, value);
+            }
+        }
+
         /// <summary>After the screen's Load, each bound control follows its view model's PropertyChanged (Mono's bindings follow only
         /// "XChanged" events, .NET's also INotifyPropertyChanged; as under .NET, a change of any property re-reads every binding of its source), except the text box being typed in;
         /// so do bindings added later. As under .NET, once a control writes to its source, every binding of that source re-reads it. A combo bound to SelectedItem writes its choice back when it is made (Mono writes it on validation, which it lacks).</summary>
@@ -32,7 +48,10 @@ namespace GRBase.generico
             {
                 grade.DataBindingComplete += (s, a) => ajustaColunas(grade);
                 grade.ColumnAdded += (s, a) => ajustaTitulos(grade);
+                grade.CellContentClick += (s, a) => { if (grade.IsCurrentCellInEditMode && grade.CurrentCell is DataGridViewCheckBoxCell) grade.EndEdit(); };
                 mantemSelecao(grade);
+                refazLayout(grade);
+                rolaPelasColunasVisiveis(grade);
             }
             base.OnLoad(e);
             foreach (var controle in controles(this))
@@ -55,12 +74,52 @@ namespace GRBase.generico
             fonte.PropertyChanged += (s, a) => releia(s);
         }
 
-        /// <summary>Once the grid is bound, sizes its AllCells columns, hidden ones too, to their cells, as .NET does (Mono leaves them at their designer width).</summary>
+        /// <summary>Once the grid is bound, sizes its AllCells columns, hidden ones too, to their cells, and makes the columns of read-only properties read-only, as .NET does
+        /// (Mono leaves them at their designer width, and editable).</summary>
         private static void ajustaColunas(DataGridView grade)
         {
             foreach (var coluna in grade.Columns.Cast<DataGridViewColumn>().Where(c => c.InheritedAutoSizeMode == DataGridViewAutoSizeColumnMode.AllCells).ToList())
                 grade.AutoResizeColumn(coluna.Index, DataGridViewAutoSizeColumnMode.AllCells);
+            var propriedades = ListBindingHelper.GetListItemProperties(ListBindingHelper.GetList(grade.DataSource, grade.DataMember));
+            foreach (var coluna in grade.Columns.Cast<DataGridViewColumn>().Where(c => !string.IsNullOrEmpty(c.DataPropertyName) && propriedades[c.DataPropertyName]?.IsReadOnly == true))
+                coluna.ReadOnly = true;
             ajustaTitulos(grade);
+        }
+
+        /// <summary>Lays the grid out again once its columns' widths or visibility change, so its Fill columns take what the others leave, as .NET does (Mono keeps the widths of the last layout).</summary>
+        private static void refazLayout(DataGridView grade)
+        {
+            string larguras = null;
+            grade.Invalidated += (s, a) =>
+            {
+                var agora = string.Join(" ", grade.Columns.Cast<DataGridViewColumn>().Select(c => c.Visible ? c.Width : -1));
+                if (agora == larguras) return;
+                larguras = agora;
+                grade.BeginInvoke(new Action(grade.PerformLayout));
+            };
+        }
+
+        /// <summary>The horizontal scroll bar shows from the first visible column that starts at or past its value, so it reaches the last columns, as under .NET
+        /// (Mono counts the widths of hidden columns too, and stops short).</summary>
+        private static void rolaPelasColunasVisiveis(DataGridView grade)
+        {
+            var primeira = typeof(DataGridView).GetField("first_col_index", BindingFlags.Instance | BindingFlags.NonPublic);
+            var barra = grade.Controls.OfType<HScrollBar>().FirstOrDefault();
+            if (primeira == null || barra == null) return;
+            barra.Scroll += (s, a) =>
+            {
+                var visiveis = grade.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+                var inicio = 0;
+                var coluna = visiveis.LastOrDefault();
+                foreach (var visivel in visiveis)
+                {
+                    if (inicio >= a.NewValue) { coluna = visivel; break; }
+                    inicio += visivel.Width;
+                }
+                if (coluna == null) return;
+                primeira.SetValue(grade, coluna.DisplayIndex);
+                grade.Invalidate();
+            };
         }
 
         /// <summary>Makes an auto-sized titles' row high enough for titles of several lines, as .NET does (Mono measures one line).</summary>
@@ -70,15 +129,18 @@ namespace GRBase.generico
                 grade.FitColumnHeadersHeight();
         }
 
-        /// <summary>A right click that opens a grid's context menu leaves its selection as it was, as under .NET (Mono selects the cell clicked, which becomes the current one).</summary>
+        /// <summary>A right click inside a grid's selection that opens its context menu leaves the selection and the current cell as they were, as under .NET
+        /// (Mono selects the cell clicked, which becomes the current one); outside the selection, the cell clicked stays selected and current.</summary>
         private static void mantemSelecao(DataGridView grade)
         {
             if (grade.ContextMenuStrip == null) return;
             List<DataGridViewCell> selecao = null;
-            grade.MouseDown += (s, a) => { if (a.Button == MouseButtons.Right) selecao = grade.SelectedCells.Cast<DataGridViewCell>().ToList(); };
+            DataGridViewCell atual = null;
+            grade.MouseDown += (s, a) => { if (a.Button == MouseButtons.Right) (selecao, atual) = (grade.SelectedCells.Cast<DataGridViewCell>().ToList(), grade.CurrentCell); };
             grade.ContextMenuStrip.Opening += (s, a) =>
             {
-                if (selecao == null) return;
+                if (selecao == null || !selecao.Contains(grade.CurrentCell)) { selecao = null; return; }
+                grade.CurrentCell = atual;
                 grade.ClearSelection();
                 selecao.ForEach(c => c.Selected = true);
                 selecao = null;
@@ -90,8 +152,21 @@ namespace GRBase.generico
         {
             var item = controles(this).Where(c => c.Focused && c.ContextMenuStrip != null).SelectMany(c => c.ContextMenuStrip.Items.OfType<ToolStripMenuItem>())
                                       .FirstOrDefault(i => i.ShortcutKeys == keyData && i.Enabled);
+            teclaDoAtalho = Keys.None;
             if (item == null) return base.ProcessCmdKey(ref msg, keyData);
             item.PerformClick();
+            teclaDoAtalho = keyData & Keys.KeyCode;
+            return true;
+        }
+
+        private Keys teclaDoAtalho;
+
+        /// <summary>The rest of a keystroke whose shortcut ran (its character, its key's release) reaches no control, as under .NET (Mono hands it to the grid, which begins an edit).</summary>
+        protected override bool ProcessKeyPreview(ref Message m)
+        {
+            const int WM_KEYUP = 0x101, WM_CHAR = 0x102;
+            if (teclaDoAtalho == Keys.None || (m.Msg != WM_KEYUP && m.Msg != WM_CHAR)) return base.ProcessKeyPreview(ref m);
+            if (m.Msg == WM_KEYUP && (Keys)m.WParam.ToInt32() == teclaDoAtalho) teclaDoAtalho = Keys.None;
             return true;
         }
 
