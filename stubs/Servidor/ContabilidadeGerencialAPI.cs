@@ -197,14 +197,14 @@ namespace Stubs
         private static object RazaoContabil(Pedido pedido)
         {
             var filtro = pedido.Le<FiltroDoRazaoContabilDTO>() ?? new FiltroDoRazaoContabilDTO();
-            if (!Dados.ContasContabeis.Any(c => c.Id == filtro.IdContaContabil)) throw new Exception("Conta contábil não encontrada!");
+            var contas = ContaESuasSubordinadas(filtro.IdContaContabil);
             var idsAnosAgricolas = filtro.IdsAnosAgricolas ?? new List<int>();
             var idsVinculos = string.IsNullOrEmpty(filtro.TipoDeVinculo) ? null : filtro.IdsVinculos;
 
             var daConta = (from l in Dados.Lancamentos
                            where Contem(filtro.IdsEmpresas, l.IdEmpresa) && (filtro.IncluirRateios || !DespesasPorCentroDeCustos.Rateio(l))
                            from p in l.Partidas
-                           where p.IdContaContabil == filtro.IdContaContabil
+                           where contas.Contains(p.IdContaContabil)
                                  && Contem(filtro.IdsCentrosDeCustos, p.IdCentroDeCusto)
                                  && (Contem(filtro.IdsUnidadesDeNegocios, Dados.UnidadeDaPartida(p)) || (Dados.UnidadeDaPartida(p) == null && filtro.IncluirLancamentosSemUnidadeDefinida))
                                  && Contem(idsVinculos, p.IdVinculo)
@@ -230,6 +230,13 @@ namespace Stubs
             return razao;
         }
 
+        /// <summary>The account and every account under it in the chart: a synthetic account's ledger lists the lines of its analytic accounts.</summary>
+        private static List<int?> ContaESuasSubordinadas(int idConta)
+        {
+            var conta = Dados.ContasContabeis.FirstOrDefault(c => c.Id == idConta) ?? throw new Exception("Conta contábil não encontrada!");
+            return Dados.ContasContabeis.Where(c => IndicadoresDeBalanco.Sob(c, conta.Classificacao)).Select(c => (int?)c.Id).ToList();
+        }
+
         /// <summary>
         /// The ledger on the cash basis: only the paid lines, each dated by its payment. The opening balance is that of the lines
         /// (same companies, cost centres and units) paid before the initial date. A crop year 0 is any year. The competence adjustments are
@@ -238,14 +245,14 @@ namespace Stubs
         private static object RazaoRegimeDeCaixa(Pedido pedido)
         {
             var filtro = pedido.Le<FiltroDoRazaoRegimeDeCaixaDTO>() ?? new FiltroDoRazaoRegimeDeCaixaDTO();
-            if (!Dados.ContasContabeis.Any(c => c.Id == filtro.IdContaContabil)) throw new Exception("Conta contábil não encontrada!");
+            var contas = ContaESuasSubordinadas(filtro.IdContaContabil);
             var idsUnidades = filtro.IdsUnidadesDeNegocios ?? new List<int>();
             var idsAnosAgricolas = filtro.IdsAnosAgricolas?.Where(id => id != 0).ToList();
 
             var pagas = (from l in Dados.Lancamentos.Concat(Dados.LancamentosDosAjustes())
                          where Contem(filtro.IdsEmpresas, l.IdEmpresa)
                          from p in l.Partidas
-                         where p.IdContaContabil == filtro.IdContaContabil
+                         where contas.Contains(p.IdContaContabil)
                                && p.DataDePagamento.HasValue
                                && Contem(filtro.IdsCentrosDeCustos, p.IdCentroDeCusto)
                                && (Contem(idsUnidades, Dados.UnidadeDaPartida(p)) || (Dados.UnidadeDaPartida(p) == null && filtro.IncluirLancamentosSemUnidadeDefinida))

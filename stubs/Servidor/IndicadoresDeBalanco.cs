@@ -72,7 +72,7 @@ namespace Stubs
         }
 
         /// <summary>Whether the account is the one of that classification or under it.</summary>
-        private static bool Sob(ContaContabilDTO conta, string classificacao)
+        public static bool Sob(ContaContabilDTO conta, string classificacao)
         {
             return conta.Classificacao == classificacao || conta.Classificacao.StartsWith(classificacao + ".");
         }

@@ -113,22 +113,38 @@ namespace ValbeRex.Tests
             }
         }
 
-        [Fact]
-        public void RazaoDoMesNoRegimeDeCaixaTrazOAjusteQueOMesSoma()
+        /// <summary>The monthly P&L of 2026 on the column's basis: clicks the account's cell of the column; hands back its value and the lines of the ledger it opens.</summary>
+        private static (decimal? Valor, List<RazaoContabilView.Linha> Razao) razaoDaCelula<TRazao>(int idConta, string coluna) where TRazao : Form
         {
             using (var view = Tela.Abre(new DemonstrativoDeResultadoMensalView()))
             {
-                filtraMensal(view, false, true);
+                filtraMensal(view, coluna.StartsWith("Competencia"), coluna.StartsWith("Caixa"));
                 var grade = Tela.Campo<DataGridView>(view, "grid");
                 var detalhes = linhas<DemonstrativoDeResultadoMensalViewModel.DetalheVM>(view);
-                var milho = detalhes.Single(d => d.IdConta == 32);
+                var detalhe = detalhes.Single(d => d.IdConta == idConta);
                 List<RazaoContabilView.Linha> razao = null;
-                Tela.QuandoAbrir<RazaoRegimeDeCaixaView>(f => { razao = linhas<RazaoContabilView.Linha>(f); f.Close(); });
-                clica(grade, detalhes.IndexOf(milho), grade.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "CaixaValor02").Index);
-
-                Assert.NotEqual(0m, milho.CaixaValor02);
-                Assert.Equal(milho.CaixaValor02, razao.First().Saldo - razao.Last().Saldo);
+                Tela.QuandoAbrir<TRazao>(f => { razao = linhas<RazaoContabilView.Linha>(f); f.Close(); });
+                clica(grade, detalhes.IndexOf(detalhe), grade.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == coluna).Index);
+                return ((decimal?)typeof(DemonstrativoDeResultadoMensalViewModel.DetalheVM).GetProperty(coluna).GetValue(detalhe), razao);
             }
+        }
+
+        [Fact]
+        public void RazaoDoMesNoRegimeDeCaixaTrazOAjusteQueOMesSoma()
+        {
+            var (valor, razao) = razaoDaCelula<RazaoRegimeDeCaixaView>(32, "CaixaValor02");
+
+            Assert.NotEqual(0m, valor);
+            Assert.Equal(valor, razao.First().Saldo - razao.Last().Saldo);
+        }
+
+        [Fact]
+        public void RazaoDeUmaLinhaSinteticaTrazOsLancamentosDasSuasAnaliticas()
+        {
+            var (valor, razao) = razaoDaCelula<RazaoContabilView>(33, "CompetenciaValor03");
+
+            Assert.NotEqual(0m, valor);
+            Assert.Equal(valor, razao.First().Saldo - razao.Last().Saldo);
         }
 
         [Fact]

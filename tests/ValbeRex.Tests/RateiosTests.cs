@@ -156,6 +156,30 @@ namespace ValbeRex.Tests
         }
 
         [Fact]
+        public void RateioPecuarioUmCliqueNaCaixaDesmarcaOLocalUmaVez()
+        {
+            using (var view = relatorio(2))
+            {
+                string capacidade = null;
+                Tela.QuandoAbrir<RateioPecuarioView>(f =>
+                {
+                    var grid = Tela.Campo<DataGridView>(f, "grid");
+                    var pasto = grid.Rows.Cast<DataGridViewRow>().Single(r => ((RateioPecuarioViewModel.ItemVM)r.DataBoundItem).NomeDoLocal == "Pasto Retiro Novo").Index;
+                    var caixa = grid.GetCellDisplayRectangle(grid.Columns["IsChecked"].Index, pasto, false);
+                    var mouse = new MouseEventArgs(MouseButtons.Left, 1, caixa.X + caixa.Width / 2, caixa.Y + caixa.Height / 2, 0);
+                    foreach (var evento in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                        typeof(DataGridView).GetMethod(evento, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { mouse });
+                    capacidade = Tela.Campo<NumericTextBox>(f, "tbCapacidadeTotal").Text;
+                    Tela.Campo<Button>(f, "btRatear").PerformClick();
+                });
+                rateia(view, "mnRateioPecuario_Click", CentroAdministrativo, Energia);
+
+                Assert.Equal("620,00", capacidade);
+                Assert.Equal(Math.Round(60m * 500 / 620, 2), ultimoRateio("RateioPecuario").Debitos[3]);
+            }
+        }
+
+        [Fact]
         public void RateioPorCentroDeCustoPelaCapacidadeDosCentrosMarcados()
         {
             using (var view = relatorio(2))

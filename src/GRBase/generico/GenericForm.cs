@@ -48,7 +48,7 @@ namespace GRBase.generico
             {
                 grade.DataBindingComplete += (s, a) => ajustaColunas(grade);
                 grade.ColumnAdded += (s, a) => ajustaTitulos(grade);
-                grade.CellContentClick += (s, a) => { if (grade.IsCurrentCellInEditMode && grade.CurrentCell is DataGridViewCheckBoxCell) grade.EndEdit(); };
+                confirmaMarcacao(grade);
                 mantemSelecao(grade);
                 refazLayout(grade);
                 rolaPelasColunasVisiveis(grade);
@@ -84,6 +84,28 @@ namespace GRBase.generico
             foreach (var coluna in grade.Columns.Cast<DataGridViewColumn>().Where(c => !string.IsNullOrEmpty(c.DataPropertyName) && propriedades[c.DataPropertyName]?.IsReadOnly == true))
                 coluna.ReadOnly = true;
             ajustaTitulos(grade);
+        }
+
+        /// <summary>A tick in a grid is committed when its box is clicked or Space is pressed, as .NET's CurrentCellDirtyStateChanged handlers do (Mono never raises it).
+        /// The box toggles the value its row has when the click or key begins (Mono keeps toggling the box's first edit, even once its row has changed); where the screen
+        /// has already toggled the row through its view model on that click (on CellClick, which comes first), the box takes the row's value, as under .NET.</summary>
+        private static void confirmaMarcacao(DataGridView grade)
+        {
+            object aoPressionar = null;
+            void comeca(DataGridViewCell celula, object valor)
+            {
+                if (celula is DataGridViewCheckBoxCell caixa) caixa.EditingCellValueChanged = false;
+                aoPressionar = valor;
+            }
+            grade.CellMouseDown += (s, a) => { if (a.RowIndex >= 0 && a.ColumnIndex >= 0) comeca(grade[a.ColumnIndex, a.RowIndex], grade[a.ColumnIndex, a.RowIndex].Value); };
+            grade.KeyDown += (s, a) => comeca(grade.CurrentCell, null);
+            grade.CellContentClick += (s, a) =>
+            {
+                if (!grade.IsCurrentCellInEditMode || !(grade.CurrentCell is DataGridViewCheckBoxCell caixa)) return;
+                if (aoPressionar != null && !Equals(caixa.Value, aoPressionar)) caixa.EditingCellFormattedValue = caixa.Value;
+                grade.EndEdit();
+                aoPressionar = null;
+            };
         }
 
         /// <summary>Lays the grid out again once its columns' widths or visibility change, so its Fill columns take what the others leave, as .NET does (Mono keeps the widths of the last layout).</summary>
