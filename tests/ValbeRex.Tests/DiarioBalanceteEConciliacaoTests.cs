@@ -80,6 +80,26 @@ namespace ValbeRex.Tests
         }
 
         [Fact]
+        public void DiarioOrdenadoOuBuscadoMantemOTotalDasLinhasExibidasNoFim()
+        {
+            using (var diario = Tela.Abre(new DiarioContabilView()))
+            {
+                var viewModel = Tela.Campo<DiarioContabilViewModel>(diario, "viewModel");
+                viewModel.Ordena("NomeDaEmpresa");
+                viewModel.Ordena("NomeDaEmpresa");
+                var detalhes = linhas<DiarioContabilViewModel.Detalhe>(diario);
+                Assert.IsType<DiarioContabilViewModel.Total>(detalhes.Last());
+                Assert.Equal(detalhes.Take(detalhes.Count - 1).Select(d => d.NomeDaEmpresa).OrderByDescending(n => n), detalhes.Take(detalhes.Count - 1).Select(d => d.NomeDaEmpresa));
+
+                viewModel.TextoBusca = "Santa";
+                detalhes = linhas<DiarioContabilViewModel.Detalhe>(diario);
+                Assert.IsType<DiarioContabilViewModel.Total>(detalhes.Last());
+                Assert.Equal(new[] { "16" }, detalhes.Take(detalhes.Count - 1).Select(d => d.IdLancamento).Distinct());
+                Assert.Equal(detalhes.Take(detalhes.Count - 1).Sum(d => d.ValorDebito), detalhes.Last().ValorDebito);
+            }
+        }
+
+        [Fact]
         public void DiarioAlteraOLancamentoEMostraAMudanca()
         {
             using (var diario = Tela.Abre(new DiarioContabilView()))

@@ -246,7 +246,7 @@ namespace ValbeRex.ViewModels
             try
             {
                 view.showWaitCursor();
-                Itens.Sort(nomeDaPropriedade);
+                Itens.Sort(nomeDaPropriedade, 1);
             }
             catch (Exception e)
             {

@@ -346,7 +346,7 @@
 
             #region Métodos
             public void Ordena(string nomeDaPropriedade)
-            { Itens.Sort(nomeDaPropriedade, ListSortDirection.Descending); }
+            { Itens.Sort(nomeDaPropriedade, ListSortDirection.Descending, 1); }
             public void SelecionaEmpresas()
             {
                 try

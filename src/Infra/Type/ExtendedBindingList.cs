@@ -80,12 +80,12 @@ namespace Infra.Type
 
         public void Sort(string propriedade) => Sort(propriedade, 0);
 
-        /// <summary>Sorts by the property, in the direction asked.</summary>
-        public void Sort(string propriedade, ListSortDirection direcao)
+        /// <summary>Sorts by the property, in the direction asked; the last <paramref name="linhasFixas"/> items (totals) stay at the end.</summary>
+        public void Sort(string propriedade, ListSortDirection direcao, int linhasFixas = 0)
         {
             isDecrescente = direcao == ListSortDirection.Ascending;
             propriedadeDeOrdenacao = propriedade;
-            Sort(propriedade, 0);
+            Sort(propriedade, linhasFixas);
         }
 
         /// <summary>Sorts by the property; sorting again by the same property reverses the order. The last <paramref name="linhasFixas"/> items (totals) stay at the end.</summary>

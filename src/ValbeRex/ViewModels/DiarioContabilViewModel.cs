@@ -43,7 +43,7 @@ namespace ValbeRex.ViewModels
 
 				textoParaBusca = value;
 
-				Detalhes.Search(TextoBusca);
+				Detalhes.Search(TextoBusca, 1);
 			}
 		}
 
@@ -148,7 +148,7 @@ namespace ValbeRex.ViewModels
 
 		public void Ordena(string nomeDaPropriedade)
 		{
-			Detalhes.Sort(nomeDaPropriedade);
+			Detalhes.Sort(nomeDaPropriedade, 1);
 		}
 
 		public void Filtra(string nomeDaPropriedade)

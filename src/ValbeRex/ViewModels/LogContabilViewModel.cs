@@ -33,7 +33,7 @@ namespace ValbeRex.ViewModels
                 if (string.Equals(textoBusca, value, StringComparison.Ordinal)) return;
                 textoBusca = value;
                 notify(nameof(TextoBusca));
-                Detalhes.Search(textoBusca);
+                Detalhes.Search(textoBusca, 1);
             }
         }
 
@@ -95,7 +95,7 @@ namespace ValbeRex.ViewModels
             try
             {
                 view.showWaitCursor();
-                Detalhes.Sort(nomeDaPropriedade);
+                Detalhes.Sort(nomeDaPropriedade, 1);
                 view.showDefaultCursor();
             }
             catch (Exception ex)

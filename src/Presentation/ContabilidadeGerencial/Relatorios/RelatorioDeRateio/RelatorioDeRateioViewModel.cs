@@ -370,7 +370,7 @@ namespace ValbeRex.ViewModels
         public bool FiltroAtivado(string nomeDaPropriedade)
             => filtroService != null && filtroService.IsFiltered(nomeDaPropriedade);
         public void Ordena(string nomeDaPropriedade)
-             => Itens.Sort(nomeDaPropriedade);
+             => Itens.Sort(nomeDaPropriedade, 1);
 
         public void ExecutaRateioAgricola(IEnumerable<int> indices)
         {
