@@ -171,7 +171,7 @@ namespace ValbeRex.ViewModels
             var sb = new StringBuilder();
 
             var percentagem = apropriacao.Itens.Sum(i => i.Percentagem);
-            if (percentagem != 0 && percentagem != 100)
+            if (percentagem != 0 && percentagem != 100 && apropriacao.Itens.Sum(i => i.Valor) != apropriacao.Valor)
                 sb.AppendLine("Percentagem total incorreta!");
 
             var valor = apropriacao.Itens.Sum(i => i.Valor);
