@@ -96,16 +96,16 @@ namespace ValbeRex {
 
         private void view_KeyDown(object sender, KeyEventArgs e) {
             switch(e.KeyCode) {
-            case Keys.Insert:  btIncluir_Click(btIncluir, null); break;
-            case Keys.Delete: if(grid.Focused) btExcluir_Click(btExcluir, null); break;
-            case Keys.F2:      btAlterar_Click(btAlterar, null); break;
+            case Keys.Insert:  if(btIncluir.Enabled) btIncluir_Click(btIncluir, null); break;
+            case Keys.Delete: if(grid.Focused && btExcluir.Enabled) btExcluir_Click(btExcluir, null); break;
+            case Keys.F2:      if(btAlterar.Enabled) btAlterar_Click(btAlterar, null); break;
             case Keys.F5:      btAtualizar_Click(btAtualizar, null); break;
             case Keys.Escape:  Close(); break;
             }
         }
 
         private void grid_CellDoubleClick(object sender, DataGridViewCellEventArgs e) {
-            btAlterar_Click(sender, null);
+            if(btAlterar.Enabled) btAlterar_Click(sender, null);
         }
 
         private void btIncluir_Click(object sender, EventArgs e) {
@@ -302,6 +302,7 @@ namespace ValbeRex {
         }
 
         private void btFiltrar_DropDownOpening(object sender, EventArgs e) {
+            if(filtroService == null) return;
             foreach(ToolStripItem item in btFiltrar.DropDownItems) item.Image = (filtroService.IsFiltered(item.Tag as string) ? imageList.Images[0] : null);
         }
 
