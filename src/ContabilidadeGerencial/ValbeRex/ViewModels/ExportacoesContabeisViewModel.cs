@@ -226,7 +226,7 @@ namespace ValbeRex.ViewModels
                 foreach (var i in items)
                     Itens.RemoveItem(i);
 
-                filterManager.ReplaceOriginalData(Itens.ToList());
+                filterManager.ReplaceOriginalData(filterManager.OriginalData.Except(items).ToList());
 
                 Itens.Replace(filterManager.FilteredData.ToList());
             }
