@@ -135,6 +135,8 @@ namespace ValbeRex.ViewModels
                     return $"Empresas";
 
                 var nomes = Empresas.Where(c => Filtro.IdsEmpresas.Contains(c.Id)).Select(c => c.Nome).ToList();
+                if (nomes.Count == 0)
+                    return $"Empresas";
                 return nomes.Count != 1 ? $@"{nomes.First()} + {nomes.Count - 1}" : nomes.First();
             }
         }
@@ -149,6 +151,8 @@ namespace ValbeRex.ViewModels
                     return $"Contas correntes";
 
                 var nomes = ContasCorrentes.Where(c => Filtro.IdsContasCorrentes.Contains(c.Id)).Select(c => c.Nome).ToList();
+                if (nomes.Count == 0)
+                    return $"Contas correntes";
                 return nomes.Count != 1 ? $@"{nomes.First()} + {nomes.Count - 1}" : nomes.First();
             }
         }
@@ -163,6 +167,8 @@ namespace ValbeRex.ViewModels
                     return $"Contas";
 
                 var nomes = Contas.Where(c => Filtro.IdsContas.Contains(c.Id)).Select(c => c.Nome).ToList();
+                if (nomes.Count == 0)
+                    return $"Contas";
                 return nomes.Count != 1 ? $@"{nomes.First()} + {nomes.Count - 1}" : nomes.First();
             }
         }
@@ -380,6 +386,9 @@ namespace ValbeRex.ViewModels
         {
             IsBotoesDoFiltroVisiveis = false;
             FiltroDeApropriacoesDoBudgetDTO.Copia(cloneDoFiltro, Filtro);
+            contasCorrentes = null;
+            notify(nameof(IsConsiderarTransferencias));
+            notify(nameof(IsFiltrarContas));
             notify(nameof(IsFiltrarEmpresas));
             notify(nameof(IsFiltrarContasCorrentes));
             notify(nameof(IsFiltrarData));
@@ -461,6 +470,7 @@ namespace ValbeRex.ViewModels
                 if (!view.EditaApropriacao(apropriacao))
                     return;
 
+                indice -= Itens.Take(indice).Count(i => i.IdOrigem == apropriacao.IdOrigem);
                 excluiItens(apropriacao.IdOrigem);
                 incluiItens(item.Item, apropriacao, indice);
                 Itens.ResetBindings();
