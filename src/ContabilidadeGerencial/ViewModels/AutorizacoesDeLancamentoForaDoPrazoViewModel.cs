@@ -545,8 +545,14 @@ namespace ValbeRex.ViewModels
 			FiltroDeAutorizacoesDeLancamentoForaDoPrazoDTO.Copia(this.cloneDoFiltro, this.Filtro);
 			this.notify("RotuloPeriodoDeReferencia");
 			this.notify("RotuloPeriodoDeVigencia");
+			this.notify("RotuloPeriodoDeCriacao");
+			this.notify("RotuloPeriodoDeCancelamento");
+			this.notify("IsFiltrarPeriodoDeReferencia");
+			this.notify("IsFiltrarPeriodoDeVigencia");
 			this.notify("IsFiltrarPeriodoDeCriacao");
 			this.notify("IsFiltrarPeriodoDeCancelamento");
+			this.notify("IsFiltrarUsuarios");
+			this.notify("IsFiltrarUsuariosCriadores");
 			this.notify("RotuloUsuarios");
 			this.notify("RotuloUsuariosCriadores");
 		}
