@@ -192,7 +192,7 @@ namespace ValbeRex.ViewModels
 					ConsiderarDataInicial = true,
 					ConsiderarDataFinal = true,
 					DataFinal = Infra.TypeExtension.MyDate.UltimoDiaDoMes(num2, year2),
-					DataInicial = Infra.TypeExtension.MyDate.UltimoDiaDoMes(num, year),
+					DataInicial = new DateTime(year, num, 1),
 					IncluirPrevisoes = false,
 					IdsEmpresas = Cache.EmpresaCache.Empresas.Select((EmpresaDTO empresa) => empresa.Id).ToList(),
 					IdsUnidadesDeNegocios = contratos.Where((ContratoDeServicosProxy c) => c.IsChecked).Select((ContratoDeServicosProxy c) => c.IdUnidadeDeNegocio).Distinct()
