@@ -62,6 +62,7 @@ namespace ValbeRex.ViewModels
         private readonly IRateioPorCentroDeCustoView view;
         private readonly RateioPorCentroDeCustoDTO rateio;
         private ExtendedBindingList<Detalhe> _detalhes;
+        private readonly decimal saldoARatear;
 
         public string DataReferencia
         {
@@ -176,6 +177,7 @@ namespace ValbeRex.ViewModels
         {
             this.view = view;
             rateio = comando;
+            saldoARatear = comando.Origens.Sum(o => o.ValorARatear);
             carregaDetalhes(centrosDeCustos);
         }
 
@@ -259,7 +261,7 @@ namespace ValbeRex.ViewModels
                 erros.AppendLine("Data de referência não informada!");
             if (rateio.ValorTotalARatear == 0)
                 erros.AppendLine("Valor a ratear não informado!");
-            if (rateio.ValorTotalARatear > rateio.Origens.Sum(o => o.ValorARatear))
+            if (rateio.ValorTotalARatear > saldoARatear)
                 erros.AppendLine("Valor maior que o saldo a ratear!");
             if (IsCheckedVisivel && !ItensSelecionados.Any())
                 erros.AppendLine("Nenhum centro de custos selecionado!");
