@@ -16,7 +16,7 @@ namespace DataTransfer.Proxy
         /// <summary>Puts the account under its parent (at the top when there is none), in the order of the accounts there.</summary>
         public void AdicionaConta(Conta contaMae, Conta conta)
         {
-            var irmas = contaMae == null ? Contas : contaMae.Contas;
+            var irmas = contaMae == null ? Contas : (contaMae.Contas ?? (contaMae.Contas = new List<Conta>()));
             irmas.Add(conta);
             irmas.Sort((a, b) => a.Ordem.CompareTo(b.Ordem));
         }
