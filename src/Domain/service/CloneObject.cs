@@ -20,7 +20,8 @@ namespace Domain.service
                 return;
             }
             (destino as IList)?.Clear();
-            JsonConvert.PopulateObject(JsonConvert.SerializeObject(origem), destino);
+            JsonConvert.PopulateObject(JsonConvert.SerializeObject(origem), destino,
+                new JsonSerializerSettings { ObjectCreationHandling = ObjectCreationHandling.Replace });
         }
     }
 }
