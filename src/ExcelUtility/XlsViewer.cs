@@ -38,9 +38,11 @@ namespace ExcelUtility
                 celula.SetCellValue(colunas[i].HeaderText);
                 celula.CellStyle = negrito;
             }
+            var proximaLinha = primeiraLinha;
             foreach (DataGridViewRow linha in grid.Rows)
             {
-                var row = sheet.CreateRow(primeiraLinha + linha.Index);
+                if (!linha.Visible || linha.IsNewRow) continue;
+                var row = sheet.CreateRow(proximaLinha++);
                 for (var i = 0; i < colunas.Count; i++)
                 {
                     var valor = linha.Cells[colunas[i].Index].Value;
