@@ -95,7 +95,10 @@ namespace Facilities.classes
                 for (var j = 0; j < textos.Length && primeiraColuna + j < colunas.Count; j++)
                 {
                     var celula = grid.Rows[grid.CurrentCell.RowIndex + i].Cells[colunas[primeiraColuna + j].Index];
-                    if (!celula.ReadOnly) celula.Value = Convert.ChangeType(textos[j].Trim(), celula.Value?.GetType() ?? celula.ValueType ?? typeof(string));
+                    if (celula.ReadOnly) continue;
+                    var tipo = celula.Value == null || celula.Value is DBNull ? celula.ValueType ?? typeof(string) : celula.Value.GetType();
+                    try { celula.Value = Convert.ChangeType(textos[j].Trim(), tipo); }
+                    catch (Exception e) when (e is FormatException || e is InvalidCastException || e is OverflowException) { }
                 }
             }
         }
