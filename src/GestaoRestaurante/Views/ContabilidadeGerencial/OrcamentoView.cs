@@ -177,7 +177,7 @@ namespace ValbeRex.Views
 
         private void grid_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
-            if (e.RowIndex < 0)
+            if (e.RowIndex < 0 || e.ColumnIndex < 0)
                 return;
 
             OrcamentoViewModel.VerbaVM verbaVM = (OrcamentoViewModel.VerbaVM)this.grid.Rows[e.RowIndex].DataBoundItem;
