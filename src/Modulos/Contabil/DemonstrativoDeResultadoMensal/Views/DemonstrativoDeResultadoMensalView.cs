@@ -214,7 +214,8 @@ namespace ValbeRex.Views
 
             viewModel.Atualiza();
 
-            grid.FirstDisplayedScrollingRowIndex = primeiroVisivel;
+            if (primeiroVisivel >= 0 && grid.RowCount > 0)
+                grid.FirstDisplayedScrollingRowIndex = Math.Min(primeiroVisivel, grid.RowCount - 1);
             DataGridFacilities.SelectRows(grid, selecionados);
         }
 
