@@ -35,7 +35,7 @@ namespace PdfUtility
             var fonte = new Font(Font.HELVETICA, 7f);
             foreach (var coluna in colunas)
                 tabela.AddCell(new PdfPCell(new Phrase(coluna.HeaderText, fonteDoCabecalho)) { BackgroundColor = new BaseColor(220, 220, 220) });
-            foreach (DataGridViewRow linha in grid.Rows)
+            foreach (DataGridViewRow linha in grid.Rows.Cast<DataGridViewRow>().Where(r => r.Visible && !r.IsNewRow))
                 foreach (var coluna in colunas)
                     tabela.AddCell(new PdfPCell(new Phrase(Convert.ToString(linha.Cells[coluna.Index].FormattedValue), fonte)));
             tabela.CompleteRow();
