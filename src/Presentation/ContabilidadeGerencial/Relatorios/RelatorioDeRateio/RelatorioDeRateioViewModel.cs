@@ -611,7 +611,7 @@ namespace ValbeRex.ViewModels
                     }
 
                     rateioPorContrato.IdAnoAgricola = IdAnoAgricola;
-                    rateioPorContrato.IdEmpresa = itensSelecionados.First().IdEmpresa;
+                    rateioPorContrato.IdEmpresa = itemSelecionado.IdEmpresa;
                     rateioPorContrato.IdCentroDeCustos = itemSelecionado.IdCentroDeCusto;
                     rateioPorContrato.IdUnidadeDeNegocio = itemSelecionado.IdUnidadeDeNegocio;
                     rateioPorContrato.ContaDeOrigem = Facilities.Caches.Cache.ContaContabilCache.ConsultaContaPorId(itemSelecionado.IdConta);
