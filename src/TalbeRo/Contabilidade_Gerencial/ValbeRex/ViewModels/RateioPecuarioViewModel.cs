@@ -17,6 +17,7 @@ namespace ValbeRex.ViewModels
         private readonly IRateioPecuarioView view;
         private readonly RateioPecuarioDTO rateio;
         private ExtendedBindingList<ItemVM> rz;
+        private readonly decimal saldoARatear;
 
         public string DataReferencia
         {
@@ -151,6 +152,7 @@ namespace ValbeRex.ViewModels
         {
             this.view = view;
             this.rateio = rateio;
+            saldoARatear = rateio.Origens.Sum(o => o.ValorARatear);
 
             carregaItens(locaisELotes);
         }
@@ -251,7 +253,7 @@ namespace ValbeRex.ViewModels
                 msg.AppendLine("Valor a ratear não informado!");
             }
 
-            if(rateio.ValorTotalARatear > rateio.Origens.Sum(o => o.ValorARatear))
+            if(rateio.ValorTotalARatear > saldoARatear)
             {
                 msg.AppendLine("Valor maior que o saldo a ratear!");
             }
