@@ -184,6 +184,13 @@ namespace ValbeRex.ViewModels
                     empresa.NaturezaTributacaoMunicipal = null;
                     empresa.IdRegimeTributacaoMunicipal = null;
                 }
+                notify(nameof(IsNumeroCertificadoNFSeVisivel));
+                notify(nameof(IsPossuiIncentivoFiscalMunicipioVisivel));
+                notify(nameof(SerieNFServicos));
+                notify(nameof(OptanteSimplesNacional));
+                notify(nameof(IncentivadorCultural));
+                notify(nameof(NaturezaTributacaoMunicipal));
+                notify(nameof(IdRegimeTributacaoMunicipal));
                 notify(nameof(MunicipioNFSe));
             }
         }
@@ -268,8 +275,12 @@ namespace ValbeRex.ViewModels
             {
                 if (IsJuridica == value) return;
                 empresa.Natureza = value ? "JURIDICA" : "FISICA";
+                empresa.CpfProdutorRural = null;
                 notify(nameof(IsCpfProdutorRuralVisivel));
-                notify(nameof(IsCpfProdutorRuralVisivel));
+                notify(nameof(CpfProdutorRural));
+                notify(nameof(RotuloCnpjCpf));
+                notify(nameof(CnpjCpfMask));
+                notify(nameof(IsFisica));
                 notify(nameof(IsJuridica));
             }
         }
