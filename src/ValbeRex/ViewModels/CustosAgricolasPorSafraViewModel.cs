@@ -35,8 +35,8 @@ namespace ValbeRex.ViewModels
                 if (preferencia != null)
                 {
                     criterios = JsonConvert.DeserializeObject<CriteriosDeCustosAgricolasPorSafraDTO>(preferencia);
-                    filtro.IdsAnosAgricolas = filtro.IdsAnosAgricolas ?? new List<int>();
-                    filtro.IdsFazendas = filtro.IdsFazendas ?? new List<int>();
+                    Filtro.IdsAnosAgricolas = Filtro.IdsAnosAgricolas ?? new List<int>();
+                    Filtro.IdsFazendas = Filtro.IdsFazendas ?? new List<int>();
                 }
                 else
                 {
@@ -48,7 +48,7 @@ namespace ValbeRex.ViewModels
                     criterios.Hierarquia = Login.GetPreferencia("CustosAgricolasPorSafraHierarquia", "Com hierarquia");
                     criterios.Metrica = Login.GetPreferencia("CustosAgricolasPorSafraMetrica", "Valor por unidade de área");
                 }
-                cloneDoFiltro = filtro.Clona();
+                if (cloneDoFiltro == null) cloneDoFiltro = Filtro.Clona();
                 return criterios;
             }
         }
