@@ -39,6 +39,7 @@ namespace ValbeRex.ViewModels
                 var nomes = Cache.EmpresaCache.Empresas.Where(e => filtro.IdsEmpresas.Contains(e.Id))
                                                        .Select(e => e.Nome).ToList();
                 var n = nomes.Count;
+                if (n == 0) return string.Empty;
                 return n == 1 ? nomes.First() : $"{nomes.First()} + {n - 1}";
             }
         }
@@ -50,6 +51,7 @@ namespace ValbeRex.ViewModels
                 var nomes = CacheLocal.CentrosDeCustos.Where(c => filtro.IdsCentrosDeCustos.Contains(c.Id))
                                                       .Select(c => c.Nome).ToList();
                 var n = nomes.Count;
+                if (n == 0) return string.Empty;
                 return n == 1 ? nomes.First() : $"{nomes.First()} + {n - 1}";
             }
         }
