@@ -272,10 +272,10 @@ namespace ValbeRex.ViewModels
             var sb = new StringBuilder();
             DateTime menorData = SqlDateTime.MinValue.Value;
             DateTime maiorData = SqlDateTime.MaxValue.Value;
-            bool validaDataInicial = filtro.DataInicial >= menorData && filtro.DataInicial <= maiorData;
+            bool validaDataInicial = filtro.Abrangencia == "Ano agrícola" || (filtro.DataInicial >= menorData && filtro.DataInicial <= maiorData);
             if (!validaDataInicial)
                 sb.AppendLine("Data inicial inválida!");
-            bool validaDataFinal = filtro.DataFinal >= menorData && filtro.DataFinal <= maiorData;
+            bool validaDataFinal = filtro.Abrangencia == "Ano agrícola" || (filtro.DataFinal >= menorData && filtro.DataFinal <= maiorData);
             if (!validaDataFinal)
                 sb.AppendLine("Data final inválida!");
             if (filtro.Abrangencia == "Período" && validaDataInicial && validaDataFinal && filtro.DataInicial > filtro.DataFinal)
