@@ -165,7 +165,7 @@ namespace ValbeRex.ViewModels
                 VisibilidadeBotoesDoFiltro = "Collapsed";
 
                 FiltroDosIndicadoresDeBalancoDTO.Copia(cloneDoFiltro, filtro);
-                notify("NomesDasEmpresasSelecionadas");
+                NotifyAll();
             }
             catch (Exception ex)
             {
@@ -192,7 +192,7 @@ namespace ValbeRex.ViewModels
                 filtro = JsonConvert.DeserializeObject<FiltroDosIndicadoresDeBalancoDTO>(filtroSerializado);
                 filtro.IdsEmpresas = filtro.IdsEmpresas ?? new List<int>();
                 filtro.IdsFornecedores = filtro.IdsFornecedores ?? new List<int>();
-                filtro.IsIncluirQualquerEmpresa = true;
+                filtro.IsIncluirQualquerEmpresa = !filtro.IdsEmpresas.Any() || filtro.IdsEmpresas.Count() == Empresas.Count;
                 filtro.NomesDasEmpresas = filtro.NomesDasEmpresas ?? "(QUALQUER)";
                 filtro.Periodo = filtro.Periodo ?? new BasicPeriodoDTO(DateTime.Today.AddDays(-7), DateTime.Today);
             }
