@@ -21,6 +21,7 @@ namespace ValbeRex.ViewModels
     {
         private readonly IResultadoPorTalhaoView view;
         private ResultadoPorTalhaoDTO resultado;
+        private int idAnoAgricolaDoResultado;
         private PreferenciasDeResultadoPorTalhaoDTO preferencias;
         private FiltroDeResultadoPorTalhaoDTO filtro;
         private FiltroDeResultadoPorTalhaoDTO cloneDoFiltro;
@@ -226,7 +227,7 @@ namespace ValbeRex.ViewModels
                 }
                 var filtroDosDetalhes = new FiltroDetalhesResultadoPorTalhaoDTO
                 {
-                    IdAnoAgricola = Filtro.IdAnoAgricola,
+                    IdAnoAgricola = idAnoAgricolaDoResultado,
                     IdContaContabil = item.IdConta,
                     IdCentroDeCustos = Cabecalhos[indiceDoTalhao].IdCentroDeCustos
                 };
@@ -257,6 +258,7 @@ namespace ValbeRex.ViewModels
             try
             {
                 view.showWaitCursor();
+                idAnoAgricolaDoResultado = Filtro.IdAnoAgricola;
                 resultado = RestClient.Post<ResultadoPorTalhaoDTO>("ContabilidadeGerencialAPI/ResultadoPorTalhao/Consulta", new ResultadoPorTalhaoRequestDTO { Filtro = Filtro, Preferencias = Preferencias });
             }
             catch (Exception ex)
