@@ -86,6 +86,7 @@ namespace ValbeRex.ViewModels
                 lc = ContabilidadeGerencial.ConsultaLancamentoContabil( Login.SessionId, Lancamento.Id );
                 LancamentoContabilDTO.Copia( lc, Lancamento );
                 NotifyAll();
+                carregaPartidas();
             }
             catch (Exception ex)
             {
