@@ -328,6 +328,7 @@ namespace ValbeRex.ViewModels
                 Orcamento.RemoveVerbas();
                 Orcamento.CarregaValoresDoDRE(Cache.ContaContabilCache.ContasDoDRE, lista);
                 Orcamento.RemoveContasInativas();
+                carregaVerbas();
             }
             catch (Exception ex)
             {
