@@ -254,7 +254,12 @@ namespace ValbeRex.ViewModels
             try
             {
                 var idCenario = view.SelecionaCenarioDeProjecao(filtro.IdCenario);
-                if (idCenario == null) return;
+                if (idCenario == null)
+                {
+                    filtro.IsIncluirProjecaoDeResultadosAgricolas = false;
+                    notify(nameof(IsIncluirProjecaoDeResultadosAgricolas));
+                    return;
+                }
                 filtro.IdCenario = idCenario.Value;
                 recuperaDemonstrativo();
                 carregaDemonstrativo();
