@@ -39,8 +39,8 @@ namespace ValbeRex.ViewModels
                 if (valor != null)
                 {
                     criterios = JsonConvert.DeserializeObject<CriteriosDeCustosPorSafraDTO>(valor);
-                    filtro.IdsAnosAgricolas = filtro.IdsAnosAgricolas ?? new List<int>();
-                    filtro.IdsFazendas = filtro.IdsFazendas ?? new List<int>();
+                    Filtro.IdsAnosAgricolas = Filtro.IdsAnosAgricolas ?? new List<int>();
+                    Filtro.IdsFazendas = Filtro.IdsFazendas ?? new List<int>();
                 }
                 else
                     criterios = new CriteriosDeCustosPorSafraDTO
