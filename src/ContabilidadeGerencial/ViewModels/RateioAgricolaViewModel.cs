@@ -19,6 +19,7 @@ namespace ValbeRex.ViewModels
 
         private readonly IRateioAgricolaView view;
         private readonly RateioAgricolaDTO rateio;
+        private readonly decimal saldoARatear;
 
         #region Propriedades para binding
         public Tree ArvoreDeLavourasPorFazenda { get; }
@@ -191,6 +192,7 @@ namespace ValbeRex.ViewModels
         {
             this.view = view;
             this.rateio = comando;
+            saldoARatear = comando.Origens.Sum(o => o.ValorARatear);
             this.ArvoreDeLavourasPorFazenda = arvoreDeLavourasPorFazenda;
             this.ArvoreDeLavourasPorCultura = arvoreDeLavourasPorCultura;
         }
@@ -256,7 +258,7 @@ namespace ValbeRex.ViewModels
                 errorBuilder.AppendLine("Valor a ratear não informado!");
             }
 
-            if (rateio.ValorTotalARatear > rateio.Origens.Sum(o => o.ValorARatear))
+            if (rateio.ValorTotalARatear > saldoARatear)
             {
                 errorBuilder.AppendLine("Valor maior que o saldo a ratear!");
             }
