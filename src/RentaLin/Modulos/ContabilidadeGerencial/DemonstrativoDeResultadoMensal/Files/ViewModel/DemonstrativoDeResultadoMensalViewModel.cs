@@ -251,7 +251,11 @@ namespace ValbeRex.ViewModels
         {
             try
             {
-                if (!view.ApresentaProjecaoDeResultadosAgricolas(filtro)) return;
+                if (!view.ApresentaProjecaoDeResultadosAgricolas(filtro))
+                {
+                    IncluirProjecaoDeResultadosAgricolas = false;
+                    return;
+                }
                 Atualiza();
             }
             catch (Exception e) { view.showMessage(e); }
