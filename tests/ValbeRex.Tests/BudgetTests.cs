@@ -245,6 +245,44 @@ namespace ValbeRex.Tests
         }
 
         [Fact]
+        public void DivisaoEmTresValoresIguaisESalvaEAlteradaPelaUltimaLinha()
+        {
+            using (var view = apropriacoes())
+            {
+                quandoEscolherConta("Energia elétrica");
+                linhaAtual(view, linhas<ApropriacoesDoBudgetViewModel.ItemVM>(view).FindIndex(i => i.IdOrigem == 9));
+                clica(view, "btApropriar");
+
+                string recusa = null;
+                Tela.QuandoAbrir<ApropriacaoDoBudgetView>(f =>
+                {
+                    quandoEscolherConta("Combustíveis");
+                    Tela.Campo<Button>(f, "btIncluir").PerformClick();
+                    quandoEscolherConta("Salários e encargos");
+                    Tela.Campo<Button>(f, "btIncluir").PerformClick();
+                    foreach (var parte in linhas<ApropriacaoDoBudgetViewModel.ItemVM>(f).Take(3)) parte.Valor = 810.27m;
+                    var mensagem = Tela.QuandoMensagem(DialogResult.OK, m => recusa = m);
+                    Tela.Campo<Button>(f, "btSalvar").PerformClick();
+                    mensagem.Stop();
+                    if (f.Visible) f.Close();
+                });
+                linhaAtual(view, linhas<ApropriacoesDoBudgetViewModel.ItemVM>(view).FindIndex(i => i.IdOrigem == 9));
+                clica(view, "btAlterar");
+                Assert.Null(recusa);
+                Assert.Equal(3, Servidor.Dados.ApropriacoesDoBudget.Single(a => a.IdOrigem == 9).Itens.Count);
+
+                var antes = linhas<ApropriacoesDoBudgetViewModel.ItemVM>(view).Select(i => i.IdOrigem).ToList();
+                Tela.QuandoAbrir<ApropriacaoDoBudgetView>(f => Tela.Campo<Button>(f, "btSalvar").PerformClick());
+                linhaAtual(view, antes.LastIndexOf(9));
+                var erro = Tela.QuandoMensagem(DialogResult.OK, m => recusa = m);
+                clica(view, "btAlterar");
+                erro.Stop();
+                Assert.Null(recusa);
+                Assert.Equal(antes, linhas<ApropriacoesDoBudgetViewModel.ItemVM>(view).Select(i => i.IdOrigem).ToList());
+            }
+        }
+
+        [Fact]
         public void ContaTrocadaNaApropriacaoMostraESalvaSeuNome()
         {
             using (var view = apropriacoes())

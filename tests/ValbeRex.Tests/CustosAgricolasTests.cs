@@ -95,6 +95,27 @@ namespace ValbeRex.Tests
         }
 
         [Fact]
+        public void CriteriosGuardadosValemAoAbrirATela()
+        {
+            Login.SetPreferencia("CriteriosDeCustosAgricolasPorSafra", Newtonsoft.Json.JsonConvert.SerializeObject(new CriteriosDeCustosPorSafraDTO
+            {
+                CriterioDeApuracao = "Custos e despesas",
+                CriterioDeCalculoDaProducao = "Produção estimada",
+                Hierarquia = "Com hierarquia",
+                Ordem = "Valor",
+                Metrica = "Valor total"
+            }));
+            var erros = new List<string>();
+            System.Windows.Forms.Timer mensagem = null;
+            void responde() => mensagem = Tela.QuandoMensagem(DialogResult.OK, m => { erros.Add(m); responde(); });
+            responde();
+            var sementes = sementesDaSoja2025(null);
+            mensagem.Stop();
+            Assert.Empty(erros);
+            Assert.Equal(-soma(centrosDaSoja2025, c => c.Id == 39), sementes);
+        }
+
+        [Fact]
         public void CustosAgricolasDoAnoSomamOsCentrosDeCustosEscolhidos()
         {
             using (var view = Tela.Abre(new CustosAgricolasView()))

@@ -203,6 +203,29 @@ namespace ValbeRex.Tests
         }
 
         [Fact]
+        public void RateioPorCentroDeCustoAcimaDoSaldoRecusado()
+        {
+            using (var view = relatorio(2))
+            {
+                string recusa = null;
+                Tela.QuandoAbrir<RateioPorCentroDeCustoView>(f =>
+                {
+                    Tela.Campo<TextBox>(f, "tbValorTotalARatear").Text = "15.300,00";
+                    Tela.Clique(f, "ckMarcarTodos_Click");
+                    var mensagem = Tela.QuandoMensagem(DialogResult.OK, m => recusa = m);
+                    Tela.Campo<Button>(f, "btRatear").PerformClick();
+                    mensagem.Stop();
+                    if (f.Visible) f.Close();
+                });
+                var lancamentos = Servidor.Dados.Lancamentos.Count;
+                rateia(view, "mnRateioPorCentroDeCustos_Click", CentroAdministrativo, Salarios);
+
+                Assert.Contains("Valor maior que o saldo a ratear!", recusa);
+                Assert.Equal(lancamentos, Servidor.Dados.Lancamentos.Count);
+            }
+        }
+
+        [Fact]
         public void RateioPorContratoPelasPercentagensInformadas()
         {
             verticalServicos();
