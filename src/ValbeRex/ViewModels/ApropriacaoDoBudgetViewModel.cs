@@ -171,10 +171,10 @@ namespace ValbeRex.ViewModels
             var sb = new StringBuilder();
 
             var percentagem = apropriacao.Itens.Sum(i => i.Percentagem);
-            if (percentagem != 0 && percentagem != 100 && apropriacao.Itens.Sum(i => i.Valor) != apropriacao.Valor)
+            var valor = apropriacao.Itens.Sum(i => i.Valor);
+            if (percentagem != 0 && percentagem != 100 && valor != apropriacao.Valor)
                 sb.AppendLine("Percentagem total incorreta!");
 
-            var valor = apropriacao.Itens.Sum(i => i.Valor);
             if (valor != 0 && valor != apropriacao.Valor)
                 sb.AppendLine("Valor total incorreto!");
             
